@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+
+namespace FentaRen
+{
+    /// <summary>
+    /// Collects all leaves for one firefighter.
+    /// </summary>
+    public class LeaveOfAbsence
+    {
+        public int iFirefighterID = -1;
+        public List<LeaveOfAbsenceItem> listLeaveOfAbsences = new List<LeaveOfAbsenceItem>();
+    }
+
+    public class LeaveOfAbsenceItem
+    {
+        public int iID = -1;
+        public int iFFID = -1;
+        /// <summary>
+        /// MinValue means the date is unknown; AdjustedInServiceDate skips any leave that has one.
+        /// </summary>
+        public DateTime dtStartDate = DateTime.MinValue;
+        public DateTime dtEndDate = DateTime.MinValue;
+        public string sReason = String.Empty;
+        public string sDescription = String.Empty;        
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using FentaRen.Classes.StringValidator;
+namespace FentaRen.PlugIns.Incentives
+{
+	public partial class EnterNewCallwApparatusFrm : Form
+	{
+		/// <summary>
+		/// Depth of a node in the vehicle, rank and person tree.
+		/// </summary>
+		enum NodeLevel
+		{
+			Apparatus,
+			Rank = 0,
+			Personnel = 1
+		}
+	}//EOF EnterNewCallwApparatusFrm
+}//EONamespace

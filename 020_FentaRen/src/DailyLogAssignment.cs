@@ -1,0 +1,13 @@
+namespace FentaRen
+{
+    /// <summary>
+    /// Links one firefighter to one apparatus for a daily log.
+    /// </summary>
+    public class DailyLogAssignment
+    {
+        public int iID = -1;
+        public int iDailyLogID = -1;
+        public int iFFID = -1;
+        public int iApparatusID = -1;
+    }
+}
