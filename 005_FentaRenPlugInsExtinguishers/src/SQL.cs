@@ -1097,5 +1097,152 @@ namespace FentaRen.PlugIns.Extinguishers
                 throw excep;
             }
         }
+
+        /// <summary>
+        /// Adds one extinguisher. Dates left at DateTime.MinValue and a station assignment of -1
+        /// are stored as NULL, the way GetFireExtinguishers reads them back.
+        /// </summary>
+        public bool InsertFireExtinguisher(FireExtinguisher myFireExtinguisher)
+        {
+            return ExecuteParameterSQL("INSERT INTO FireExtinguishers (Name, Type, Class, Size, PurchaseDate, Manufacturer, SerialNumber, Location, ManufactureDate, EndOfServiceDate, StationAssignmentID) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", FireExtinguisherValues(myFireExtinguisher));
+        }
+
+        public bool UpdateFireExtinguisher(FireExtinguisher myFireExtinguisher)
+        {
+            List<object> values = new List<object>(FireExtinguisherValues(myFireExtinguisher));
+            values.Add(myFireExtinguisher.ID);
+            return ExecuteParameterSQL("UPDATE FireExtinguishers SET Name = @p0, Type = @p1, Class = @p2, Size = @p3, PurchaseDate = @p4, Manufacturer = @p5, SerialNumber = @p6, " +
+                "Location = @p7, ManufactureDate = @p8, EndOfServiceDate = @p9, StationAssignmentID = @p10 WHERE ID = @p11", values.ToArray());
+        }
+
+        /// <summary>
+        /// Removes the extinguisher with its inspections and their answers.
+        /// </summary>
+        public bool DeleteFireExtinguisher(int iID)
+        {
+            return ExecuteParameterSQL("DELETE FROM FireExtinguisherAnswers WHERE FireExtinguisherInspectionID IN (SELECT ID FROM FireExtinguisherInspections WHERE FireExtinguisherID = @p0)", iID) &&
+                ExecuteParameterSQL("DELETE FROM FireExtinguisherInspections WHERE FireExtinguisherID = @p0", iID) &&
+                ExecuteParameterSQL("DELETE FROM FireExtinguishers WHERE ID = @p0", iID);
+        }
+
+        /// <summary>
+        /// Adds one inspection and an answer row for each question answered. The new inspection's
+        /// ID is taken with GetLastFireExtinguisherInspectionID. Returns -1 if the inspection could
+        /// not be added.
+        /// </summary>
+        public int InsertFireExtinguisherInspection(FireExtinguisherInspection myInspection, List<MultipleInspectionQuestionAnswer> listAnswers)
+        {
+            if (!ExecuteParameterSQL("INSERT INTO FireExtinguisherInspections (FireExtinguisherID, InspectionDate, ReInspectionDate, InspectorName, Notes) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                myInspection.FireExtinguisherID, myInspection.InspectionDate, DateOrNull(myInspection.ReInspectionDate), myInspection.InspectedBy, myInspection.Comments))
+            {
+                return -1;
+            }
+
+            int iInspectionID = GetLastFireExtinguisherInspectionID();
+            foreach (MultipleInspectionQuestionAnswer answer in listAnswers)
+            {
+                ExecuteParameterSQL("INSERT INTO FireExtinguisherAnswers (FireExtinguisherInspectionID, FireExtinguisherQuestionID, Answer) VALUES (@p0, @p1, @p2)",
+                    iInspectionID, answer.QuestionID, answer.Answer);
+            }
+            return iInspectionID;
+        }
+
+        public bool InsertFireExtinguisherQuestion(FireExtinguisherInspectionQuestion feiQuestion)
+        {
+            return ExecuteParameterSQL("INSERT INTO FireExtinguisherQuestions (FireExtinguisherQuestion, FireExtinguisherQuestionType, FireExtinguisherType) VALUES (@p0, @p1, @p2)",
+                feiQuestion.Question, feiQuestion.Type, feiQuestion.FireExtinguisherType);
+        }
+
+        public bool UpdateFireExtinguisherQuestion(FireExtinguisherInspectionQuestion feiQuestion)
+        {
+            return ExecuteParameterSQL("UPDATE FireExtinguisherQuestions SET FireExtinguisherQuestion = @p0, FireExtinguisherQuestionType = @p1, FireExtinguisherType = @p2 WHERE ID = @p3",
+                feiQuestion.Question, feiQuestion.Type, feiQuestion.FireExtinguisherType, feiQuestion.ID);
+        }
+
+        public bool DeleteFireExtinguisherQuestion(int iID)
+        {
+            return ExecuteParameterSQL("DELETE FROM FireExtinguisherQuestions WHERE ID = @p0", iID);
+        }
+
+        public bool InsertFireExtinguisherFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("INSERT INTO FireExtinguisherFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption);
+        }
+
+        public bool UpdateFireExtinguisherFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("UPDATE FireExtinguisherFileCaptions SET Caption = @p0 WHERE FileID = @p1", sCaption, iFileID);
+        }
+
+        public bool DeleteFireExtinguisherFileCaption(int iFileID)
+        {
+            return ExecuteParameterSQL("DELETE FROM FireExtinguisherFileCaptions WHERE FileID = @p0", iFileID);
+        }
+
+        private object[] FireExtinguisherValues(FireExtinguisher fe)
+        {
+            return new object[] { fe.ExtinguisherName, fe.ExtinguisherType, fe.ExtinguisherClass, fe.ExtinguisherSize, DateOrNull(fe.PurchaseDate), fe.Manufacturer,
+                fe.SerialNumber, fe.Location, DateOrNull(fe.ManufactureDate), DateOrNull(fe.EndOfServiceDate), fe.StationAssignmentID == -1 ? (object)DBNull.Value : fe.StationAssignmentID };
+        }
+
+        private object DateOrNull(DateTime dt)
+        {
+            return dt == DateTime.MinValue ? (object)DBNull.Value : dt;
+        }
+
+        /// <summary>
+        /// Runs one write with its values as parameters @p0, @p1, … in the order given. OleDb
+        /// binds by position, so there the markers become ?. Returns false, after a message box,
+        /// if the statement throws.
+        /// </summary>
+        private bool ExecuteParameterSQL(string sSQL, params object[] values)
+        {
+            bool bSuccess = true;
+
+            try
+            {
+                CheckConnection();
+                if (bIsSQLServer)
+                {
+                    using (SqlCommand sqlcmd = new SqlCommand(sSQL, m_dbSQLconn))
+                    {
+                        sqlcmd.CommandType = CommandType.Text;
+                        sqlcmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            sqlcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        sqlcmd.ExecuteNonQuery();
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlCommand mySQLcmd = new MySqlCommand(sSQL, m_MySQLconn))
+                    {
+                        mySQLcmd.CommandTimeout = 600;
+                        for (int i = 0; i < values.Length; i++)
+                            mySQLcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        mySQLcmd.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    using (OleDbCommand oledbCmd = new OleDbCommand(System.Text.RegularExpressions.Regex.Replace(sSQL, @"@p\d+", "?"), m_dbconn))
+                    {
+                        oledbCmd.CommandType = CommandType.Text;
+                        oledbCmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            oledbCmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        oledbCmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                bSuccess = false;
+            }
+
+            return bSuccess;
+        }
     }
 }
