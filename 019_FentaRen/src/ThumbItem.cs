@@ -78,7 +78,8 @@ namespace FentaRen
 			Handled,
 			UnProcessed,
 			Processed,
-			None
+			None,
+			IsLocked
 		}
 
 		public enum ImageFit
