@@ -51,6 +51,8 @@ namespace FentaRen.AppSettings
         public bool AutoEnterIncidentsDailyLog { get; set; }
         public bool AutoEnterNonEmergencyEventsDailyLog { get; set; }
         public bool DoNotAutoUpdate { get; set; }
+        // The update description that "Check for Update" reads: a file in the program's folder, or a full path.
+        public string UpdateXmlLocation { get; set; } = "update.xml";
         public int PersonnelSortBy { get; set; }
         public int ApparatusCheckIntervalDays { get; set; } = 7;
         public int NumDaysEditTrainingEvents { get; set; } = 30;
