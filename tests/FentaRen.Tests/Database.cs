@@ -38,7 +38,8 @@ namespace FentaRen.Tests
             }
             string schemaDir = Path.Combine(ProgramDir, "Schema");
             if (Directory.Exists(schemaDir))
-                foreach (string file in Directory.GetFiles(schemaDir, "*.sql"))
+                // The main program's tables first, then the plug-ins' own.
+                foreach (string file in System.Linq.Enumerable.OrderBy(Directory.GetFiles(schemaDir, "*.sql"), f => Path.GetFileName(f) == "FentaRen.sql" ? 0 : 1))
                     new MySqlScript(Connection, File.ReadAllText(file)).Execute();
             Execute("SET FOREIGN_KEY_CHECKS = 1");
             CWD = Path.Combine(Path.GetTempPath(), "fentaren-tests-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
