@@ -105,7 +105,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
 
                 foreach (Apparatus app in listApparatus)
                 {
-                    StationAssignment assignment = app.StationAssignment;
+                    int assignment = app.StationAssignment;
 
                     TreeNode treenode = GetTreeNode(assignment).Nodes.Add(app.ApparatusName);
                     treenode.Tag = app.ID;

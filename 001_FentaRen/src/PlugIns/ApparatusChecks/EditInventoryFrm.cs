@@ -7,7 +7,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using FentaRen.Logging;
-using AppSettings;
+using FentaRen.AppSettings;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
