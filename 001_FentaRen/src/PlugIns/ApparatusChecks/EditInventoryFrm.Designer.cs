@@ -138,6 +138,8 @@ namespace FentaRen.PlugIns.ApparatusChecks
             // 
             this.splitContainer2.Name = "splitContainer2";
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer2.Size = new System.Drawing.Size(1000, 615);
+            this.splitContainer2.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer2.SplitterDistance = 250;
             // 
             // tvApparatus
