@@ -9,7 +9,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using System.Text;
-using FentaRen.Utilities;
 using FentaRen.Logging;
 
 namespace FentaRen.PlugIns.PrePlanning

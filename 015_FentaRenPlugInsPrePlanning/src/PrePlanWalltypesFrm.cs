@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Text;
 
 using MySql.Data.MySqlClient;
-using FentaRen.SQL;
 using FentaRen.Logging;
 
 namespace FentaRen.PlugIns.PrePlanning
