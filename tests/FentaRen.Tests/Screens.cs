@@ -19,7 +19,13 @@ namespace FentaRen.Tests
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
+            // The host stands in for MainForm's windowsFormsHost1: a form that is not top level
+            // is created, and gets its Load event, only inside a shown parent.
+            Form host = new Form();
+            host.Controls.Add(frm);
+            frm.Disposed += (s, e) => host.Dispose();
             frm.Show();
+            host.Show();
             Application.DoEvents();
             return frm;
         }
