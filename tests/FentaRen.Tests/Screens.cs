@@ -19,12 +19,11 @@ namespace FentaRen.Tests
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
-            // The host stands in for MainForm's windowsFormsHost1: a form that is not top level
-            // is created, and gets its Load event, only inside a shown parent.
+            frm.Show();
+            // MainForm shows the screen inside windowsFormsHost1. Under Mono a form with no parent
+            // never creates its handle, so its Load never runs: a plain form stands in for the host.
             Form host = new Form();
             host.Controls.Add(frm);
-            frm.Disposed += (s, e) => host.Dispose();
-            frm.Show();
             host.Show();
             Application.DoEvents();
             return frm;
