@@ -408,7 +408,7 @@ namespace FentaRen.PlugIns.PrePlanning
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tbName.Location = new System.Drawing.Point(121, 59);
             this.tbName.Name = "tbName";
-            this.tbName.Size = new System.Drawing.Size(500, 21);
+            this.tbName.Size = new System.Drawing.Size(350, 21);
             this.tbName.TabIndex = 25;
             this.tbName.TextChanged += new System.EventHandler(this.tbName_TextChanged);
             this.lblID2.AutoSize = true;
