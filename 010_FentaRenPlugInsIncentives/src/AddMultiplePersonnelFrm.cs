@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FentaRen.DataSets;
-using FentaRen.Utilities;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -5,9 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using FentaRen.AppSettings;
-using FentaRen.DataSets;
-using FentaRen.DBAccess;
-using FentaRen.Utilities;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.XPath;
 using FentaRen.AppSettings;
 using FentaRen.PlugIns.PrePlanning;
-using FentaRen.PlugIns.ToningOut;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;

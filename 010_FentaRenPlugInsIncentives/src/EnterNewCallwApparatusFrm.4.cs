@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using FentaRen.Classes.StringValidator;
 namespace FentaRen.PlugIns.Incentives
 {
 	public partial class EnterNewCallwApparatusFrm : Form

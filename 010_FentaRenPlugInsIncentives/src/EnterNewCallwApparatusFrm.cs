@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text;
 
-using AppDatabase;
 
 using FentaRen.Logging;
 #endregion Namespaces

@@ -1,4 +1,4 @@
-using AppSettings;
+using FentaRen.AppSettings;
 using Microsoft.WindowsAzure.Storage;
 using Microsoft.WindowsAzure.Storage.Auth;
 using Microsoft.WindowsAzure.Storage.Blob;

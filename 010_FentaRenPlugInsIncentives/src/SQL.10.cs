@@ -10,8 +10,7 @@ using System.Text;
 using System.Net.Sockets;
 using System.Resources;
 
-using FentaRen.NamespaceControl;
-using Logging;
+using FentaRen.Logging;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Collections.Concurrent;

@@ -6,7 +6,7 @@ using MySql.Data.MySqlClient;
 using System.Text;
 using System.Collections.Generic;
 using System.Data;
-using ThumbnailList;
+using FentaRen;
  
 namespace FentaRen.PlugIns.Incentives
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Emailsender;
+using FentaRen.Emailsender;
 
 namespace FentaRen.PlugIns.Incentives
 {

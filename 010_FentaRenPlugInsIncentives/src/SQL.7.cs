@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using FentaRen.ManageFireTrucks;
-using FentaRen.ManageStationAssignments;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -8,7 +8,7 @@ using System.Data.OleDb;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
-using FentaRen.PlugIns.Inventory;
+using FentaRen.PlugIns.PPE;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -1,4 +1,3 @@
-using FentaRen.PlugIns.FIT.Class_Files;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
