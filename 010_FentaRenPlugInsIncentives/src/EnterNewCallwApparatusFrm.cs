@@ -528,12 +528,12 @@ namespace FentaRen.PlugIns.Incentives
                     StringBuilder sbTo = new StringBuilder();
                     // Each recipient is followed by a comma, so the list always ends with one. The
                     // programmer address is always included, and notification entries are added
-                    // when set to Email or Both.
+                    // when set to SEND or ONLYPROBLEMS.
                     sbTo.AppendFormat("{0},", myAppSettings.ProgrammerEmailAddress);
                     
                     foreach(AppSettings.Notification notification in myAppSettings.listNotifications)
                     {
-                        if(notification.SendApparatusCheckEmails == AppSettings.SendEmail.Email || notification.SendApparatusCheckEmails == AppSettings.SendEmail.Both)
+                        if(notification.SendApparatusCheckEmails == AppSettings.SendEmail.SEND || notification.SendApparatusCheckEmails == AppSettings.SendEmail.ONLYPROBLEMS)
                         {
                             sbTo.AppendFormat("{0},", notification.EmailAddress);
                         }
