@@ -9,7 +9,6 @@ namespace FentaRen.PlugIns.HoseTesting
     using System.Text;
     using MySql.Data.MySqlClient;
     using FentaRen.Logging;
-    using FentaRen.PlugIns.CommonObjects;
 
     /// <summary>
     /// Class for the hose lengths form

@@ -6,13 +6,12 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 
 using System.Collections.Generic;
-using AppSettings;
+using FentaRen.AppSettings;
 using System.Drawing.Drawing2D;
 
-using Logging;
+using FentaRen.Logging;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using MaskedTextBoxExtension;
 using MySql.Data.MySqlClient;
 
 #region PlugIn Statement
