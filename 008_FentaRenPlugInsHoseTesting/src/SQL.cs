@@ -1067,6 +1067,93 @@ namespace FentaRen.PlugIns.HoseTesting
             return bRetVal;
         }
 
+        public bool InsertHose(Hose h)
+        {
+            return SaveHose("INSERT INTO Hoses (HoseNumber, HoseLocation, HoseSizeID, HoseLengthID, HoseManufacturer, PurchaseDate, " +
+                "ManufactureDate, ProductCode, HoseNotes, ColorID, StationAssignment, HoseTypeID, HoseConstructionTypeID, HoseCouplingTypeID, " +
+                "EndOfServiceDate) VALUES (@HoseNumber, @HoseLocation, @HoseSizeID, @HoseLengthID, @HoseManufacturer, @PurchaseDate, " +
+                "@ManufactureDate, @ProductCode, @HoseNotes, @ColorID, @StationAssignment, @HoseTypeID, @HoseConstructionTypeID, @HoseCouplingTypeID, " +
+                "@EndOfServiceDate)", h);
+        }
+
+        public bool UpdateHose(Hose h)
+        {
+            return SaveHose("UPDATE Hoses SET HoseNumber = @HoseNumber, HoseLocation = @HoseLocation, HoseSizeID = @HoseSizeID, " +
+                "HoseLengthID = @HoseLengthID, HoseManufacturer = @HoseManufacturer, PurchaseDate = @PurchaseDate, ManufactureDate = @ManufactureDate, " +
+                "ProductCode = @ProductCode, HoseNotes = @HoseNotes, ColorID = @ColorID, StationAssignment = @StationAssignment, HoseTypeID = @HoseTypeID, " +
+                "HoseConstructionTypeID = @HoseConstructionTypeID, HoseCouplingTypeID = @HoseCouplingTypeID, EndOfServiceDate = @EndOfServiceDate " +
+                "WHERE ID = @ID", h);
+        }
+
+        /// <summary>
+        /// The lookup IDs are written as they are, -1 included, since AddMultipleHoses looks for a
+        /// hose number at StationAssignment -1 too. A date of DateTime.MinValue is written as NULL.
+        /// </summary>
+        private bool SaveHose(string sSQL, Hose h)
+        {
+            bool bRetVal = true;
+
+            try
+            {
+                this.ExecuteSQL(sSQL, new string[] { "@HoseNumber", "@HoseLocation", "@HoseSizeID", "@HoseLengthID", "@HoseManufacturer",
+                    "@PurchaseDate", "@ManufactureDate", "@ProductCode", "@HoseNotes", "@ColorID", "@StationAssignment", "@HoseTypeID",
+                    "@HoseConstructionTypeID", "@HoseCouplingTypeID", "@EndOfServiceDate", "@ID" },
+                    new object[] { h.HoseNumber, h.HoseLocation, h.HoseSizeID, h.HoseLengthID, h.HoseManufacturer,
+                    h.PurchaseDate, h.ManufactureDate, h.ProductCode, h.HoseNotes, h.ColorID, h.StationAssignment, h.HoseTypeID,
+                    h.HoseConstructionTypeID, h.HoseCouplingTypeID, h.EndOfServiceDate, h.HoseID });
+            }
+            catch (System.Exception err)
+            {
+                System.Windows.Forms.MessageBox.Show(err.Message);
+                bRetVal = false;
+            }
+
+            return bRetVal;
+        }
+
+        public bool InsertHoseInspection(int iHoseID, DateTime dtInspectionDate, int iHoseTestPressureID, int iHoseTestTimeID, int iHoseConditionID, string sInspectedBy, string sComments)
+        {
+            bool bRetVal = true;
+
+            try
+            {
+                this.ExecuteSQL("INSERT INTO HoseInspections (HoseID, InspectionDate, HoseTestPressureID, HoseTestTimeID, HoseConditionID, InspectedBy, Comments) " +
+                    "VALUES (@HoseID, @InspectionDate, @HoseTestPressureID, @HoseTestTimeID, @HoseConditionID, @InspectedBy, @Comments)",
+                    new string[] { "@HoseID", "@InspectionDate", "@HoseTestPressureID", "@HoseTestTimeID", "@HoseConditionID", "@InspectedBy", "@Comments" },
+                    new object[] { iHoseID, dtInspectionDate, iHoseTestPressureID, iHoseTestTimeID, iHoseConditionID, sInspectedBy, sComments });
+            }
+            catch (System.Exception err)
+            {
+                System.Windows.Forms.MessageBox.Show(err.Message);
+                bRetVal = false;
+            }
+
+            return bRetVal;
+        }
+
+        /// <summary>
+        /// Updates the caption of file iFileID where it has one (bHasCaption), else inserts it.
+        /// </summary>
+        public bool SaveHoseFileCaption(int iFileID, string sCaption, bool bHasCaption)
+        {
+            bool bRetVal = true;
+
+            try
+            {
+                this.ExecuteSQL(bHasCaption ? "UPDATE HoseFileCaptions SET Caption = @Caption WHERE FileID = @FileID" :
+                    "INSERT INTO HoseFileCaptions (FileID, Caption) VALUES (@FileID, @Caption)",
+                    bHasCaption ? new string[] { "@Caption", "@FileID" } : new string[] { "@FileID", "@Caption" },
+                    bHasCaption ? new object[] { sCaption, iFileID } : new object[] { iFileID, sCaption });
+            }
+            catch (System.Exception err)
+            {
+                System.Windows.Forms.MessageBox.Show(err.Message);
+                bRetVal = false;
+            }
+
+            return bRetVal;
+        }
+
         public void CheckConnection()
         {
             if (bIsMySQL)
@@ -1184,6 +1271,44 @@ namespace FentaRen.PlugIns.HoseTesting
                 }
             }
             catch (System.Exception err) { throw err; }
+        }
+
+        /// <summary>
+        /// Runs sSQL with its @Name placeholders bound to aoValues. The names are given in the
+        /// order they stand in sSQL, since OleDb binds by position (each placeholder becomes ?);
+        /// a name that sSQL does not hold is left out. DateTime.MinValue is bound as NULL.
+        /// </summary>
+        public void ExecuteSQL(System.String sSQL, string[] asNames, object[] aoValues)
+        {
+            this.CheckConnection();
+
+            System.Data.Common.DbCommand cmd;
+            if (bIsSQLServer) // MS-SQL
+                cmd = new System.Data.SqlClient.SqlCommand(sSQL, m_dbSQLconn);
+            else if (bIsMySQL)
+                cmd = new MySql.Data.MySqlClient.MySqlCommand(sSQL, m_MySQLconn);
+            else // MS-Access
+            {
+                string sOleDbSQL = sSQL;
+                foreach (string sName in asNames)
+                    sOleDbSQL = sOleDbSQL.Replace(sName, "?");
+                cmd = new System.Data.OleDb.OleDbCommand(sOleDbSQL, m_dbconn);
+            }
+
+            using (cmd)
+            {
+                cmd.CommandTimeout = bIsMySQL ? 600 : 30;
+                for (int i = 0; i < asNames.Length; i++)
+                {
+                    if (!sSQL.Contains(asNames[i]))
+                        continue;
+                    System.Data.Common.DbParameter param = cmd.CreateParameter();
+                    param.ParameterName = asNames[i];
+                    param.Value = (aoValues[i] is DateTime && (DateTime)aoValues[i] == DateTime.MinValue) ? System.DBNull.Value : aoValues[i];
+                    cmd.Parameters.Add(param);
+                }
+                cmd.ExecuteNonQuery();
+            }
         }
     }
 }

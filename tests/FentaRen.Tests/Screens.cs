@@ -19,7 +19,13 @@ namespace FentaRen.Tests
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
+            // The host stands for MainForm's windowsFormsHost1: a screen with no parent gets no
+            // handle under Mono, so its Load never runs. Closing the screen closes the host.
+            Form host = new Form { Width = 1024, Height = 768 };
+            host.Controls.Add(frm);
+            frm.FormClosed += (s, e) => host.Close();
             frm.Show();
+            host.Show();
             Application.DoEvents();
             return frm;
         }
