@@ -1,11 +1,12 @@
 -- Hoses, their inspections and uses, the lookup lists the hose screens edit, and the captions of
--- the hose files.
+-- the hose files. GetHoseInspections reads a hose's size and length with no null check: -1 is
+-- their "none".
 CREATE TABLE IF NOT EXISTS Hoses (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   HoseNumber VARCHAR(100),
   HoseLocation VARCHAR(255),
-  HoseSizeID INT NULL,
-  HoseLengthID INT NULL,
+  HoseSizeID INT NOT NULL DEFAULT -1,
+  HoseLengthID INT NOT NULL DEFAULT -1,
   PurchaseDate DATETIME NULL,
   HoseManufacturer VARCHAR(255),
   HoseNotes TEXT,

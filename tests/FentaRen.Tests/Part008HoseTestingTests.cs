@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
+using FentaRen.PlugIns.HoseTesting;
 using Xunit;
 
 namespace FentaRen.Tests
@@ -8,20 +10,28 @@ namespace FentaRen.Tests
     [Collection("Database")]
     public class Part008HoseTestingTests
     {
+        private const string Dll = "HoseTesting.dll";
+        private const string Ns = "FentaRen.PlugIns.HoseTesting.";
         private readonly Database db;
 
         public Part008HoseTestingTests(Database db)
         {
             this.db = db;
+            db.Execute("DELETE FROM Hoses; DELETE FROM HoseInspections; DELETE FROM HoseUses; DELETE FROM HoseSizes; DELETE FROM HoseLengths; " +
+                "DELETE FROM HoseConditions; DELETE FROM HoseTestPressures; DELETE FROM HoseTestTimes; DELETE FROM HoseColors; DELETE FROM HoseFileCaptions; " +
+                "DELETE FROM NFIRSSettings; DELETE FROM Audit");
         }
 
         /// <summary>
-        /// Runs a click while answering, in turn, each modal window that it opens (a confirmation,
-        /// a dialog of the screen) the way a user would: each answer gets the window.
+        /// Runs a click, answering in turn each modal window it opens (a confirmation, the
+        /// screen's dialog) as a user would. A window that an answer opens is answered by an
+        /// Answering inside that answer.
         /// </summary>
         private static void Answering(Action click, params Action<Form>[] answers)
         {
             var handled = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms)
+                handled.Add(f);
             int iNext = 0;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -51,23 +61,222 @@ namespace FentaRen.Tests
 
         private static Action<Form> Reply(DialogResult result)
         {
-            return f => { Console.WriteLine("DIALOG " + f.GetType().FullName + " " + f.Text + " " + string.Join("|", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<Control>(f.Controls), c => c.Text))); f.DialogResult = result; };
+            return f => f.DialogResult = result;
+        }
+
+        private static void Click(Control frm, string sButton)
+        {
+            foreach (Control c in frm.Controls.Find("toolStrip1", true))
+                if (((ToolStrip)c).Items.ContainsKey(sButton))
+                    ((ToolStrip)c).Items[sButton].PerformClick();
+        }
+
+        private static void Select(TreeView tv, string sText)
+        {
+            foreach (TreeNode node in tv.Nodes[0].Nodes)
+                if (node.Text.StartsWith(sText))
+                    tv.SelectedNode = node;
+            Assert.StartsWith(sText, tv.SelectedNode.Text);
+        }
+
+        private int Insert(string sql, params object[] values)
+        {
+            db.Execute(sql, values);
+            return Convert.ToInt32(db.Scalar("SELECT LAST_INSERT_ID()"));
+        }
+
+        [Theory]
+        [InlineData("HoseSizesFrm", "tvHoseSizes", "tbName", "HoseSizes", "HoseSize", "1.75", "2.5")]
+        [InlineData("HoseLengthsFrm", "tvHoseLengths", "mtbName", "HoseLengths", "HoseLength", "50", "100")]
+        [InlineData("HoseConditionsFrm", "tvHoseConditions", "tbName", "HoseConditions", "HoseCondition", "Passed", "Failed")]
+        [InlineData("HoseTestPressuresFrm", "tvHoseTestPressures", "mtbName", "HoseTestPressures", "HoseTestPressure", "200", "250")]
+        [InlineData("HoseTestTimesFrm", "tvHoseTestTimes", "mtbName", "HoseTestTimes", "HoseTestTime", "5", "10")]
+        [InlineData("HoseTestColorsFrm", "tvHoseTestColors", "tbName", "HoseColors", "Color", "Red", "Yellow")]
+        public void LookupListIsAddedEditedAndDeleted(string sForm, string sTree, string sBox, string sTable, string sColumn, string sValue, string sEdited)
+        {
+            Form frm = Screens.Open(Dll, Ns + sForm, db.Connection, db.CWD);
+            TreeView tv = Screens.Find<TreeView>(frm, sTree);
+            TextBox tb = Screens.Find<TextBox>(frm, sBox);
+
+            tb.Text = sValue;
+            Answering(() => Click(frm, "tsbSave"), Reply(DialogResult.OK));
+            Assert.Equal(sValue, Convert.ToString(db.Scalar("SELECT " + sColumn + " FROM " + sTable)));
+
+            Select(tv, sValue);
+            tb.Text = sEdited;
+            Answering(() => Click(frm, "tsbSave"), Reply(DialogResult.Yes));
+            Assert.Equal(sEdited, Convert.ToString(db.Scalar("SELECT " + sColumn + " FROM " + sTable)));
+
+            Select(tv, sEdited);
+            Answering(() => Click(frm, "tsbDelete"), Reply(DialogResult.Yes));
+            Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM " + sTable));
+            frm.Close();
         }
 
         [Fact]
-        public void SizesAreAddedEditedAndDeleted()
+        public void HosesAreAddedEditedInspectedAndDeleted()
         {
-            db.Execute("DELETE FROM HoseSizes");
-            Form frm = Screens.Open("HoseTesting.dll", "FentaRen.PlugIns.HoseTesting.HoseSizesFrm", db.Connection, db.CWD);
-            TreeView tv = Screens.Find<TreeView>(frm, "tvHoseSizes");
-            TextBox tbName = Screens.Find<TextBox>(frm, "tbName");
-            ToolStrip ts = Screens.Find<ToolStrip>(frm, "toolStrip1");
+            int iStation = Insert("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 1')");
+            int iSize = Insert("INSERT INTO HoseSizes (HoseSize) VALUES ('1.75')");
+            int iOtherSize = Insert("INSERT INTO HoseSizes (HoseSize) VALUES ('5')");
+            Insert("INSERT INTO HoseLengths (HoseLength) VALUES (50)");
+            int iPressure = Insert("INSERT INTO HoseTestPressures (HoseTestPressure) VALUES (250)");
+            int iTime = Insert("INSERT INTO HoseTestTimes (HoseTestTime) VALUES (5)");
+            int iCondition = Insert("INSERT INTO HoseConditions (HoseCondition) VALUES ('Passed')");
+            // Of another size: not offered for the inspection of the 1.75" hoses.
+            Insert("INSERT INTO Hoses (HoseNumber, HoseSizeID, StationAssignment) VALUES ('S-9', @p0, @p1)", iOtherSize, iStation);
 
-            tbName.Text = "1.75";
-            Console.WriteLine("LBL [" + Screens.Find<Label>(frm, "lblID2").Text + "] sel=" + tv.SelectedNode + " nodes=" + tv.Nodes.Count);
-            Answering(() => ts.Items["tsbSave"].PerformClick(), Reply(DialogResult.OK));
-            Assert.Equal("1.75", db.Scalar("SELECT HoseSize FROM HoseSizes"));
+            Form frm = Screens.Open(Dll, Ns + "HoseTestingFrm", db.Connection, db.CWD, false, 7);
+            TreeView tv = Screens.Find<TreeView>(frm, "tvHoses");
+
+            Answering(() => Click(frm, "tsbAddHoses"), dlg =>
+            {
+                Screens.Find<ComboBox>(dlg, "cbStationAssignment").Text = "Station 1";
+                Screens.Find<ComboBox>(dlg, "cbSize").Text = "1.75";
+                Screens.Find<ComboBox>(dlg, "cbLength").Text = "50";
+                foreach (string sHose in new[] { "A-1", "A-2" })
+                {
+                    Screens.Find<TextBox>(dlg, "tbHoseID").Text = sHose;
+                    Screens.Find<Button>(dlg, "btnAdd").PerformClick();
+                }
+                Screens.Find<Button>(dlg, "buttSave").PerformClick();
+            });
+            Assert.Equal(2L, db.Scalar("SELECT COUNT(*) FROM Hoses WHERE HoseNumber LIKE 'A-%' AND StationAssignment = @p0 AND HoseSizeID = @p1", iStation, iSize));
+            Assert.Equal(2L, db.Scalar("SELECT COUNT(*) FROM Audit WHERE FSSModule = 'Hoses' AND UserID = 7"));
+
+            Select(tv, "A-1");
+            Screens.Find<TextBox>(frm, "tbLocation").Text = "Engine 3";
+            Answering(() => Click(frm, "tsbSave"), Reply(DialogResult.Yes));
+            Assert.Equal("Engine 3", db.Scalar("SELECT HoseLocation FROM Hoses WHERE HoseNumber = 'A-1'"));
+            Assert.Equal(iSize, Convert.ToInt32(db.Scalar("SELECT HoseSizeID FROM Hoses WHERE HoseNumber = 'A-1'")));
+
+            Select(tv, "A-1");
+            Answering(() => Click(frm, "tsbAddInspections"), dlg =>
+            {
+                TreeView tvHoses = Screens.Find<TreeView>(dlg, "tvHoses");
+                Assert.Equal(2, tvHoses.Nodes.Count);
+                foreach (TreeNode node in tvHoses.Nodes)
+                    node.Checked = true;
+                Screens.Find<ComboBox>(dlg, "cbTestPressure").Text = "250";
+                Screens.Find<ComboBox>(dlg, "cbTestTime").Text = "5";
+                Screens.Find<ComboBox>(dlg, "cbCondition").Text = "Passed";
+                Screens.Find<TextBox>(dlg, "tbInspectedBy").Text = "Lt. Ray";
+                foreach (ToolStripItem item in Screens.Find<ToolStrip>(dlg, "toolStrip1").Items)
+                    item.PerformClick();
+            });
+            Assert.Equal(2L, db.Scalar("SELECT COUNT(*) FROM HoseInspections WHERE HoseTestPressureID = @p0 AND HoseTestTimeID = @p1 AND HoseConditionID = @p2 AND InspectedBy = 'Lt. Ray'",
+                iPressure, iTime, iCondition));
+
+            Select(tv, "A-2");
+            Answering(() => Click(frm, "tsbDelete"), Reply(DialogResult.Yes));
+            Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM Hoses WHERE HoseNumber = 'A-2'"));
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM HoseInspections"));
             frm.Close();
+        }
+
+        [Fact]
+        public void ReportWritesThePdf()
+        {
+            int iHose = Insert("INSERT INTO Hoses (HoseNumber, HoseManufacturer, HoseSizeID, HoseLengthID) VALUES ('R-1', 'Key Hose', 1, 1)");
+            Insert("INSERT INTO HoseInspections (HoseID, InspectionDate, HoseTestPressureID, HoseTestTimeID, HoseConditionID, InspectedBy) VALUES (@p0, NOW(), 1, 1, 1, 'Capt. Oak')", iHose);
+
+            Form frm = Screens.Open(Dll, Ns + "HoseReportsFrm", db.Connection, db.CWD);
+            Screens.Find<ComboBox>(frm, "cbManufacturer").Text = "Key Hose";
+            Screens.Find<CheckBox>(frm, "cbIncludeInspections").Checked = true;
+            Screens.Find<Button>(frm, "btnGo").PerformClick();
+            frm.Close();
+
+            string sPdf = Assert.Single(Directory.GetFiles(db.CWD, "Hose_Report_*.PDF"));
+            byte[] header = new byte[5];
+            using (FileStream fs = File.OpenRead(sPdf))
+                fs.Read(header, 0, 5);
+            Assert.Equal("%PDF-", System.Text.Encoding.ASCII.GetString(header));
+            File.Delete(sPdf);
+        }
+
+        [Fact]
+        public void FileCaptionIsStoredThenDeletedWithItsFile()
+        {
+            Directory.CreateDirectory(db.CWD + "HoseFiles");
+            string sFile = Path.Combine(db.CWD + "HoseFiles", "HoseFile_3.txt");
+            File.WriteAllText(sFile, "test certificate");
+
+            Form frm = Screens.Open(Dll, Ns + "HoseFilesFrm", db.Connection, db.CWD);
+            Assert.Equal("HoseFile_3.txt", Screens.Find<ListBox>(frm, "lbFiles").SelectedItem);
+            TextBox tbCaption = Screens.Find<TextBox>(frm, "tbCaption");
+            tbCaption.Text = "2024 test certificate";
+            Click(frm, "tsbSaveCaption");
+            tbCaption.Text = "2025 test certificate";
+            Click(frm, "tsbSaveCaption");
+            Assert.Equal("2025 test certificate", db.Scalar("SELECT Caption FROM HoseFileCaptions WHERE FileID = 3"));
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM HoseFileCaptions"));
+
+            Answering(() => Click(frm, "tsbDelete"), Reply(DialogResult.Yes));
+            Assert.False(File.Exists(sFile));
+            Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM HoseFileCaptions"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void SizeOrConditionInUseIsNotDeleted()
+        {
+            int iSize = Insert("INSERT INTO HoseSizes (HoseSize) VALUES ('2.5')");
+            int iCondition = Insert("INSERT INTO HoseConditions (HoseCondition) VALUES ('Failed')");
+            int iHose = Insert("INSERT INTO Hoses (HoseNumber, HoseSizeID) VALUES ('B-1', @p0)", iSize);
+            Insert("INSERT INTO HoseInspections (HoseID, InspectionDate, HoseTestPressureID, HoseTestTimeID, HoseConditionID) VALUES (@p0, NOW(), 1, 1, @p1)", iHose, iCondition);
+
+            foreach (string[] screen in new[] { new[] { "HoseSizesFrm", "tvHoseSizes", "2.5", "HoseSizes" }, new[] { "HoseConditionsFrm", "tvHoseConditions", "Failed", "HoseConditions" } })
+            {
+                Form frm = Screens.Open(Dll, Ns + screen[0], db.Connection, db.CWD);
+                Select(Screens.Find<TreeView>(frm, screen[1]), screen[2]);
+                // The warning is the only window: no confirmation, no delete.
+                Answering(() => Click(frm, "tsbDelete"), Reply(DialogResult.OK));
+                Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM " + screen[3]));
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void HoseNumberIsRefusedOnlyWhereItExistsAtTheSameStation()
+        {
+            int iStation1 = Insert("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 1')");
+            int iStation2 = Insert("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 2')");
+            Insert("INSERT INTO Hoses (HoseNumber, StationAssignment) VALUES ('C-1', @p0)", iStation1);
+
+            Form frm = Screens.Open(Dll, Ns + "HoseTestingFrm", db.Connection, db.CWD, false, 7);
+            Answering(() => Click(frm, "tsbAddHoses"), dlg =>
+            {
+                ListBox lbHoses = Screens.Find<ListBox>(dlg, "lbHoses");
+                ComboBox cbStation = Screens.Find<ComboBox>(dlg, "cbStationAssignment");
+                cbStation.Text = "Station 1";
+                Screens.Find<TextBox>(dlg, "tbHoseID").Text = "C-1";
+                Answering(() => Screens.Find<Button>(dlg, "btnAdd").PerformClick(), Reply(DialogResult.OK));
+                Assert.Empty(lbHoses.Items);
+                cbStation.Text = "Station 2";
+                Screens.Find<Button>(dlg, "btnAdd").PerformClick();
+                Assert.Single(lbHoses.Items);
+                Screens.Find<Button>(dlg, "buttSave").PerformClick();
+            });
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Hoses WHERE HoseNumber = 'C-1' AND StationAssignment = @p0", iStation2));
+            frm.Close();
+        }
+
+        [Fact]
+        public void HosesCarryOnlyTheInspectionsOfTheWindowNewestFirst()
+        {
+            int iHose = Insert("INSERT INTO Hoses (HoseNumber) VALUES ('D-1')");
+            foreach (int iDaysAgo in new[] { 400, 3, 20 })
+                Insert("INSERT INTO HoseInspections (HoseID, InspectionDate, HoseTestPressureID, HoseTestTimeID, HoseConditionID, InspectedBy) VALUES (@p0, @p1, 1, 1, 1, @p2)",
+                    iHose, DateTime.Today.AddDays(-iDaysAgo).AddHours(10), iDaysAgo.ToString());
+
+            SQL myDB = new SQL(db.Connection);
+            List<Hose> listRecent = new List<Hose>();
+            Assert.True(myDB.GetHoses(ref listRecent, "SELECT Hoses.* FROM Hoses", 30));
+            Assert.Equal(new[] { "3", "20" }, listRecent[0].listInspections.ConvertAll(x => x.InspectedBy).ToArray());
+
+            List<Hose> listAll = new List<Hose>();
+            Assert.True(myDB.GetHoses(ref listAll, "SELECT Hoses.* FROM Hoses", 0));
+            Assert.Equal(new[] { "3", "20", "400" }, listAll[0].listInspections.ConvertAll(x => x.InspectedBy).ToArray());
         }
     }
 }
