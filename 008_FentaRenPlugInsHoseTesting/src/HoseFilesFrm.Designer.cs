@@ -68,6 +68,7 @@ namespace FentaRen.PlugIns.HoseTesting
             // 
             // lbFiles
             // 
+            this.lbFiles.BackColor = System.Drawing.SystemColors.Window;
             this.lbFiles.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lbFiles.Name = "lbFiles";
             this.lbFiles.TabIndex = 0;
