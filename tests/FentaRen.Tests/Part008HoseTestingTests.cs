@@ -33,6 +33,7 @@ namespace FentaRen.Tests
             foreach (Form f in Application.OpenForms)
                 handled.Add(f);
             int iNext = 0;
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -41,7 +42,16 @@ namespace FentaRen.Tests
                     if (f.Modal && f.Visible && !handled.Contains(f) && iNext < answers.Length)
                     {
                         handled.Add(f);
-                        answers[iNext++](f);
+                        try
+                        {
+                            answers[iNext++](f);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A failed check closes the window, so the test ends instead of waiting.
+                            failure = failure ?? ex;
+                            f.DialogResult = DialogResult.Cancel;
+                        }
                         return;
                     }
                 }
@@ -56,6 +66,8 @@ namespace FentaRen.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             Assert.Equal(answers.Length, iNext);
         }
 
