@@ -733,6 +733,148 @@ namespace FentaRen.PlugIns.HydrantTesting
             return bResult;
         }
 
+        public bool InsertHydrant(Hydrant h)
+        {
+            return SaveHydrant("INSERT INTO Hydrants (Description, BodyColor, CapsColor, NumOutlets, Latitude, Longitude, OutOfService, MonitorHydrant, " +
+                "WaterFlow, WaterSupplyType, Address, HydrantMake, HydrantYear, StationAssignmentID) VALUES (@Description, @BodyColor, @CapsColor, " +
+                "@NumOutlets, @Latitude, @Longitude, @OutOfService, @MonitorHydrant, @WaterFlow, @WaterSupplyType, @Address, @HydrantMake, " +
+                "@HydrantYear, @StationAssignmentID)", h);
+        }
+
+        public bool UpdateHydrant(Hydrant h)
+        {
+            return SaveHydrant("UPDATE Hydrants SET Description = @Description, BodyColor = @BodyColor, CapsColor = @CapsColor, NumOutlets = @NumOutlets, " +
+                "Latitude = @Latitude, Longitude = @Longitude, OutOfService = @OutOfService, MonitorHydrant = @MonitorHydrant, WaterFlow = @WaterFlow, " +
+                "WaterSupplyType = @WaterSupplyType, Address = @Address, HydrantMake = @HydrantMake, HydrantYear = @HydrantYear, " +
+                "StationAssignmentID = @StationAssignmentID WHERE ID = @ID", h);
+        }
+
+        /// <summary>
+        /// The "not set" values that GetHydrants reads back from NULL (0 coordinates, -1 flow, year
+        /// and station assignment) are written as NULL.
+        /// </summary>
+        private bool SaveHydrant(string sSQL, Hydrant h)
+        {
+            bool bResult = true;
+
+            try
+            {
+                this.ExecuteSQL(sSQL, new string[] { "@Description", "@BodyColor", "@CapsColor", "@NumOutlets", "@Latitude", "@Longitude",
+                    "@OutOfService", "@MonitorHydrant", "@WaterFlow", "@WaterSupplyType", "@Address", "@HydrantMake", "@HydrantYear",
+                    "@StationAssignmentID", "@ID" },
+                    new object[] { h.Description, h.BodyColor, h.CapsColor, h.NumOutlets, h.Latitude == 0 ? (object)DBNull.Value : h.Latitude,
+                    h.Longitude == 0 ? (object)DBNull.Value : h.Longitude, h.OutOfService, h.Monitor, h.Flow == -1 ? (object)DBNull.Value : h.Flow,
+                    h.WaterSupplyType, h.Address, h.HydrantMake, h.HydrantYear == -1 ? (object)DBNull.Value : h.HydrantYear,
+                    h.StationAssignmentID == -1 ? (object)DBNull.Value : h.StationAssignmentID, h.HydrantID });
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                bResult = false;
+            }
+
+            return bResult;
+        }
+
+        /// <summary>
+        /// Stores the inspection's own columns; the hydrant's details that it carries come from
+        /// Hydrants when it is read back.
+        /// </summary>
+        public bool InsertHydrantInspection(HydrantInspection hi)
+        {
+            bool bResult = true;
+
+            try
+            {
+                this.ExecuteSQL("INSERT INTO HydrantInspections (HydrantID, InspectionDateTime, Flushed, Problems, IsolationValve, Obstructed, Damage, Rust, " +
+                    "Clearance, StemOperation, CapsInPlace, CapsWear, CapsRust, CapsRemoved, CapsTight, CapThreadsLubricated, MonitorFullRangeOfMotion, " +
+                    "MonitorLubricated, MonitorNozzleFlow, MonitorNozzlePattern, MonitorOperatingValve, Static, Residual, Pitot, Size, InspectedBy, Comments, " +
+                    "ProblemStatement) VALUES (@HydrantID, @InspectionDateTime, @Flushed, @Problems, @IsolationValve, @Obstructed, @Damage, @Rust, " +
+                    "@Clearance, @StemOperation, @CapsInPlace, @CapsWear, @CapsRust, @CapsRemoved, @CapsTight, @CapThreadsLubricated, " +
+                    "@MonitorFullRangeOfMotion, @MonitorLubricated, @MonitorNozzleFlow, @MonitorNozzlePattern, @MonitorOperatingValve, @Static, " +
+                    "@Residual, @Pitot, @Size, @InspectedBy, @Comments, @ProblemStatement)",
+                    new string[] { "@HydrantID", "@InspectionDateTime", "@Flushed", "@Problems", "@IsolationValve", "@Obstructed", "@Damage", "@Rust",
+                    "@Clearance", "@StemOperation", "@CapsInPlace", "@CapsWear", "@CapsRust", "@CapsRemoved", "@CapsTight", "@CapThreadsLubricated",
+                    "@MonitorFullRangeOfMotion", "@MonitorLubricated", "@MonitorNozzleFlow", "@MonitorNozzlePattern", "@MonitorOperatingValve",
+                    "@Static", "@Residual", "@Pitot", "@Size", "@InspectedBy", "@Comments", "@ProblemStatement" },
+                    new object[] { hi.HydrantID, hi.DateTime, hi.Flushed, hi.Problems, hi.IsolationValve, hi.Obstructed, hi.Damage, hi.Rust,
+                    hi.Clearance, hi.StemOperation, hi.CapsInPlace, hi.CapsWear, hi.CapsRust, hi.CapsRemoved, hi.CapsTight, hi.CapThreadsLubricated,
+                    hi.MonitorFullRangeOfMotion, hi.MonitorLubricated, hi.MonitorNozzleFlow, hi.MonitorNozzlePattern, hi.MonitorOperatingValve,
+                    hi.Static, hi.Residual, hi.Pitot, hi.Size, hi.InspectedBy, hi.Comments, hi.ProblemStatement });
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                bResult = false;
+            }
+
+            return bResult;
+        }
+
+        /// <summary>
+        /// Updates the caption of file iFileID where it has one (bHasCaption), else inserts it.
+        /// </summary>
+        public bool SaveHydrantFileCaption(int iFileID, string sCaption, bool bHasCaption)
+        {
+            bool bResult = true;
+
+            try
+            {
+                this.ExecuteSQL(bHasCaption ? "UPDATE HydrantFileCaptions SET Caption = @Caption WHERE FileID = @FileID" :
+                    "INSERT INTO HydrantFileCaptions (FileID, Caption) VALUES (@FileID, @Caption)",
+                    new string[] { "@FileID", "@Caption" }, new object[] { iFileID, sCaption });
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                bResult = false;
+            }
+
+            return bResult;
+        }
+
+        public bool InsertWaterSupplyType(string sDescription)
+        {
+            bool bResult = true;
+
+            try
+            {
+                this.ExecuteSQL("INSERT INTO WaterSupplyTypes (Description) VALUES (@Description)",
+                    new string[] { "@Description" }, new object[] { sDescription });
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                bResult = false;
+            }
+
+            return bResult;
+        }
+
+        /// <summary>
+        /// Hydrants name their water source by its description, so the hydrants of the old
+        /// description are given the new one.
+        /// </summary>
+        public bool UpdateWaterSupplyType(int iID, string sOldDescription, string sDescription)
+        {
+            bool bResult = true;
+
+            try
+            {
+                this.ExecuteSQL("UPDATE WaterSupplyTypes SET Description = @Description WHERE ID = @ID",
+                    new string[] { "@Description", "@ID" }, new object[] { sDescription, iID });
+                this.ExecuteSQL("UPDATE Hydrants SET WaterSupplyType = @Description WHERE WaterSupplyType = @OldDescription",
+                    new string[] { "@Description", "@OldDescription" }, new object[] { sDescription, sOldDescription });
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                bResult = false;
+            }
+
+            return bResult;
+        }
+
         /// <summary>
         /// Applies to MySQL only. It makes up to three open attempts, but the first exception ends
         /// the loop and is shown rather than thrown, so callers can continue with a closed
@@ -844,6 +986,40 @@ namespace FentaRen.PlugIns.HydrantTesting
             catch (Exception ex)
             {
                 throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Runs sSQL with its @Name placeholders bound to the values of the same names; a name
+        /// that sSQL does not hold is left out. OleDb binds by position, so there each placeholder
+        /// becomes ? and the values are bound in the order the placeholders stand in sSQL.
+        /// </summary>
+        public void ExecuteSQL(string sSQL, string[] asNames, object[] aoValues)
+        {
+            CheckConnection();
+
+            System.Data.Common.DbCommand cmd;
+            if (bIsSQLServer)
+                cmd = new SqlCommand(sSQL, m_dbSQLconn);
+            else if (bIsMySQL)
+                cmd = new MySqlCommand(sSQL, m_MySQLconn);
+            else
+                cmd = new OleDbCommand(System.Text.RegularExpressions.Regex.Replace(sSQL, @"@\w+", "?"), m_dbconn);
+
+            using (cmd)
+            {
+                cmd.CommandTimeout = bIsMySQL ? 600 : 30;
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sSQL, @"@\w+"))
+                {
+                    if (!bIsSQLServer && !bIsMySQL || !cmd.Parameters.Contains(m.Value))
+                    {
+                        System.Data.Common.DbParameter param = cmd.CreateParameter();
+                        param.ParameterName = m.Value;
+                        param.Value = aoValues[Array.IndexOf(asNames, m.Value)];
+                        cmd.Parameters.Add(param);
+                    }
+                }
+                cmd.ExecuteNonQuery();
             }
         }
 
