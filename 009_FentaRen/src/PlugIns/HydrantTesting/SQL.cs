@@ -1011,7 +1011,7 @@ namespace FentaRen.PlugIns.HydrantTesting
                 cmd.CommandTimeout = bIsMySQL ? 600 : 30;
                 foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sSQL, @"@\w+"))
                 {
-                    if (!bIsSQLServer && !bIsMySQL || !cmd.Parameters.Contains(m.Value))
+                    if ((!bIsSQLServer && !bIsMySQL) || !cmd.Parameters.Contains(m.Value))
                     {
                         System.Data.Common.DbParameter param = cmd.CreateParameter();
                         param.ParameterName = m.Value;
