@@ -12,6 +12,7 @@ namespace FentaRen.PlugIns.Training {
 
 	using AppSettings;
 	using Logging;
+	using MaskedTextBox = global::MaskedTextBox;
 
 	/// <summary>
 	/// Summary description for EditTrainingTypesFrm.

@@ -4,7 +4,7 @@ using MySql.Data.MySqlClient;
 using MaskedTextBox;
 using NetSpell.SpellChecker.Dictionary;
 using NetSpell.SpellChecker;
-using Logging;
+using FentaRen.Logging;
 
 
 namespace FentaRen.PlugIns.Training

@@ -7,7 +7,7 @@ using System.Drawing.Printing;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Linq;
-using static FentaRen.Routines.Routines;
+//ROUTINES
 
 namespace FentaRen.PlugIns.Training
 {

@@ -6,7 +6,7 @@ using MySql.Data.MySqlClient;
 using NetSpell.SpellChecker;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using FentaRen.LogFile;
+using FentaRen.Logging;
 
 namespace FentaRen.PlugIns.Training
 {
