@@ -231,6 +231,12 @@ namespace FentaRen.PlugIns.Training
 					MessageBox.Show("You must select a subject, a type and an instructor.", "Field Required", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
+				double dHours = 0.0;
+				if (!double.TryParse(this.mtbHours.Text, out dHours))
+				{
+					MessageBox.Show("You must enter the hours of the training.", "Field Required", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				TrainingEvent te = ReadTrainingEvent(Convert.ToInt32(this.lblID2.Text));
 				LogFile.WriteLog(m_sCWD, "Updated training event " + te.iTrainingEventID.ToString());
 				if (myDB.UpdateTrainingEvent(te))
