@@ -20,6 +20,11 @@ namespace FentaRen.Tests
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
             frm.Show();
+            // MainForm shows the screen inside windowsFormsHost1. Under Mono a form with no parent
+            // never creates its handle, so its Load never runs: a plain form stands in for the host.
+            Form host = new Form();
+            host.Controls.Add(frm);
+            host.Show();
             Application.DoEvents();
             return frm;
         }

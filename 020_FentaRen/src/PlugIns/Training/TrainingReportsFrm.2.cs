@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Linq;
-//ROUTINES
 
 namespace FentaRen.PlugIns.Training
 {

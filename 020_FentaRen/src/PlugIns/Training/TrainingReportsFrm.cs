@@ -2596,11 +2596,13 @@ namespace FentaRen.PlugIns.Training
                     (myReportMode == ReportMode.YEARSUMMARY && sYear.Length > 0))
                 {
                     // The path is quoted so that spaces in the working directory or the title do
-                    // not split it into several arguments.
-                    System.Diagnostics.ProcessStartInfo proc = new System.Diagnostics.ProcessStartInfo(sAdobeExe, "\"" + sbPDFName.ToString() + "\"");
+                    // not split it into several arguments. Without Acrobat the PDF opens in the
+                    // program the system opens PDF files with; a viewer that cannot start is logged.
+                    System.Diagnostics.ProcessStartInfo proc = sAdobeExe.Length > 0 ? new System.Diagnostics.ProcessStartInfo(sAdobeExe, "\"" + sbPDFName.ToString() + "\"") : new System.Diagnostics.ProcessStartInfo(sbPDFName.ToString());
                     System.Diagnostics.Process pro = new System.Diagnostics.Process();
                     pro.StartInfo = proc;
-                    pro.Start();
+                    try { pro.Start(); }
+                    catch (System.Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                 }
             }
             catch (DocumentException de)
