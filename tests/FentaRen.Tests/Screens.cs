@@ -19,11 +19,12 @@ namespace FentaRen.Tests
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
-            frm.Show();
-            // MainForm shows the screen inside windowsFormsHost1. Under Mono a form with no parent
-            // never creates its handle, so its Load never runs: a plain form stands in for the host.
-            Form host = new Form();
+            // The host stands for MainForm's windowsFormsHost1: a screen with no parent gets no
+            // handle under Mono, so its Load never runs. Closing the screen closes the host.
+            Form host = new Form { Width = 1024, Height = 768 };
             host.Controls.Add(frm);
+            frm.FormClosed += (s, e) => host.Close();
+            frm.Show();
             host.Show();
             Application.DoEvents();
             return frm;
