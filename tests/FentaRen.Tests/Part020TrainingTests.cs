@@ -25,11 +25,11 @@ namespace FentaRen.Tests
             db.Execute("DELETE FROM TrainingEvents; DELETE FROM TrainingRecords; DELETE FROM DriverOperatorHours; DELETE FROM TrainingSubjects; " +
                 "DELETE FROM TrainingTypes; DELETE FROM Instructors; DELETE FROM Certifications; DELETE FROM CertificationGroups; DELETE FROM UserCertifications; " +
                 "DELETE FROM Firefighters; DELETE FROM Ranks; DELETE FROM NFIRSSettings; DELETE FROM Apparatus; DELETE FROM CallTypes; DELETE FROM Calls; DELETE FROM CallHistory");
-            int iRank = Insert("INSERT INTO Ranks (RankName, ISORank) VALUES ('Captain', 'Officer')", "Ranks", "ID");
+            int iRank = Insert("INSERT INTO Ranks (RankName) VALUES ('Captain')", "Ranks", "ID");
             iStation = Insert("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 1')", "NFIRSSettings", "ID");
             db.Execute("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 2')");
-            iSmith = Insert("INSERT INTO Firefighters (FFID, FirstName, LastName, FFRankID, IsActive, StationAssignment, TrainingRateType, TrainingHourlyRate) " +
-                "VALUES ('101', 'John', 'Smith', @p0, 1, @p1, 2, 15)", "Firefighters", "FirefighterID", iRank, iStation);
+            iSmith = Insert("INSERT INTO Firefighters (FFID, FirstName, LastName, FFRankID, IsActive, StationAssignment) VALUES ('101', 'John', 'Smith', @p0, 1, @p1)",
+                "Firefighters", "FirefighterID", iRank, iStation);
             iJones = Insert("INSERT INTO Firefighters (FFID, FirstName, LastName, FFRankID, IsActive, StationAssignment) VALUES ('102', 'Mary', 'Jones', @p0, 1, -1)",
                 "Firefighters", "FirefighterID", iRank);
             iEngine = Insert("INSERT INTO Apparatus (Apparatus_Name, StationAssignment) VALUES ('Engine 1', @p0)", "Apparatus", "Apparatus_id", iStation);

@@ -294,15 +294,15 @@ namespace FentaRen.PlugIns.Training
         /// </summary>
         private Firefighter ReadFirefighter(DataRow dr, bool bIncludeMI, bool bIncludeStationAssignment, bool bIncludeSuffix)
         {
-            return new Firefighter(Convert.ToInt32(dr["FireFighterID"]), dr["FFID"].ToString().Trim(), dr["RadioID"].ToString(), dr["FirstName"].ToString().Trim(),
-                dr["LastName"].ToString().Trim(), bIncludeMI ? dr["MI"].ToString().Trim() : string.Empty, dr["FFEmail"].ToString().Trim(), dr["Email2"].ToString(),
-                Convert.ToInt32(dr["RankID"]), dr["RankName"].ToString().Trim(), Convert.ToBoolean(dr["IsActive"]), dr["Password"].ToString().Trim(),
-                dr["Address"].ToString().Trim(), dr["City"].ToString().Trim(), dr["State"].ToString().Trim(), dr["Zip"].ToString().Trim(),
-                mySecurity.DecryptString(dr["SSN"].ToString().Trim()), GetDate(dr, "DOB"), GetDate(dr, "InService"), dr["Phone1"].ToString().Trim(),
-                dr["Phone2"].ToString().Trim(), bIncludeStationAssignment ? GetInt(dr, "StationAssignment", -1) : -1, bIncludeSuffix ? dr["Suffix"].ToString() : string.Empty,
-                GetDouble(dr, "HourlyRate"), dr["DLNumber"].ToString(), dr["FEMAStudentID"].ToString(), GetDate(dr, "DLExpDate"), GetInt(dr, "FFTag", -1),
-                GetInt(dr, "RateType", 0), GetDouble(dr, "TrainingHourlyRate"), GetInt(dr, "TrainingRateType", 0), dr["Address2"].ToString(), GetInt(dr, "MaritalStatus", -1),
-                dr["Pager"].ToString(), GetInt(dr, "CallRateRound", -1), GetInt(dr, "TrainingRateRound", -1), GetDate(dr, "InActiveDate"), dr["Carrier"].ToString());
+            return new Firefighter(Convert.ToInt32(dr["FireFighterID"]), dr["FFID"].ToString().Trim(), GetText(dr, "RadioID"), dr["FirstName"].ToString().Trim(),
+                dr["LastName"].ToString().Trim(), bIncludeMI ? GetText(dr, "MI") : string.Empty, GetText(dr, "FFEmail"), GetText(dr, "Email2"),
+                Convert.ToInt32(dr["RankID"]), dr["RankName"].ToString().Trim(), Convert.ToBoolean(dr["IsActive"]), GetText(dr, "Password"),
+                GetText(dr, "Address"), GetText(dr, "City"), GetText(dr, "State"), GetText(dr, "Zip"), mySecurity.DecryptString(GetText(dr, "SSN")),
+                GetDate(dr, "DOB"), GetDate(dr, "InService"), GetText(dr, "Phone1"), GetText(dr, "Phone2"),
+                bIncludeStationAssignment ? GetInt(dr, "StationAssignment", -1) : -1, bIncludeSuffix ? GetText(dr, "Suffix") : string.Empty,
+                GetDouble(dr, "HourlyRate"), GetText(dr, "DLNumber"), GetText(dr, "FEMAStudentID"), GetDate(dr, "DLExpDate"), GetInt(dr, "FFTag", -1),
+                GetInt(dr, "RateType", 0), GetDouble(dr, "TrainingHourlyRate"), GetInt(dr, "TrainingRateType", 0), GetText(dr, "Address2"), GetInt(dr, "MaritalStatus", -1),
+                GetText(dr, "Pager"), GetInt(dr, "CallRateRound", -1), GetInt(dr, "TrainingRateRound", -1), GetDate(dr, "InActiveDate"), GetText(dr, "Carrier"));
         }
 
         public bool GetRanks(ref List<FFRank> listRanks)
@@ -313,7 +313,7 @@ namespace FentaRen.PlugIns.Training
                 foreach (DataRow dr in GetTable("SELECT * FROM Ranks ORDER BY DisplayOrder, RankName", "Ranks").Rows)
                 {
                     listRanks.Add(new FFRank(Convert.ToInt32(dr["ID"]), dr["RankName"].ToString().Trim(), GetDouble(dr, "FlatRate"), GetDouble(dr, "PerHourRate"),
-                        GetBool(dr, "IsOfficer"), GetInt(dr, "DisplayOrder", 0), dr["ISORank"].ToString().Trim()));
+                        GetBool(dr, "IsOfficer"), GetInt(dr, "DisplayOrder", 0), GetText(dr, "ISORank")));
                 }
             }
             catch (Exception ex)
@@ -987,24 +987,36 @@ namespace FentaRen.PlugIns.Training
             return cmd;
         }
 
+        // A column that is null, or that the table does not have, reads as the default: the
+        // personnel, rank and call columns beyond the basic ones are not in every database.
+        private static bool IsNull(DataRow dr, string sColumn)
+        {
+            return !dr.Table.Columns.Contains(sColumn) || dr[sColumn].Equals(DBNull.Value);
+        }
+
         private static int GetInt(DataRow dr, string sColumn, int iDefault)
         {
-            return dr[sColumn].Equals(DBNull.Value) ? iDefault : Convert.ToInt32(dr[sColumn]);
+            return IsNull(dr, sColumn) ? iDefault : Convert.ToInt32(dr[sColumn]);
         }
 
         private static double GetDouble(DataRow dr, string sColumn)
         {
-            return dr[sColumn].Equals(DBNull.Value) ? 0.0 : Convert.ToDouble(dr[sColumn]);
+            return IsNull(dr, sColumn) ? 0.0 : Convert.ToDouble(dr[sColumn]);
         }
 
         private static bool GetBool(DataRow dr, string sColumn)
         {
-            return !dr[sColumn].Equals(DBNull.Value) && Convert.ToBoolean(dr[sColumn]);
+            return !IsNull(dr, sColumn) && Convert.ToBoolean(dr[sColumn]);
         }
 
         private static DateTime GetDate(DataRow dr, string sColumn)
         {
-            return dr[sColumn].Equals(DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(dr[sColumn]);
+            return IsNull(dr, sColumn) ? DateTime.MinValue : Convert.ToDateTime(dr[sColumn]);
+        }
+
+        private static string GetText(DataRow dr, string sColumn)
+        {
+            return IsNull(dr, sColumn) ? string.Empty : dr[sColumn].ToString().Trim();
         }
 
         /// <summary>
