@@ -7,7 +7,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 
-using Logging;
+using FentaRen.Logging;
 using MySql.Data.MySqlClient;
 
 namespace FentaRen.PlugIns.PPE
