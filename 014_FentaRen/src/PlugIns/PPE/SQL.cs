@@ -1724,5 +1724,150 @@ namespace FentaRen.PlugIns.PPE
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// Adds one item. Dates left at DateTime.MinValue, and a station or issued-to person of -1,
+        /// are stored as NULL, the way GetPPE reads them back.
+        /// </summary>
+        public bool InsertPPE(PPE myPPE)
+        {
+            return ExecuteParameterSQL("INSERT INTO PPE (PPEName, StationAssignmentID, PPEType, FFIDIssuedTo, IssueDate, Manufacturer, PurchaseDate, Location, EndOfServiceDate, " +
+                "IssueCondition, ModelOrDesign, PPESize, SerialNumber, ManufactureDate, Cost) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14)",
+                PPEValues(myPPE));
+        }
+
+        public bool UpdatePPE(PPE myPPE)
+        {
+            List<object> values = new List<object>(PPEValues(myPPE));
+            values.Add(myPPE.PPEID);
+            return ExecuteParameterSQL("UPDATE PPE SET PPEName = @p0, StationAssignmentID = @p1, PPEType = @p2, FFIDIssuedTo = @p3, IssueDate = @p4, Manufacturer = @p5, " +
+                "PurchaseDate = @p6, Location = @p7, EndOfServiceDate = @p8, IssueCondition = @p9, ModelOrDesign = @p10, PPESize = @p11, SerialNumber = @p12, " +
+                "ManufactureDate = @p13, Cost = @p14 WHERE ID = @p15", values.ToArray());
+        }
+
+        /// <summary>
+        /// Removes the item with its inspections and actions.
+        /// </summary>
+        public bool DeletePPE(int iPPEID)
+        {
+            return ExecuteParameterSQL("DELETE FROM PPEInspections WHERE PPEID = @p0", iPPEID) &&
+                ExecuteParameterSQL("DELETE FROM PPEActions WHERE PPEID = @p0", iPPEID) &&
+                ExecuteParameterSQL("DELETE FROM PPE WHERE ID = @p0", iPPEID);
+        }
+
+        /// <summary>
+        /// Adds one inspection with all 68 check flags, each in the column of its own name.
+        /// </summary>
+        public bool InsertPPEInspection(PPEInspection myInspection)
+        {
+            List<string> listChecks = PPEChecks.AllNames();
+            List<object> values = new List<object> { myInspection.PPEID, myInspection.InspectionDate, myInspection.InspectedBy, myInspection.InspectionType, myInspection.Comments };
+            StringBuilder sbColumns = new StringBuilder("PPEID, InspectionDate, InspectedBy, InspectionType, Comments");
+            StringBuilder sbValues = new StringBuilder("@p0, @p1, @p2, @p3, @p4");
+            foreach (string sCheck in listChecks)
+            {
+                sbColumns.AppendFormat(", {0}", sCheck);
+                sbValues.AppendFormat(", @p{0}", values.Count);
+                values.Add(PPEChecks.Get(myInspection, sCheck));
+            }
+            return ExecuteParameterSQL("INSERT INTO PPEInspections (" + sbColumns.ToString() + ") VALUES (" + sbValues.ToString() + ")", values.ToArray());
+        }
+
+        public bool DeletePPEInspection(int iID)
+        {
+            return ExecuteParameterSQL("DELETE FROM PPEInspections WHERE ID = @p0", iID);
+        }
+
+        public bool InsertPPEAction(PPEAction myAction)
+        {
+            return ExecuteParameterSQL("INSERT INTO PPEActions (PPEID, PPEActionDate, ActionPerformed, Reason, WhoPerformed, Description) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                myAction.PPEID, DateOrNull(myAction.PPEActionDate), myAction.ActionPerformed, myAction.Reason, myAction.WhoPerformed, myAction.Description);
+        }
+
+        public bool DeletePPEAction(int iID)
+        {
+            return ExecuteParameterSQL("DELETE FROM PPEActions WHERE ID = @p0", iID);
+        }
+
+        public bool InsertPPEFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("INSERT INTO PPEFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption);
+        }
+
+        public bool UpdatePPEFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("UPDATE PPEFileCaptions SET Caption = @p0 WHERE FileID = @p1", sCaption, iFileID);
+        }
+
+        public bool DeletePPEFileCaption(int iFileID)
+        {
+            return ExecuteParameterSQL("DELETE FROM PPEFileCaptions WHERE FileID = @p0", iFileID);
+        }
+
+        private object[] PPEValues(PPE p)
+        {
+            return new object[] { p.PPEName, p.StationAssignmentID == -1 ? (object)DBNull.Value : p.StationAssignmentID, p.PPEType,
+                p.FFIDIssuedTo == -1 ? (object)DBNull.Value : p.FFIDIssuedTo, DateOrNull(p.IssueDate), p.Manufacturer, DateOrNull(p.PurchaseDate), p.Location,
+                DateOrNull(p.EndOfServiceDate), p.IssueCondition, p.ModelOrDesign, p.Size, p.SerialNumber, DateOrNull(p.ManufactureDate), p.Cost };
+        }
+
+        private object DateOrNull(DateTime dt)
+        {
+            return dt == DateTime.MinValue ? (object)DBNull.Value : dt;
+        }
+
+        /// <summary>
+        /// Runs one write with its values as parameters @p0, @p1, … in the order given. OleDb
+        /// binds by position, so there the markers become ?. Returns false, after a message box,
+        /// if the statement throws.
+        /// </summary>
+        private bool ExecuteParameterSQL(string sSQL, params object[] values)
+        {
+            bool bSuccess = true;
+
+            try
+            {
+                CheckConnection();
+                if (bIsSQLServer)
+                {
+                    using (SqlCommand sqlcmd = new SqlCommand(sSQL, m_dbSQLconn))
+                    {
+                        sqlcmd.CommandType = CommandType.Text;
+                        sqlcmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            sqlcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        sqlcmd.ExecuteNonQuery();
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlCommand mySQLcmd = new MySqlCommand(sSQL, m_MySQLconn))
+                    {
+                        mySQLcmd.CommandTimeout = 600;
+                        for (int i = 0; i < values.Length; i++)
+                            mySQLcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        mySQLcmd.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    using (OleDbCommand oledbCmd = new OleDbCommand(System.Text.RegularExpressions.Regex.Replace(sSQL, @"@p\d+", "?"), m_dbconn))
+                    {
+                        oledbCmd.CommandType = CommandType.Text;
+                        oledbCmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            oledbCmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        oledbCmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                bSuccess = false;
+            }
+
+            return bSuccess;
+        }
     }
 }

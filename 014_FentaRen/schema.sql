@@ -1,0 +1,181 @@
+-- PPE items, their inspections (one flag per numbered check of the item's type, as in
+-- PPEInspection), the actions performed on them and the captions of the PPE files.
+-- Inventory's MoveInventoryTOPPEFrm adds items with PPEName, PPEType, Location, SerialNumber,
+-- PPESize, PurchaseDate and Cost only.
+CREATE TABLE IF NOT EXISTS PPE (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  PPEName VARCHAR(128),
+  PPEType VARCHAR(100),
+  PPESize VARCHAR(50),
+  SerialNumber VARCHAR(50),
+  ModelOrDesign VARCHAR(100),
+  Manufacturer VARCHAR(100),
+  Location VARCHAR(128),
+  StationAssignmentID INT NULL,
+  FFIDIssuedTo INT NULL,
+  IssueDate DATETIME NULL,
+  IssueCondition VARCHAR(100),
+  PurchaseDate DATETIME NULL,
+  ManufactureDate DATETIME NULL,
+  EndOfServiceDate DATETIME NULL,
+  Cost DOUBLE NULL
+);
+
+CREATE TABLE IF NOT EXISTS PPEInspections (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  PPEID INT NOT NULL,
+  InspectionDate DATETIME NOT NULL,
+  InspectedBy VARCHAR(100),
+  InspectionType VARCHAR(50),
+  Comments TEXT,
+  CoatRoutine1 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatRoutine2 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatRoutine3 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatRoutine4 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatRoutine5 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatRoutine6 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatRoutine7 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced1 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced2 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced3 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced4 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced5 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced6 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced7 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced8 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced9 TINYINT(1) NOT NULL DEFAULT 0,
+  CoatAdvanced10 TINYINT(1) NOT NULL DEFAULT 0,
+  PantRoutine1 TINYINT(1) NOT NULL DEFAULT 0,
+  PantRoutine2 TINYINT(1) NOT NULL DEFAULT 0,
+  PantRoutine3 TINYINT(1) NOT NULL DEFAULT 0,
+  PantRoutine4 TINYINT(1) NOT NULL DEFAULT 0,
+  PantRoutine5 TINYINT(1) NOT NULL DEFAULT 0,
+  PantRoutine6 TINYINT(1) NOT NULL DEFAULT 0,
+  PantRoutine7 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced1 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced2 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced3 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced4 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced5 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced6 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced7 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced8 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced9 TINYINT(1) NOT NULL DEFAULT 0,
+  PantAdvanced10 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetRoutine1 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetRoutine2 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetRoutine3 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetRoutine4 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetRoutine5 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetRoutine6 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetRoutine7 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetAdvanced1 TINYINT(1) NOT NULL DEFAULT 0,
+  HelmetAdvanced2 TINYINT(1) NOT NULL DEFAULT 0,
+  GlovesRoutine1 TINYINT(1) NOT NULL DEFAULT 0,
+  GlovesRoutine2 TINYINT(1) NOT NULL DEFAULT 0,
+  GlovesRoutine3 TINYINT(1) NOT NULL DEFAULT 0,
+  GlovesRoutine4 TINYINT(1) NOT NULL DEFAULT 0,
+  GlovesRoutine5 TINYINT(1) NOT NULL DEFAULT 0,
+  GlovesRoutine6 TINYINT(1) NOT NULL DEFAULT 0,
+  GlovesRoutine7 TINYINT(1) NOT NULL DEFAULT 0,
+  HoodRoutine1 TINYINT(1) NOT NULL DEFAULT 0,
+  HoodRoutine2 TINYINT(1) NOT NULL DEFAULT 0,
+  HoodRoutine3 TINYINT(1) NOT NULL DEFAULT 0,
+  HoodRoutine4 TINYINT(1) NOT NULL DEFAULT 0,
+  HoodRoutine5 TINYINT(1) NOT NULL DEFAULT 0,
+  HoodAdvanced1 TINYINT(1) NOT NULL DEFAULT 0,
+  HoodAdvanced2 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearRoutine1 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearRoutine2 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearRoutine3 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearRoutine4 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearRoutine5 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearRoutine6 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearRoutine7 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearAdvanced1 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearAdvanced2 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearAdvanced3 TINYINT(1) NOT NULL DEFAULT 0,
+  FootwearAdvanced4 TINYINT(1) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS PPEActions (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  PPEID INT NOT NULL,
+  PPEActionDate DATETIME NULL,
+  ActionPerformed VARCHAR(255),
+  Reason VARCHAR(255),
+  WhoPerformed VARCHAR(100),
+  Description TEXT
+);
+
+CREATE TABLE IF NOT EXISTS PPEFileCaptions (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  FileID INT NOT NULL,
+  Caption TEXT
+);
+
+-- Main-program tables (007_FentaRen/schema.sql) that this plug-in's SQL reads and writes.
+CREATE TABLE IF NOT EXISTS NFIRSSettings (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Type VARCHAR(50),
+  Setting VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS Audit (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  TimeStamp DATETIME,
+  Item VARCHAR(255),
+  Description VARCHAR(255),
+  FSSModule VARCHAR(50),
+  UserID INT
+);
+
+CREATE TABLE IF NOT EXISTS Ranks (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  RankName VARCHAR(50)
+);
+
+CREATE TABLE IF NOT EXISTS Passwords (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  FirefighterID INT NOT NULL,
+  Password VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS Firefighters (
+  FireFighterID INT AUTO_INCREMENT PRIMARY KEY,
+  FFID VARCHAR(50),
+  RadioID VARCHAR(50),
+  FirstName VARCHAR(100),
+  LastName VARCHAR(100),
+  MI VARCHAR(10),
+  Suffix VARCHAR(20),
+  FFRankID INT,
+  FFEmail VARCHAR(255),
+  Email2 VARCHAR(255),
+  IsActive TINYINT(1) NOT NULL DEFAULT 1,
+  Address VARCHAR(255),
+  Address2 VARCHAR(255),
+  City VARCHAR(100),
+  State VARCHAR(50),
+  Zip VARCHAR(20),
+  SSN VARCHAR(255),
+  DOB DATETIME NULL,
+  InService DATETIME NULL,
+  DLExpDate DATETIME NULL,
+  InActiveDate DATETIME NULL,
+  DLNumber VARCHAR(50),
+  FEMAStudentID VARCHAR(50),
+  Phone1 VARCHAR(50),
+  Phone2 VARCHAR(50),
+  Pager VARCHAR(50),
+  Carrier VARCHAR(100),
+  StationAssignment INT NULL,
+  FFTag INT NULL,
+  MaritalStatus INT NULL,
+  HourlyRate DOUBLE NULL,
+  RateType INT NULL,
+  CallRateRound INT NULL,
+  TrainingHourlyRate DOUBLE NULL,
+  TrainingRateType INT NULL,
+  TrainingRateRound INT NULL
+);
