@@ -464,7 +464,7 @@ namespace FentaRen.PlugIns.PPE
             this.gbInspection.Controls.Add(this.dtpInspectionDate);
             this.gbInspection.Controls.Add(this.lblInspectionDate);
             this.gbInspection.Location = new System.Drawing.Point(10, 280);
-            this.gbInspection.Size = new System.Drawing.Size(640, 335);
+            this.gbInspection.Size = new System.Drawing.Size(640, 360);
             this.gbInspection.Text = "Inspection";
             this.gbInspection.Name = "gbInspection";
             // 
@@ -531,7 +531,7 @@ namespace FentaRen.PlugIns.PPE
             this.pnlChecks.AutoScroll = true;
             this.pnlChecks.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlChecks.Location = new System.Drawing.Point(10, 130);
-            this.pnlChecks.Size = new System.Drawing.Size(615, 80);
+            this.pnlChecks.Size = new System.Drawing.Size(615, 105);
             this.pnlChecks.Name = "pnlChecks";
             // 
             // lvInspections
@@ -545,7 +545,7 @@ namespace FentaRen.PlugIns.PPE
             this.lvInspections.FullRowSelect = true;
             this.lvInspections.HideSelection = false;
             this.lvInspections.MultiSelect = false;
-            this.lvInspections.Location = new System.Drawing.Point(10, 215);
+            this.lvInspections.Location = new System.Drawing.Point(10, 240);
             this.lvInspections.Size = new System.Drawing.Size(615, 80);
             this.lvInspections.UseCompatibleStateImageBehavior = false;
             this.lvInspections.View = System.Windows.Forms.View.Details;
@@ -578,7 +578,7 @@ namespace FentaRen.PlugIns.PPE
             // 
             // btnDeleteInspection
             // 
-            this.btnDeleteInspection.Location = new System.Drawing.Point(10, 300);
+            this.btnDeleteInspection.Location = new System.Drawing.Point(10, 325);
             this.btnDeleteInspection.Size = new System.Drawing.Size(130, 25);
             this.btnDeleteInspection.Text = "Delete Inspection";
             this.btnDeleteInspection.Click += new System.EventHandler(this.btnDeleteInspection_Click);
@@ -599,7 +599,7 @@ namespace FentaRen.PlugIns.PPE
             this.gbActions.Controls.Add(this.lblActionPerformed);
             this.gbActions.Controls.Add(this.dtpActionDate);
             this.gbActions.Controls.Add(this.lblActionDate);
-            this.gbActions.Location = new System.Drawing.Point(10, 620);
+            this.gbActions.Location = new System.Drawing.Point(10, 645);
             this.gbActions.Size = new System.Drawing.Size(640, 250);
             this.gbActions.Text = "Actions";
             this.gbActions.Name = "gbActions";

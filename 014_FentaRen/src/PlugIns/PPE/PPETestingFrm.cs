@@ -276,11 +276,11 @@ namespace FentaRen.PlugIns.PPE
                 CheckBox cbCheck = new CheckBox();
                 cbCheck.Name = "cb" + sCheck;
                 cbCheck.Text = PPEChecks.Caption(sCheck);
-                cbCheck.Width = 95;
+                cbCheck.Width = 115;
                 cbCheck.Location = new System.Drawing.Point(iX, iY);
                 pnlChecks.Controls.Add(cbCheck);
 
-                iX += 100;
+                iX += 120;
                 if (iX > 500)
                 {
                     iX = 5;
