@@ -160,6 +160,33 @@ namespace FentaRen.Tests
             Assert.Equal(DBNull.Value, db.Scalar("SELECT FFIDIssuedTo FROM PPE"));
         }
 
+        /// <summary>
+        /// Only with expiration date tracking installed: the first save adds the expiration item,
+        /// the next one updates it.
+        /// </summary>
+        [Fact]
+        public void EndOfServiceDateIsKeptAsTheExpirationDateWithExpirationDateTracking()
+        {
+            db.Execute("DELETE FROM Products");
+            db.Execute("INSERT INTO PPE (PPEName, PPEType, SerialNumber) VALUES ('Coat 12', 'Coat', 'C-12')");
+            bool[] abInstalled = { false, true, true };
+            for (int i = 0; i < abInstalled.Length; i++)
+            {
+                Form frm = Screens.Open(Dll, Ns + "PPETestingFrm", db.Connection, db.CWD, abInstalled[i], 7);
+                Select(frm, "lvPPE", 0);
+                DateTimePicker dtpEndOfServiceDate = Screens.Find<DateTimePicker>(frm, "dtpEndOfServiceDate");
+                dtpEndOfServiceDate.Value = new DateTime(2030, 1, i + 1);
+                dtpEndOfServiceDate.Checked = true;
+                Click(frm, "tsbSave");
+                frm.Close();
+                if (i == 0)
+                    Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            }
+
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            Assert.Equal(new DateTime(2030, 1, 3), db.Scalar("SELECT ExpirationDate FROM Products WHERE ItemName = 'Coat Coat 12' AND Description = 'C-12'"));
+        }
+
         [Fact]
         public void DeleteTouchesNoOtherItemsInspectionsOrActions()
         {

@@ -346,13 +346,34 @@ namespace FentaRen.PlugIns.PPE
                 }
 
                 if (bSaved)
+                {
+                    SaveExpirationDate(myPPE);
                     LoadPPE();
+                }
             }
             catch (Exception ex)
             {
                 LogFile.WriteLog(m_sCWD, ex.ToString());
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// With expiration date tracking installed, an item's end of service date is its
+        /// expiration date there: the expiration item that GetCountOfExpirationDates finds (by the
+        /// name, or the type and the name) gets the date, and with none, one named "Type Name" is
+        /// added.
+        /// </summary>
+        private void SaveExpirationDate(PPE myPPE)
+        {
+            if (!m_bExpirationDateTrackingInstalled || myPPE.EndOfServiceDate == DateTime.MinValue)
+                return;
+
+            int iID = -1;
+            if (myDB.GetCountOfExpirationDates(myPPE.PPEName, myPPE.PPEType, ref iID) == 0)
+                myDB.InsertExpirationDate((myPPE.PPEType + " " + myPPE.PPEName).Trim(), myPPE.SerialNumber, myPPE.Location, myPPE.EndOfServiceDate);
+            else
+                myDB.UpdateExpirationDate(iID, myPPE.EndOfServiceDate);
         }
 
         private void tsbDelete_Click(object sender, EventArgs e)

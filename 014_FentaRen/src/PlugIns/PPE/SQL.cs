@@ -1789,6 +1789,21 @@ namespace FentaRen.PlugIns.PPE
             return ExecuteParameterSQL("DELETE FROM PPEActions WHERE ID = @p0", iID);
         }
 
+        /// <summary>
+        /// Adds an expiration item (ExpirationDateTracking's Products) with no days of notice and no
+        /// notification group.
+        /// </summary>
+        public bool InsertExpirationDate(string sItemName, string sDescription, string sLocation, DateTime dtExpirationDate)
+        {
+            return ExecuteParameterSQL("INSERT INTO Products (ItemName, Description, Location, ExpirationDate, DaysNotice, NotificationGroupID) VALUES (@p0, @p1, @p2, @p3, 0, -1)",
+                sItemName, sDescription, sLocation, dtExpirationDate);
+        }
+
+        public bool UpdateExpirationDate(int iID, DateTime dtExpirationDate)
+        {
+            return ExecuteParameterSQL("UPDATE Products SET ExpirationDate = @p0 WHERE ID = @p1", dtExpirationDate, iID);
+        }
+
         public bool InsertPPEFileCaption(int iFileID, string sCaption)
         {
             return ExecuteParameterSQL("INSERT INTO PPEFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption);
