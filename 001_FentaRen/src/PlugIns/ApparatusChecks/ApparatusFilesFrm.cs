@@ -68,7 +68,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
 
         private string GetSelectedFile()
         {
-            return dgvFiles.SelectedRows.Count == 0 ? string.Empty : dgvFiles.SelectedRows[0].Cells["FileName"].Value.ToString();
+            return dgvFiles.SelectedRows.Count == 0 ? string.Empty : Convert.ToString(dgvFiles.SelectedRows[0].Cells["FileName"].Value);
         }
 
         private void EnableButtons()
@@ -112,7 +112,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
         private void dgvFiles_SelectionChanged(object sender, EventArgs e)
         {
             if (dgvFiles.SelectedRows.Count > 0)
-                tbCaption.Text = dgvFiles.SelectedRows[0].Cells["Caption"].Value.ToString();
+                tbCaption.Text = Convert.ToString(dgvFiles.SelectedRows[0].Cells["Caption"].Value);
             EnableButtons();
         }
 
