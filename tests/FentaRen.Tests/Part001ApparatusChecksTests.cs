@@ -378,5 +378,66 @@ namespace FentaRen.Tests
             Assert.Equal("Check the oil first.", Find<RichTextBox>(frm, "rtbInstructions").Text.Trim());
             frm.Close();
         }
+
+        [Fact]
+        public void CheckWithARequiredQuestionUnansweredIsNotStored()
+        {
+            int iFF = NewFirefighter("Eve", "Hasty");
+            int iApparatus = NewApparatus("Engine 151");
+            Insert("INSERT INTO ApparatusQuestions (ApparatusQuestion, ApparatusQuestionType, ApparatusID, Required, OrderBy) VALUES ('Hours on pump', 1, @p0, 1, 1)", iApparatus);
+
+            Form frm = Open("NewTruckCheck", db.Connection, db.CWD, iFF);
+            Pick(Find<ComboBox>(frm, "cbApparatus"), "Engine 151");
+            ClickAnswering(Find<Button>(frm, "btnSave").PerformClick, dialog => PressButton(dialog, "OK"));
+
+            Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM Completed_TruckChecks WHERE Apparatus = 'Engine 151'"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void ProblemsAssignedToMeAndReopenedProblemLosesItsFixDate()
+        {
+            int iMe = NewFirefighter("Flo", "Mechanic");
+            int iOther = NewFirefighter("Gus", "Other");
+            int iApparatus = NewApparatus("Engine 161");
+            db.Execute("INSERT INTO ApparatusProblems (ApparatusID, Equipment, DateReported, Problem, AssignedToID, Fixed, DateFixed) VALUES (@p0, '', @p1, 'Siren dead', @p2, 1, @p1)",
+                       iApparatus, DateTime.Now, iMe);
+            db.Execute("INSERT INTO ApparatusProblems (ApparatusID, Equipment, DateReported, Problem, AssignedToID, Fixed) VALUES (@p0, '', @p1, 'Wipers worn', @p2, 0)",
+                       iApparatus, DateTime.Now, iOther);
+
+            Form frm = Open("ApparatusProblemsFrm", db.Connection, db.CWD, "Flo Mechanic");
+            Find<CheckBox>(frm, "cbShowFixed").Checked = true;
+            Find<CheckBox>(frm, "cbAssignedToMe").Checked = true;
+            DataGridViewRow row = Find<DataGridView>(frm, "dgvProblems").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("Siren dead", row.Cells["Problem"].Value);
+
+            row.Selected = true;
+            Find<CheckBox>(frm, "cbFixed").Checked = false;
+            Find<Button>(frm, "btnSave").PerformClick();
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT Fixed FROM ApparatusProblems WHERE Problem = 'Siren dead'")));
+            Assert.Equal(DBNull.Value, db.Scalar("SELECT DateFixed FROM ApparatusProblems WHERE Problem = 'Siren dead'"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void ChecklistShowsTheApparatusOwnInstructionsElseTheDefault()
+        {
+            NewApparatus("Engine 171");
+            NewApparatus("Engine 172");
+            Form frmEdit = Open("EditInstructionsFrm", db.Connection, db.CWD);
+            Find<RichTextBox>(frmEdit, "rtbInstructions").Text = @"Default: open C:\Checklists first.";
+            Find<Button>(frmEdit, "btnSave").PerformClick();
+            Pick(Find<ComboBox>(frmEdit, "cbApparatus"), "Engine 171");
+            Find<RichTextBox>(frmEdit, "rtbInstructions").Text = "Engine 171: drain the tank.";
+            Find<Button>(frmEdit, "btnSave").PerformClick();
+            frmEdit.Close();
+
+            Form frm = Open("View_Checklist", db.Connection, db.CWD);
+            Pick(Find<ComboBox>(frm, "cbApparatus"), "Engine 171");
+            Assert.Equal("Engine 171: drain the tank.", Find<RichTextBox>(frm, "richTextBox2").Text.Trim());
+            Pick(Find<ComboBox>(frm, "cbApparatus"), "Engine 172");
+            Assert.Equal(@"Default: open C:\Checklists first.", Find<RichTextBox>(frm, "richTextBox2").Text.Trim());
+            frm.Close();
+        }
     }
 }
