@@ -151,6 +151,9 @@ namespace FentaRen.Tests
             int iB = NewApparatus("Ladder 52");
             int iGroup1 = Insert("INSERT INTO Groups (GroupName, Color) VALUES ('Blue', '#0000FF')");
             int iGroup2 = Insert("INSERT INTO Groups (GroupName, Color) VALUES ('Red', '#FF0000')");
+            FentaRen.AppSettings.Settings settings = new FentaRen.AppSettings.Settings(db.Connection);
+            settings.ApparatusCheckIntervalDays = 7;
+            settings.Save();
 
             Form frm = Open("ScheduleFrm", db.Connection, true, db.CWD);
             ToolStripButton tsbCreate = Find<ToolStrip>(frm, "toolStrip1").Items.Cast<ToolStripItem>().OfType<ToolStripButton>().First(b => b.Name == "tsbCreateSchedule");
