@@ -79,6 +79,13 @@ namespace FentaRen
         public bool m_bExportedToNFIRS;
 
         /// <summary>
+        /// A call not yet saved: no ID, every field at its default.
+        /// </summary>
+        public CallRecord()
+        {
+        }
+
+        /// <summary>
         /// Every parameter is positional and many share a type, so swapping two ints or strings
         /// compiles without error. The street fields are assigned in a different order than they
         /// are declared, but each one is matched by name.

@@ -36,5 +36,14 @@ namespace FentaRen.PlugIns.Incentives
         public DateTime EnRouteHospital { get; set; } = DateTime.MinValue;
         public DateTime ArriveHospital { get; set; } = DateTime.MinValue;
         public List<VitalSign> listVitalSigns = new List<VitalSign>();
+
+        /// <summary>
+        /// The patient's address on one line: street, city, state and ZIP, the blank parts left out.
+        /// </summary>
+        public string GetAddress()
+        {
+            string sCityStateZip = (PatientCity + " " + PatientState + " " + PatientZip).Trim();
+            return PatientAddress.Trim().Length > 0 && sCityStateZip.Length > 0 ? PatientAddress.Trim() + ", " + sCityStateZip : (PatientAddress.Trim() + sCityStateZip);
+        }
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using AppSettings;
+using FentaRen.AppSettings;
 using iTextSharp.text.pdf;   // itextsharp.dll
 using iTextSharp.text;   // itextsharp.dll
 using Rectangle = iTextSharp.text.Rectangle;

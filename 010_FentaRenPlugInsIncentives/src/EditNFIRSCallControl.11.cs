@@ -6,14 +6,11 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Windows;
 using FentaRen;
-using LanneraFD;
-using AppSettings;
+using FentaRen.AppSettings;
 using NetSpell;
-using Maskedtextbox;
-using Emailsender;
-using ADVWinLib;
-using Logging;
-using InputForms;
+using MaskedTextBox;
+using FentaRen.Emailsender;
+using FentaRen.Logging;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.xml;
@@ -22,7 +19,6 @@ using iTextSharp.text.html.simpleparser;
 using Microsoft.WindowsAzure.Storage;
 using Microsoft.WindowsAzure.Storage.Auth;
 using Microsoft.WindowsAzure.Storage.Blob;
-using FentaRen.QuickNIST.QuickCentral.JSONDataConnector.Controllers;
 using mySQL = MySql.Data.MySqlClient;
 
 

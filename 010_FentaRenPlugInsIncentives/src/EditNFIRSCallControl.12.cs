@@ -5,8 +5,8 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using FentaRen.PlugIns.AppSettings;
-using FentaRen.PlugIns.Logging;
+using FentaRen.AppSettings;
+using FentaRen.Logging;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 

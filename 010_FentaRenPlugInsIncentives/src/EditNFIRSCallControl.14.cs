@@ -1,4 +1,4 @@
-using FentaRen.MaskedTextBox;
+using MaskedTextBox;
 using FentaRen.Logging;
 using FentaRen.Emailsender;
 using FentaRen.AppSettings;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using MaskedTextBoxNS;
+using MaskedTextBox;
 using System.Data.SqlClient;
-using ThumbnailListLibrary;
-using EmailSenderLibraryClassic;
 using System.Drawing.Printing;
 using System.Drawing;
 using Microsoft.WindowsAzure.Storage.Blob;
@@ -66,7 +64,7 @@ namespace FentaRen.PlugIns.Incentives
                     string sApparatusName = GetApparatusName(attendee.ApparatusID);
 
                     string sNFIRSID = GetApparatusNFIRSID(attendee.ApparatusID);
-                    string sNFIRSType = GetApparatusNFIRSType(attendee.ApparatusID);
+                    string sNFIRSType = GetApparatusType(attendee.ApparatusID);
 
                     // Units are de-duplicated by display name, not by ID. The hours stored are
                     // those of the first attendee seen on each unit, and later attendees on the

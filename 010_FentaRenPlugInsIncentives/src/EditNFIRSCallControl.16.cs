@@ -12,13 +12,10 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 
 using FentaRen.AppSettings;
-using FentaRen.Common;
 using FentaRen.Logging;
 
-using SpellChecker;
-using WizardControls;
-using EmailSender;
-using CustomMaskedTextBox;
+using FentaRen.Emailsender;
+using MaskedTextBox;
 
 using Microsoft.WindowsAzure.Storage; // Namespace for CloudStorageAccount
 using Microsoft.WindowsAzure.Storage.Blob; // Namespace for Blob storage service.
@@ -458,7 +455,7 @@ namespace FentaRen.PlugIns.Incentives
 				{
 					string sApparatusName = GetApparatusName(ThisCallAttendee.ApparatusID);
 					string sApparatusNFIRSID = GetApparatusNFIRSID(ThisCallAttendee.ApparatusID);
-					string sApparatusNFIRSType = GetApparatusNFIRSType(ThisCallAttendee.ApparatusID);
+					string sApparatusNFIRSType = GetApparatusType(ThisCallAttendee.ApparatusID);
 					table.DefaultCell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_RIGHT;
 
 					// InList matches by name. The hours stored are those of the first attendee

@@ -39,7 +39,7 @@ namespace FentaRen.PlugIns.Incentives
             float[] widths = new float[] { 15f, 15f, 15f, 15f, 10f, 15f, 15f};
             pdfActionText.SetWidths(widths);
 
-            Font fontBold = FontFactory.GetFont("Helvetica", 8f, Font.BOLD, new BaseColor(System.Drawing.Color.Black));
+            Font fontBold = FontFactory.GetFont("Helvetica", 8f, iTextSharp.text.Font.BOLD, new BaseColor(System.Drawing.Color.Black));
             Font fontRegular = FontFactory.GetFont("Helvetica", 8f);
 
             int iColumnCount = 0;
@@ -226,7 +226,7 @@ iAdjustTop = iAdjustTop + 20;
             float[] widths = new float[] { 20f, 30f, 20f, 30f};
             pdfVehicleInfo.SetWidths(widths);
 
-            Font fontBold = FontFactory.GetFont("Helvetica", 8f, Font.BOLD, new BaseColor(System.Drawing.Color.Black));
+            Font fontBold = FontFactory.GetFont("Helvetica", 8f, iTextSharp.text.Font.BOLD, new BaseColor(System.Drawing.Color.Black));
             Font fontRegular = FontFactory.GetFont("Helvetica", 8f);
             // The ZapfDingbats glyph for "4" is a check mark and the glyph for "o" is an empty
             // box. Together they print the checkbox state for the two EMS questions.

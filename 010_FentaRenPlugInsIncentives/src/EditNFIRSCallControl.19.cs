@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using MySql.Data;
 using MySql.Data.MySqlClient;
-using AppSettings;
+using FentaRen.AppSettings;
 using System.Drawing.Printing;
 using MaskedTextBox;
-using Emailsender;
-using Logging;
+using FentaRen.Emailsender;
+using FentaRen.Logging;
 
 namespace FentaRen.PlugIns.Incentives
 {

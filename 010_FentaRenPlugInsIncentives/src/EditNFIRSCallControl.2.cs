@@ -1,5 +1,3 @@
-using FentaRen.Classes;
-using FentaRen.Classes.NFIRS;
 using NetSpell.SpellChecker;
 using System;
 using System.Data.OleDb;
@@ -20,7 +18,7 @@ namespace FentaRen.PlugIns.Incentives
 			dtpIncidentDate.Value = basic.dtIncidentDate;
 			// The station combo holds names, so the call's station assignment ID is turned into
 			// its name before searching.
-			cbPrimaryStation.SelectedIndex = cbPrimaryStation.FindString(GetStationAssignmentName(myCall.m_iStationAssignmentID));
+			cbPrimaryStation.SelectedIndex = cbPrimaryStation.FindString(GetStationAssignment(myCall.m_iStationAssignmentID));
 			mtbIncidentNumber.Text = basic.iIncidentNumber.ToString();
 			mtbExposure.Text = basic.iExposure.ToString();
 

@@ -3,20 +3,12 @@ using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Windows.Forms;
 
-using AppSettings;
-using dbTables;
-using FireIncidents;
-using ParseNFIRS;
-using ParseXML;
-using NFIRSTables;
+using FentaRen.AppSettings;
 using NetSpell.SpellChecker;
 using NetSpell.SpellChecker.Dictionary;
-using EmailSender;
-using Progress_Meter_Thread;
-using Smarty_Dialog;
+using FentaRen.Emailsender;
 using FentaRen;
-using ThumbnailList;
-using Logging;
+using FentaRen.Logging;
 
 namespace FentaRen.PlugIns.Incentives
 {

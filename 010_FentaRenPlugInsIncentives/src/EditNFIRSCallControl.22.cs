@@ -1,5 +1,5 @@
-using AppSettings;
-using Emailsender;
+using FentaRen.AppSettings;
+using FentaRen.Emailsender;
 using MySql.Data.MySqlClient;
 using NetSpell.SpellChecker;
 using System;

@@ -1,11 +1,10 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using FentaRen.Utilities.Tables;
 using MySql.Data.MySqlClient;
 using NetSpell.SpellChecker;
-using Logging;
-using AppSettings;
+using FentaRen.Logging;
+using FentaRen.AppSettings;
 
 namespace FentaRen.PlugIns.Incentives {
     public partial class EditNFIRSCallControl : UserControl {

@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 
-using FireSnapshot.Datasets;
-using FireSnapshot.Functions;
-using FireSnapshot.Functions.ImageFunctions.MD5Hash;
-using FireSnapshot.Functions.LoggerFunctions;
-using FireTracks;
-using FireTracks.HelperPages;
-using BreadcrumbControl;
 
 
 namespace FentaRen.PlugIns.Incentives

@@ -2,8 +2,7 @@ using System;
 using System.Data.Common;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using Logging;
-using R4212022Library;
+using FentaRen.Logging;
 
 namespace FentaRen.PlugIns.Incentives {
     public partial class EditNFIRSCallControl : UserControl {

@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using FentaRen.AppSettings;
-using FentaRen.MaskedTextBox;
+using MaskedTextBox;
 
 namespace FentaRen.PlugIns.Incentives
 {
@@ -610,7 +610,7 @@ namespace FentaRen.PlugIns.Incentives
             // The assignment is matched only when the list has more than one item.
             if (cbMemberAssignment.Items.Count > 1)
             {
-                cbMemberAssignment.SelectedIndex = cbMemberAssignment.FindString(GetStationAssignmentName(GetStationAssignment(cbAuthMemberSignature.Text)));         
+                cbMemberAssignment.SelectedIndex = cbMemberAssignment.FindString(GetStationAssignment(GetStationAssignment(cbAuthMemberSignature.Text)));         
             }
         }
         
@@ -636,7 +636,7 @@ namespace FentaRen.PlugIns.Incentives
             // choice exists.
             if (cbOICAssignment.Items.Count > 1)
             {
-                cbOICAssignment.SelectedIndex = cbOICAssignment.FindString(GetStationAssignmentName(GetStationAssignment(cbAuthOICSignature.Text)));         
+                cbOICAssignment.SelectedIndex = cbOICAssignment.FindString(GetStationAssignment(GetStationAssignment(cbAuthOICSignature.Text)));         
             }
         }
         #endregion

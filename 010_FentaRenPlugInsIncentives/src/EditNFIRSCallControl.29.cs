@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Text;
 using System.Security.Cryptography;
 using FentaRen.PlugIns.PrePlanning;
-using FentaRen.PlugIns.FireInspection;
-using FentaRen.PlugIns.ThumbnailReview;
 
 namespace FentaRen.PlugIns.Incentives
 {

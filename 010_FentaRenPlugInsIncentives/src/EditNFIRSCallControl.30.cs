@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using AppSettings;
-using FentaRen.DBMgr;
-using FentaRen.Forms;
-using FentaRen.Items;
+using FentaRen.AppSettings;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -7,12 +7,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Text;
 using System.Windows.Forms;
-using FentaRen.CustomControls;
 using System.IO;
-using ThumbnailList;
 using NetSpell.SpellChecker;
 using NetSpell.SpellChecker.Dictionary;
-using ThumbnailList.Viewers;
+using FentaRen.PlugIns.PrePlanning;
 
 namespace FentaRen.PlugIns.Incentives
 {
@@ -439,15 +437,15 @@ namespace FentaRen.PlugIns.Incentives
 
         /// <summary>
         /// Checks the modules in a fixed order and stops at the first module that fails. The
-        /// success message appears only if every applicable check passes.
+        /// result is true only if every applicable check passes.
         /// </summary>
-        private void tsbValidate_Click(object sender, EventArgs e)
+        private bool ValidateIncident()
         {
             if(!this.ValidateBasicInfo())
-                return;
+                return false;
 
             if(!this.ValidateBasicContInfo())
-                return;
+                return false;
 
             bool bAidGivenOther = false;
             // Aid-given codes 3, 4 and 5 turn off the module checks below. The basic checks above
@@ -489,7 +487,7 @@ namespace FentaRen.PlugIns.Incentives
                 if(bValidateFire)
                 {
                     if(!this.ValidateFireInfo())
-                        return;
+                        return false;
                 }
             }
 
@@ -498,7 +496,7 @@ namespace FentaRen.PlugIns.Incentives
                 if(!bAidGivenOther)
                 {
                     if(!this.ValidateStructureFireInfo())
-                        return;
+                        return false;
                 }
 
             }
@@ -508,7 +506,7 @@ namespace FentaRen.PlugIns.Incentives
                 if(!bAidGivenOther)
                 {
                     if(!this.ValidateCivilianFireCasualties())
-                        return;
+                        return false;
                 }
             }
                 
@@ -518,7 +516,7 @@ namespace FentaRen.PlugIns.Incentives
                 if(!bAidGivenOther)
                 {
                     if(!this.ValidateFFCasualties())
-                        return;
+                        return false;
                 }
             }
                 
@@ -528,7 +526,7 @@ namespace FentaRen.PlugIns.Incentives
                 if(!bAidGivenOther)
                 {
                     if(!this.ValidateEMSPatients())
-                        return;
+                        return false;
                 }
             }
 
@@ -537,7 +535,7 @@ namespace FentaRen.PlugIns.Incentives
                 if(!bAidGivenOther)
                 {
                     if(!this.ValidateHazMat())
-                        return;
+                        return false;
                 }
             }
 
@@ -546,7 +544,7 @@ namespace FentaRen.PlugIns.Incentives
                 if(!bAidGivenOther)
                 {
                     if(!this.ValidateWildland())
-                        return;
+                        return false;
                 }
             }
 
@@ -559,11 +557,20 @@ namespace FentaRen.PlugIns.Incentives
                     MessageBox.Show("Apparatus/Personnel Module required (given Resources on Basic Module)",
                         "Field required", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.tabControl1.SelectedTab = this.tpApparatus;
-                    return;
+                    return false;
                 }
             }
 
-            MessageBox.Show("Validation of incident complete", "Validation Successful", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            return true;
+        }
+
+        /// <summary>
+        /// Runs every check the incident needs before it is saved, and says when all pass.
+        /// </summary>
+        private void tsbValidate_Click(object sender, EventArgs e)
+        {
+            if (ValidateIncident())
+                MessageBox.Show("Validation of incident complete", "Validation Successful", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         /// <summary>

@@ -6,16 +6,14 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using MaskedTextBoxControl;
+using MaskedTextBox;
 using MySql.Data.MySqlClient;
-using AppSettings;
+using FentaRen.AppSettings;
 using NetSpell.SpellChecker;
 using NetSpell.SpellChecker.Dictionary;
 
 using FentaRen;
 using FentaRen.PlugIns.Incentives;
-using FentaRen.FentaRenMain;
-using FentaRen.Utilitys;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -785,6 +783,7 @@ namespace FentaRen.PlugIns.Incentives
             string localFilePath = CreateXMLFile();
             // Get the connection string for azure cloud connectivity
             string storageConnectionString = "DefaultEndpointsProtocol=https;AccountName=<account-name>;AccountKey=<account-key>;EndpointSuffix=core.windows.net";
+            if (myAppSettings.FireRecoveryUSAStorage.Length > 0) storageConnectionString = myAppSettings.FireRecoveryUSAStorage;
             // Only the upload steps are guarded. A failure here shows a message and leaves the
             // local XML file where CreateXMLFile wrote it.
             try
@@ -796,7 +795,7 @@ namespace FentaRen.PlugIns.Incentives
                 // Name the incident
                 var blobReference = container.GetBlockBlobReference(Path.GetFileName(localFilePath));
                 // Send the nfirs incident to a file in cloud storage
-                blobReference.UploadFromFile(localFilePath, FileMode.Open);
+                blobReference.UploadFromFile(localFilePath);
 
                 //Success Message
                 MessageBox.Show("Incident successfully sent to Fire Recovery USA", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);

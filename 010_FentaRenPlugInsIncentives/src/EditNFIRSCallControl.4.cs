@@ -2,9 +2,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using FentaRen.PlugIns.Incentives;
 using System.Windows.Forms;
-using AppSettings;
+using FentaRen.AppSettings;
 using MySql.Data.MySqlClient;
-using ThumbnailList;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -9,9 +9,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO.Compression;
 using MySql.Data.MySqlClient;
-using FentaRen.Settings;
 using FentaRen.Logging;
-using FentaRen.ZipLib;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 

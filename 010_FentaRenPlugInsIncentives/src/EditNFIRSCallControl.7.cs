@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using FentaRen.PlugIns.Base;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -2,13 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Web.Mail;
-using mshtml;
 using System.Text;
 using System.Net.Mail;
 
-using AppSettings;
-using Logging;
-using ThumbnailList;
+using FentaRen.AppSettings;
+using FentaRen.Logging;
 
 using iTextSharp.text;
 using iTextSharp.text.pdf;

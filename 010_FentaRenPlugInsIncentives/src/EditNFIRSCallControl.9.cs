@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using iTextSharp.text;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -2,13 +2,12 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AppSettings;
-using NFIRSValidations;
+using FentaRen.AppSettings;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 using MaskedTextBox;
-using Logging;
-using Emailsender;
+using FentaRen.Logging;
+using FentaRen.Emailsender;
 
 namespace FentaRen.PlugIns.Incentives
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NetSpell;
-using ThumbnailList;
 using iTextSharp.text;
 using FentaRen.PlugIns.PrePlanning;
 using FentaRen.Emailsender;
@@ -58,7 +57,7 @@ namespace FentaRen.PlugIns.Incentives
         /// </summary>
         private DateTime dtTimeElapsedSinceTextChanged = System.DateTime.MinValue;
         private StringBuilder sbIncidentFilesDirectory = new StringBuilder();
-        private ThumbnailList.ThumbnailList m_ThumbnailList = new ThumbnailList.ThumbnailList();
+        private FentaRen.ThumbnailList m_ThumbnailList = new FentaRen.ThumbnailList();
         private List<Street> listStreets = new List<Street>();
         private List<string> listCities = new List<string>();
         private List<string> listZips = new List<string>();
@@ -337,9 +336,9 @@ namespace FentaRen.PlugIns.Incentives
             bNFIRSRetVal = myDB.GetFireRecord(ref myFire, myCall.m_iCallRecordID);
             NFIRSStructureFireRecord myStructureFire = new NFIRSStructureFireRecord();
             bNFIRSRetVal = myDB.GetStructureFireRecord(ref myStructureFire, myCall.m_iCallRecordID);
-            bNFIRSRetVal = myDB.GetCivCasualtyRecords(ref listCivilianCasualties, myCall.m_iCallRecordID);
-            bNFIRSRetVal = myDB.GetFFCasualtyRecords(ref listFFCasualties, myCall.m_iCallRecordID);
-            bNFIRSRetVal = myDB.GetEMSRecords(ref listEMSPatients, myCall.m_iCallRecordID);
+            myDB.GetCivCasualtyRecords(ref listCivilianCasualties, myCall.m_iCallRecordID);
+            myDB.GetFFCasualtyRecords(ref listFFCasualties, myCall.m_iCallRecordID);
+            myDB.GetEMSRecords(ref listEMSPatients, myCall.m_iCallRecordID);
             NFIRSHazMatRecord myHazMat = new NFIRSHazMatRecord();
             bNFIRSRetVal = myDB.GetHazMatRecord(ref myHazMat, myCall.m_iCallRecordID);
             bNFIRSRetVal = myDB.GetIncidentApparatusRecords(ref listIncidentApparatusRecords, myCall.m_iCallRecordID);

@@ -33,6 +33,8 @@ namespace FentaRen.AppSettings
         public string CustomURL { get; set; } = string.Empty;
         public string InvoiceAddress { get; set; } = string.Empty;
         public string NFIRSEmail { get; set; } = string.Empty;
+        // The blob store that "Fire Recovery USA" uploads incidents to (a storage connection string); empty keeps the service's own.
+        public string FireRecoveryUSAStorage { get; set; } = string.Empty;
         public string ProgrammerEmailAddress { get; set; } = string.Empty;
         public bool Canadian { get; set; }
         public bool NewZealand { get; set; }

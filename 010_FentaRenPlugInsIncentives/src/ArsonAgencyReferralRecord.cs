@@ -1,0 +1,26 @@
+namespace FentaRen.PlugIns.Incentives
+{
+    /// <summary>
+    /// The agency an arson was referred to (block B of the arson module); bAgency is false when
+    /// it was referred to none.
+    /// </summary>
+    public class ArsonAgencyReferralRecord
+    {
+        public bool bAgency;
+        public string sAgencyName = string.Empty;
+        public string sAgencyStreetNumber = string.Empty;
+        public string sAgencyStreetPrefix = string.Empty;
+        public string sAgencyStreet = string.Empty;
+        public string sAgencyStreetType = string.Empty;
+        public string sAgencyStreetSuffix = string.Empty;
+        public string sAgencyAptNumber = string.Empty;
+        public string sAgencyCity = string.Empty;
+        public string sAgencyState = string.Empty;
+        public string sAgencyZip = string.Empty;
+        public string sAgencyPhoneNumber = string.Empty;
+        public string sAgencyCaseNumber = string.Empty;
+        public string sAgencyORI = string.Empty;
+        public string sAgencyFID = string.Empty;
+        public string sAgencyFDID = string.Empty;
+    }
+}
