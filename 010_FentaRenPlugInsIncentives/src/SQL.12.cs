@@ -563,19 +563,25 @@ namespace FentaRen.PlugIns.Incentives
                         basic.iPrimaryActionTaken = RowNumber(drCall, "PrimaryActionNumber", -1);
                         basic.iSecondaryActionTaken = RowNumber(drCall, "SecondaryActionNumber", -1);
                         basic.iOtherActionTaken = RowNumber(drCall, "OtherActionNumber", -1);
-                        basic.dtAlarmDate = RowDate(drCall, "CallDate");
-                        SplitTime(RowNumber(drCall, "CallTime", -1), ref basic.iAlarmHour, ref basic.iAlarmMinute);
-                        basic.dtEnRouteDate = RowDate(drCall, "EnRouteDate");
-                        SplitTime(RowNumber(drCall, "EnRouteTime", -1), ref basic.iEnRouteHour, ref basic.iEnRouteMinute);
-                        basic.dtArrivalDate = RowDate(drCall, "ArrivalDate");
-                        SplitTime(RowNumber(drCall, "ArrivalTime", -1), ref basic.iArrivalHour, ref basic.iArrivalMinute);
-                        basic.dtInServiceDate = RowDate(drCall, "InServiceDate");
-                        SplitTime(RowNumber(drCall, "InServiceTime", -1), ref basic.iInServiceHour, ref basic.iInServiceMinute);
+                        basic.dtAlarmDate = SplitTime(RowDate(drCall, "CallDate"), RowNumber(drCall, "CallTime", -1), ref basic.iAlarmHour, ref basic.iAlarmMinute);
+                        basic.dtEnRouteDate = SplitTime(RowDate(drCall, "EnRouteDate"), RowNumber(drCall, "EnRouteTime", -1), ref basic.iEnRouteHour, ref basic.iEnRouteMinute);
+                        basic.dtArrivalDate = SplitTime(RowDate(drCall, "ArrivalDate"), RowNumber(drCall, "ArrivalTime", -1), ref basic.iArrivalHour, ref basic.iArrivalMinute);
+                        basic.dtInServiceDate = SplitTime(RowDate(drCall, "InServiceDate"), RowNumber(drCall, "InServiceTime", -1), ref basic.iInServiceHour, ref basic.iInServiceMinute);
+                    }
+                    else
+                    {
+                        int iNextIncidentNumber;
+                        basic.iIncidentNumber = Int32.TryParse(GetNextIncidentNumber(), out iNextIncidentNumber) ? iNextIncidentNumber : -1;
+                        basic.iExposure = 0;
                     }
                     if (basic.dtIncidentDate == DateTime.MinValue)
                         basic.dtIncidentDate = DateTime.Now;
                     if (basic.dtAlarmDate == DateTime.MinValue)
+                    {
                         basic.dtAlarmDate = basic.dtIncidentDate;
+                        basic.iAlarmHour = basic.dtIncidentDate.Hour;
+                        basic.iAlarmMinute = basic.dtIncidentDate.Minute;
+                    }
                 }
             }
             catch (Exception objException)
@@ -609,15 +615,16 @@ namespace FentaRen.PlugIns.Incentives
         }
 
         /// <summary>
-        /// A time kept as HHMM (1415) into its hour and minute.
+        /// A date with its time kept as HHMM (1415) into its hour and minute; the date is
+        /// DateTime.MinValue (not entered) when the time was not.
         /// </summary>
-        private static void SplitTime(int iTime, ref int iHour, ref int iMinute)
+        private static DateTime SplitTime(DateTime dtDate, int iTime, ref int iHour, ref int iMinute)
         {
-            if (iTime >= 0)
-            {
-                iHour = iTime / 100;
-                iMinute = iTime % 100;
-            }
+            if (iTime < 0 || dtDate == DateTime.MinValue)
+                return DateTime.MinValue;
+            iHour = iTime / 100;
+            iMinute = iTime % 100;
+            return dtDate;
         }
 
         /// <summary>
