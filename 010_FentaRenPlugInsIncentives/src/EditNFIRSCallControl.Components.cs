@@ -1429,6 +1429,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbLocationType
             this.cbLocationType.Location = new Point(775, 182); this.cbLocationType.Size = new Size(300, 21); this.cbLocationType.Name = "cbLocationType";
             this.cbLocationType.DropDownWidth = 500;
+            this.cbLocationType.Items.AddRange(new object[] { "1 Street address", "2 Intersection", "3 In front of", "4 Rear of", "5 Adjacent to", "6 Directions", "7 U.S. National Grid" });
             this.tpBasic.Controls.Add(this.cbLocationType);
             this.label11.Location = new Point(10, 210); this.label11.Size = new Size(190, 21); this.label11.Text = "Census Tract";
             this.tpBasic.Controls.Add(this.label11);
@@ -1445,6 +1446,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbILStreetPrefix
             this.cbILStreetPrefix.Location = new Point(205, 231); this.cbILStreetPrefix.Size = new Size(300, 21); this.cbILStreetPrefix.Name = "cbILStreetPrefix";
             this.cbILStreetPrefix.DropDownWidth = 500;
+            this.cbILStreetPrefix.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest" });
             this.tpBasic.Controls.Add(this.cbILStreetPrefix);
             this.label14.Location = new Point(580, 234); this.label14.Size = new Size(190, 21); this.label14.Text = "Street or Highway";
             this.tpBasic.Controls.Add(this.label14);
@@ -1457,12 +1459,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbILStreetType
             this.cbILStreetType.Location = new Point(205, 256); this.cbILStreetType.Size = new Size(300, 21); this.cbILStreetType.Name = "cbILStreetType";
             this.cbILStreetType.DropDownWidth = 500;
+            this.cbILStreetType.Items.AddRange(new object[] { "ALY Alley", "AVE Avenue", "BLVD Boulevard", "BRG Bridge", "BYP Bypass", "CIR Circle", "CT Court", "CTR Center", "CV Cove", "CRES Crescent", "DR Drive", "EXPY Expressway", "EXT Extension", "FWY Freeway", "HWY Highway", "LN Lane", "LOOP Loop", "MALL Mall", "PARK Park", "PASS Pass", "PATH Path", "PIKE Pike", "PKWY Parkway", "PL Place", "PLZ Plaza", "RAMP Ramp", "RD Road", "ROW Row", "RUN Run", "SQ Square", "ST Street", "TER Terrace", "TPKE Turnpike", "TRL Trail", "WALK Walk", "WAY Way", "XING Crossing" });
             this.tpBasic.Controls.Add(this.cbILStreetType);
             this.label16.Location = new Point(580, 259); this.label16.Size = new Size(190, 21); this.label16.Text = "Suffix";
             this.tpBasic.Controls.Add(this.label16);
             // cbILStreetSuffix
             this.cbILStreetSuffix.Location = new Point(775, 256); this.cbILStreetSuffix.Size = new Size(300, 21); this.cbILStreetSuffix.Name = "cbILStreetSuffix";
             this.cbILStreetSuffix.DropDownWidth = 500;
+            this.cbILStreetSuffix.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest" });
             this.tpBasic.Controls.Add(this.cbILStreetSuffix);
             this.label17.Location = new Point(10, 284); this.label17.Size = new Size(190, 21); this.label17.Text = "Apt./Suite/Room";
             this.tpBasic.Controls.Add(this.label17);
@@ -1516,6 +1520,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbAidGiven
             this.cbAidGiven.Location = new Point(205, 463); this.cbAidGiven.Size = new Size(300, 21); this.cbAidGiven.Name = "cbAidGiven";
             this.cbAidGiven.DropDownWidth = 500;
+            this.cbAidGiven.Items.AddRange(new object[] { "1 Mutual aid received", "2 Automatic aid received", "3 Mutual aid given", "4 Automatic aid given", "5 Other aid given", "N None" });
             this.tpBasic.Controls.Add(this.cbAidGiven);
             // cbAidGivenNone
             this.cbAidGivenNone.Location = new Point(511, 463); this.cbAidGivenNone.Size = new Size(60, 21); this.cbAidGivenNone.Name = "cbAidGivenNone";
@@ -1535,6 +1540,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbBasicTheirState
             this.cbBasicTheirState.Location = new Point(775, 488); this.cbBasicTheirState.Size = new Size(300, 21); this.cbBasicTheirState.Name = "cbBasicTheirState";
             this.cbBasicTheirState.DropDownWidth = 500;
+            this.cbBasicTheirState.Items.AddRange(new object[] { "AL", "AK", "AZ", "AR", "CA", "CO", "CT", "DE", "DC", "FL", "GA", "HI", "ID", "IL", "IN", "IA", "KS", "KY", "LA", "ME", "MD", "MA", "MI", "MN", "MS", "MO", "MT", "NE", "NV", "NH", "NJ", "NM", "NY", "NC", "ND", "OH", "OK", "OR", "PA", "RI", "SC", "SD", "TN", "TX", "UT", "VT", "VA", "WA", "WV", "WI", "WY", "PR", "VI", "GU", "AS", "MP" });
             this.tpBasic.Controls.Add(this.cbBasicTheirState);
             this.label25.Location = new Point(10, 516); this.label25.Size = new Size(190, 21); this.label25.Text = "Their Incident Number";
             this.tpBasic.Controls.Add(this.label25);
@@ -1802,12 +1808,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbDetector
             this.cbDetector.Location = new Point(205, 106); this.cbDetector.Size = new Size(300, 21); this.cbDetector.Name = "cbDetector";
             this.cbDetector.DropDownWidth = 500;
+            this.cbDetector.Items.AddRange(new object[] { "1 Detector alerted occupants, occupants responded", "2 Detector alerted occupants, occupants failed to respond", "3 No occupants", "4 Occupants failed to respond", "5 Other", "U Unknown" });
             this.tpBasicCont.Controls.Add(this.cbDetector);
             this.label51.Location = new Point(580, 109); this.label51.Size = new Size(190, 21); this.label51.Text = "Hazardous Materials Release";
             this.tpBasicCont.Controls.Add(this.label51);
             // cbHazMatRelease
             this.cbHazMatRelease.Location = new Point(775, 106); this.cbHazMatRelease.Size = new Size(300, 21); this.cbHazMatRelease.Name = "cbHazMatRelease";
             this.cbHazMatRelease.DropDownWidth = 500;
+            this.cbHazMatRelease.Items.AddRange(new object[] { "1 Natural gas: slow leak, no evacuation or HazMat actions", "2 Propane gas: < 21-lb tank (as in home BBQ grill)", "3 Gasoline: vehicle fuel tank or portable container", "4 Kerosene: fuel burning appliance or portable storage", "5 Diesel fuel/fuel oil: vehicle fuel tank or portable storage", "6 Household solvents: home/office spill, cleanup only", "7 Motor oil: from engine or portable container", "8 Paint: from paint cans totaling < 55 gallons", "0 Special HazMat actions required or spill >= 55 gal", "N None" });
             this.tpBasicCont.Controls.Add(this.cbHazMatRelease);
             // cbBasicContHazMatNone
             this.cbBasicContHazMatNone.Location = new Point(1081, 106); this.cbBasicContHazMatNone.Size = new Size(60, 21); this.cbBasicContHazMatNone.Name = "cbBasicContHazMatNone";
@@ -1818,12 +1826,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbMixedUse
             this.cbMixedUse.Location = new Point(205, 131); this.cbMixedUse.Size = new Size(300, 21); this.cbMixedUse.Name = "cbMixedUse";
             this.cbMixedUse.DropDownWidth = 500;
+            this.cbMixedUse.Items.AddRange(new object[] { "10 Assembly use", "20 Education use", "33 Medical use", "40 Residential use", "51 Row of stores", "53 Enclosed mall", "58 Business and residential", "59 Office use", "60 Industrial use", "63 Military use", "65 Farm use", "00 Mixed use, other", "NN Not mixed use" });
             this.tpBasicCont.Controls.Add(this.cbMixedUse);
             this.label53.Location = new Point(580, 134); this.label53.Size = new Size(190, 21); this.label53.Text = "Property Use";
             this.tpBasicCont.Controls.Add(this.label53);
             // cbPropertyUse
             this.cbPropertyUse.Location = new Point(775, 131); this.cbPropertyUse.Size = new Size(300, 21); this.cbPropertyUse.Name = "cbPropertyUse";
             this.cbPropertyUse.DropDownWidth = 500;
+            this.cbPropertyUse.Items.AddRange(new object[] { "100 Assembly, other", "110 Fixed-use recreation places, other", "111 Bowling establishment", "112 Billiard center, pool hall", "113 Electronic amusement center", "114 Ice rink: indoor, outdoor", "115 Roller rink: indoor or outdoor", "116 Swimming facility: indoor or outdoor", "120 Variable-use amusement, recreation places", "121 Ballroom, gymnasium", "122 Convention center, exhibition hall", "123 Stadium, arena", "124 Playground", "129 Amusement center: indoor/outdoor", "130 Places of worship, funeral parlors", "131 Church, mosque, synagogue, temple, chapel", "134 Funeral parlor", "140 Clubs, other", "141 Athletic/health club", "142 Clubhouse", "143 Yacht club", "144 Casino, gambling clubs", "150 Public or government, other", "151 Library", "152 Museum", "154 Memorial structure, including monuments & statues", "155 Courthouse", "160 Eating, drinking places", "161 Restaurant or cafeteria", "162 Bar or nightclub", "170 Passenger terminal, other", "171 Airport passenger terminal", "173 Bus station", "174 Rapid transit station", "180 Studio/theater, other", "181 Live performance theater", "182 Auditorium, concert hall", "183 Movie theater", "185 Radio, television studio", "200 Educational, other", "210 Schools, non-adult, other", "211 Preschool", "213 Elementary school, including kindergarten", "215 High school/junior high school/middle school", "241 Adult education center, college classroom", "250 Day care, other (conversion only)", "254 Day care, in commercial property", "255 Day care, in residence, licensed", "256 Day care, in residence, unlicensed", "300 Health care, detention, & correction, other", "311 24-hour care Nursing homes, 4 or more persons", "321 Mental retardation/development disability facility", "322 Alcohol or substance abuse recovery center", "323 Asylum, mental institution", "331 Hospital - medical or psychiatric", "332 Hospices", "340 Clinics, doctors offices, hemodialysis centers, other", "341 Clinic, clinic-type infirmary", "342 Doctor, dentist or oral surgeon office", "343 Hemodialysis unit", "361 Jail, prison (not juvenile)", "363 Reformatory, juvenile detention center", "365 Police station", "400 Residential, other", "419 1 or 2 family dwelling", "429 Multifamily dwelling", "439 Boarding/rooming house, residential hotels", "449 Hotel/motel, commercial", "459 Residential board and care", "460 Dormitory-type residence, other", "462 Sorority house, fraternity house", "464 Barracks, dormitory", "500 Mercantile, business, other", "511 Convenience store", "519 Food and beverage sales, grocery store", "529 Textile, wearing apparel sales", "539 Household goods, sales, repairs", "549 Specialty shop", "557 Personal service, including barber & beauty shops", "559 Recreational, hobby, home repair sales, pet store", "564 Laundry, dry cleaning", "569 Professional supplies, services", "571 Service station, gas station", "579 Motor vehicle or boat sales, services, repair", "580 General retail, other", "581 Department or discount store", "592 Bank", "593 Office: veterinary or research", "596 Post office or mailing firms", "599 Business office", "600 Utility, defense, agriculture, mining, other", "610 Energy production plant, other", "614 Steam or heat-generating plant", "615 Electric-generating plant", "629 Laboratory or science laboratory", "631 Defense, military installation", "635 Computer center", "639 Communications center", "640 Utility or Distribution system, other", "642 Electrical distribution", "644 Gas distribution, gas pipeline", "645 Flammable liquid distribution, F.L. pipeline", "647 Water utility", "648 Sanitation utility", "655 Crops or orchard", "659 Livestock production", "669 Forest, timberland, woodland", "679 Mine, quarry", "700 Manufacturing, processing", "800 Storage, other", "807 Outside material storage area", "808 Outbuilding or shed", "816 Grain elevator, silo", "819 Livestock, poultry storage", "839 Refrigerated storage", "849 Outside storage tank", "880 Vehicle storage, other", "881 Parking garage, (detached residential garage)", "882 Parking garage, general vehicle", "888 Fire station", "891 Warehouse", "898 Dock, marina, pier, wharf", "899 Residential or self-storage units", "900 Outside or special property, other", "919 Dump, sanitary landfill", "921 Bridge, trestle", "922 Tunnel", "926 Outbuilding, protective shelter", "931 Open land or field", "935 Campsite with utilities", "936 Vacant lot", "937 Beach", "938 Graded and cared-for plots of land", "940 Water area, other", "941 Open ocean, sea or tidal waters", "946 Lake, river, stream", "951 Railroad right-of-way", "952 Railroad yard", "960 Street, other", "961 Highway or divided highway", "962 Residential street, road or residential driveway", "963 Street or road in commercial area", "965 Vehicle parking area", "972 Aircraft runway", "973 Aircraft taxi-way", "974 Aircraft loading area", "981 Construction site", "982 Oil or gas field", "983 Pipeline, power line or other utility right-of-way", "984 Industrial plant yard - area", "UUU Undetermined", "NNN None" });
             this.tpBasicCont.Controls.Add(this.cbPropertyUse);
             // cbPropertyUseNone
             this.cbPropertyUseNone.Location = new Point(1081, 131); this.cbPropertyUseNone.Size = new Size(60, 21); this.cbPropertyUseNone.Name = "cbPropertyUseNone";
@@ -1939,6 +1949,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbEntityType
             this.cbEntityType.Location = new Point(205, 639); this.cbEntityType.Size = new Size(300, 21); this.cbEntityType.Name = "cbEntityType";
             this.cbEntityType.DropDownWidth = 500;
+            this.cbEntityType.Items.AddRange(new object[] { "1 Person", "2 Business", "3 Owner" });
             this.tpBasicCont.Controls.Add(this.cbEntityType);
             this.label70.Location = new Point(580, 642); this.label70.Size = new Size(190, 21); this.label70.Text = "Person Phone";
             this.tpBasicCont.Controls.Add(this.label70);
@@ -1950,6 +1961,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbPersonTitle
             this.cbPersonTitle.Location = new Point(205, 664); this.cbPersonTitle.Size = new Size(300, 21); this.cbPersonTitle.Name = "cbPersonTitle";
             this.cbPersonTitle.DropDownWidth = 500;
+            this.cbPersonTitle.Items.AddRange(new object[] { "Mr.", "Mrs.", "Ms.", "Miss", "Dr.", "Rev." });
             this.tpBasicCont.Controls.Add(this.cbPersonTitle);
             this.label72.Location = new Point(580, 667); this.label72.Size = new Size(190, 21); this.label72.Text = "Person MI";
             this.tpBasicCont.Controls.Add(this.label72);
@@ -1961,6 +1973,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbPersonSuffix
             this.cbPersonSuffix.Location = new Point(205, 689); this.cbPersonSuffix.Size = new Size(300, 21); this.cbPersonSuffix.Name = "cbPersonSuffix";
             this.cbPersonSuffix.DropDownWidth = 500;
+            this.cbPersonSuffix.Items.AddRange(new object[] { "Jr.", "Sr.", "II", "III", "IV" });
             this.tpBasicCont.Controls.Add(this.cbPersonSuffix);
             this.label74.Location = new Point(580, 692); this.label74.Size = new Size(190, 21); this.label74.Text = "Person Street Number";
             this.tpBasicCont.Controls.Add(this.label74);
@@ -1976,6 +1989,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbPersonStreetPrefix
             this.cbPersonStreetPrefix.Location = new Point(205, 714); this.cbPersonStreetPrefix.Size = new Size(300, 21); this.cbPersonStreetPrefix.Name = "cbPersonStreetPrefix";
             this.cbPersonStreetPrefix.DropDownWidth = 500;
+            this.cbPersonStreetPrefix.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest" });
             this.tpBasicCont.Controls.Add(this.cbPersonStreetPrefix);
             this.label76.Location = new Point(580, 717); this.label76.Size = new Size(190, 21); this.label76.Text = "Person Street Name";
             this.tpBasicCont.Controls.Add(this.label76);
@@ -1987,12 +2001,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbPersonStreetType
             this.cbPersonStreetType.Location = new Point(205, 739); this.cbPersonStreetType.Size = new Size(300, 21); this.cbPersonStreetType.Name = "cbPersonStreetType";
             this.cbPersonStreetType.DropDownWidth = 500;
+            this.cbPersonStreetType.Items.AddRange(new object[] { "ALY Alley", "AVE Avenue", "BLVD Boulevard", "BRG Bridge", "BYP Bypass", "CIR Circle", "CT Court", "CTR Center", "CV Cove", "CRES Crescent", "DR Drive", "EXPY Expressway", "EXT Extension", "FWY Freeway", "HWY Highway", "LN Lane", "LOOP Loop", "MALL Mall", "PARK Park", "PASS Pass", "PATH Path", "PIKE Pike", "PKWY Parkway", "PL Place", "PLZ Plaza", "RAMP Ramp", "RD Road", "ROW Row", "RUN Run", "SQ Square", "ST Street", "TER Terrace", "TPKE Turnpike", "TRL Trail", "WALK Walk", "WAY Way", "XING Crossing" });
             this.tpBasicCont.Controls.Add(this.cbPersonStreetType);
             this.label78.Location = new Point(580, 742); this.label78.Size = new Size(190, 21); this.label78.Text = "Person Street Suffix";
             this.tpBasicCont.Controls.Add(this.label78);
             // cbPersonStreetSuffix
             this.cbPersonStreetSuffix.Location = new Point(775, 739); this.cbPersonStreetSuffix.Size = new Size(300, 21); this.cbPersonStreetSuffix.Name = "cbPersonStreetSuffix";
             this.cbPersonStreetSuffix.DropDownWidth = 500;
+            this.cbPersonStreetSuffix.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest" });
             this.tpBasicCont.Controls.Add(this.cbPersonStreetSuffix);
             this.label79.Location = new Point(10, 767); this.label79.Size = new Size(190, 21); this.label79.Text = "Person Apt";
             this.tpBasicCont.Controls.Add(this.label79);
@@ -2058,12 +2074,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbMobilePropertyType
             this.cbMobilePropertyType.Location = new Point(205, 58); this.cbMobilePropertyType.Size = new Size(300, 21); this.cbMobilePropertyType.Name = "cbMobilePropertyType";
             this.cbMobilePropertyType.DropDownWidth = 500;
+            this.cbMobilePropertyType.Items.AddRange(new object[] { "10 Passenger road vehicle, other", "11 Automobile, station wagon", "12 Bus, school bus", "13 Motor home, camper, bus conversion", "14 Motorcycle, motor scooter", "15 Off-road vehicle", "16 Trailer, camping", "17 Pickup truck, van, SUV", "20 Freight road vehicle, other", "21 Truck, general freight", "22 Tank truck", "23 Garbage, waste, refuse truck", "24 Truck-tractor, semi-trailer", "25 Trailer", "30 Rail transport vehicle, other", "31 Passenger train", "32 Freight train", "33 Locomotive", "40 Water vessel, other", "41 Boat, personal watercraft", "42 Ship", "43 Barge", "50 Air vehicle, other", "51 Airplane, personal", "52 Airplane, commercial", "53 Helicopter", "54 Glider, balloon", "60 Industrial, construction vehicle, other", "61 Construction vehicle", "62 Forklift", "63 Crane", "70 Agricultural vehicle, other", "71 Tractor", "72 Harvester, combine", "80 Other mobile property", "00 Mobile property type, other", "UU Undetermined", "NN None" });
             this.tpFire.Controls.Add(this.cbMobilePropertyType);
             this.label83.Location = new Point(580, 61); this.label83.Size = new Size(190, 21); this.label83.Text = "Mobile Property Make";
             this.tpFire.Controls.Add(this.label83);
             // cbMobilePropertyMake
             this.cbMobilePropertyMake.Location = new Point(775, 58); this.cbMobilePropertyMake.Size = new Size(300, 21); this.cbMobilePropertyMake.Name = "cbMobilePropertyMake";
             this.cbMobilePropertyMake.DropDownWidth = 500;
+            this.cbMobilePropertyMake.Items.AddRange(new object[] { "AC Acura", "AM AMC", "AU Audi", "BM BMW", "BU Buick", "CA Cadillac", "CH Chevrolet", "CR Chrysler", "DA Daewoo", "DO Dodge", "FE Ferrari", "FO Ford", "FR Freightliner", "GM GMC", "HO Honda", "HY Hyundai", "IN Infiniti", "IS Isuzu", "JA Jaguar", "JE Jeep", "KI Kia", "KW Kenworth", "LA Land Rover", "LE Lexus", "LI Lincoln", "MA Mack", "MZ Mazda", "ME Mercedes-Benz", "MR Mercury", "MI Mitsubishi", "NI Nissan", "OL Oldsmobile", "PE Peterbilt", "PL Plymouth", "PO Pontiac", "PR Porsche", "SA Saab", "SN Saturn", "SU Subaru", "SZ Suzuki", "TO Toyota", "VW Volkswagen", "VO Volvo", "WS Western Star", "HD Harley-Davidson", "KA Kawasaki", "YA Yamaha", "OT Other make", "UU Undetermined" });
             this.tpFire.Controls.Add(this.cbMobilePropertyMake);
             this.label84.Location = new Point(10, 86); this.label84.Size = new Size(190, 21); this.label84.Text = "Num Residential Units";
             this.tpFire.Controls.Add(this.label84);
@@ -2104,6 +2122,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbOnSiteMaterial1
             this.cbOnSiteMaterial1.Location = new Point(775, 107); this.cbOnSiteMaterial1.Size = new Size(300, 21); this.cbOnSiteMaterial1.Name = "cbOnSiteMaterial1";
             this.cbOnSiteMaterial1.DropDownWidth = 500;
+            this.cbOnSiteMaterial1.Items.AddRange(new object[] { "100 Food, beverages, agriculture, other", "111 Baked goods", "114 Meat products", "117 Fresh vegetables, fruits", "121 Beverages, nonalcoholic", "124 Alcoholic beverages", "131 Grain, natural fiber (pre-process)", "132 Feed, grain, seed", "135 Hay, straw", "142 Fertilizers", "143 Pesticides, herbicides", "200 Personal & home products, other", "211 Cosmetics", "221 Clothing", "231 Luggage", "241 Linen", "251 Furniture", "261 Appliances", "300 Raw materials, other", "311 Lumber, sawn wood", "312 Timber, logs", "321 Fibers", "331 Plastics", "341 Ores", "351 Metal", "361 Glass", "371 Paper", "400 Petroleum products, other", "411 Gasoline", "412 Diesel fuel, fuel oil", "421 Asphalt", "431 Lubricating oil, grease", "441 Liquefied petroleum gas", "500 Industrial, medical, scientific, other", "511 Chemicals", "521 Medical supplies", "531 Explosives", "541 Industrial machinery", "551 Electrical equipment", "600 Business supplies, other", "611 Office supplies", "621 Documents, records", "700 Tools, hardware, other", "711 Building materials", "800 Vehicles, other", "811 Automobiles", "821 Boats", "831 Aircraft", "900 Other, miscellaneous", "UUU Undetermined", "NNN None" });
             this.tpFire.Controls.Add(this.cbOnSiteMaterial1);
             // cbOnSiteNone
             this.cbOnSiteNone.Location = new Point(1081, 107); this.cbOnSiteNone.Size = new Size(60, 21); this.cbOnSiteNone.Name = "cbOnSiteNone";
@@ -2118,6 +2137,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbOnSiteMaterial2
             this.cbOnSiteMaterial2.Location = new Point(205, 132); this.cbOnSiteMaterial2.Size = new Size(300, 21); this.cbOnSiteMaterial2.Name = "cbOnSiteMaterial2";
             this.cbOnSiteMaterial2.DropDownWidth = 500;
+            this.cbOnSiteMaterial2.Items.AddRange(new object[] { "100 Food, beverages, agriculture, other", "111 Baked goods", "114 Meat products", "117 Fresh vegetables, fruits", "121 Beverages, nonalcoholic", "124 Alcoholic beverages", "131 Grain, natural fiber (pre-process)", "132 Feed, grain, seed", "135 Hay, straw", "142 Fertilizers", "143 Pesticides, herbicides", "200 Personal & home products, other", "211 Cosmetics", "221 Clothing", "231 Luggage", "241 Linen", "251 Furniture", "261 Appliances", "300 Raw materials, other", "311 Lumber, sawn wood", "312 Timber, logs", "321 Fibers", "331 Plastics", "341 Ores", "351 Metal", "361 Glass", "371 Paper", "400 Petroleum products, other", "411 Gasoline", "412 Diesel fuel, fuel oil", "421 Asphalt", "431 Lubricating oil, grease", "441 Liquefied petroleum gas", "500 Industrial, medical, scientific, other", "511 Chemicals", "521 Medical supplies", "531 Explosives", "541 Industrial machinery", "551 Electrical equipment", "600 Business supplies, other", "611 Office supplies", "621 Documents, records", "700 Tools, hardware, other", "711 Building materials", "800 Vehicles, other", "811 Automobiles", "821 Boats", "831 Aircraft", "900 Other, miscellaneous", "UUU Undetermined", "NNN None" });
             this.tpFire.Controls.Add(this.cbOnSiteMaterial2);
             // btnSearchOnSiteMaterial2
             this.btnSearchOnSiteMaterial2.Location = new Point(511, 132); this.btnSearchOnSiteMaterial2.Size = new Size(30, 23); this.btnSearchOnSiteMaterial2.Name = "btnSearchOnSiteMaterial2";
@@ -2128,6 +2148,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbOnSiteMaterial3
             this.cbOnSiteMaterial3.Location = new Point(775, 132); this.cbOnSiteMaterial3.Size = new Size(300, 21); this.cbOnSiteMaterial3.Name = "cbOnSiteMaterial3";
             this.cbOnSiteMaterial3.DropDownWidth = 500;
+            this.cbOnSiteMaterial3.Items.AddRange(new object[] { "100 Food, beverages, agriculture, other", "111 Baked goods", "114 Meat products", "117 Fresh vegetables, fruits", "121 Beverages, nonalcoholic", "124 Alcoholic beverages", "131 Grain, natural fiber (pre-process)", "132 Feed, grain, seed", "135 Hay, straw", "142 Fertilizers", "143 Pesticides, herbicides", "200 Personal & home products, other", "211 Cosmetics", "221 Clothing", "231 Luggage", "241 Linen", "251 Furniture", "261 Appliances", "300 Raw materials, other", "311 Lumber, sawn wood", "312 Timber, logs", "321 Fibers", "331 Plastics", "341 Ores", "351 Metal", "361 Glass", "371 Paper", "400 Petroleum products, other", "411 Gasoline", "412 Diesel fuel, fuel oil", "421 Asphalt", "431 Lubricating oil, grease", "441 Liquefied petroleum gas", "500 Industrial, medical, scientific, other", "511 Chemicals", "521 Medical supplies", "531 Explosives", "541 Industrial machinery", "551 Electrical equipment", "600 Business supplies, other", "611 Office supplies", "621 Documents, records", "700 Tools, hardware, other", "711 Building materials", "800 Vehicles, other", "811 Automobiles", "821 Boats", "831 Aircraft", "900 Other, miscellaneous", "UUU Undetermined", "NNN None" });
             this.tpFire.Controls.Add(this.cbOnSiteMaterial3);
             // btnSearchOnSiteMaterial3
             this.btnSearchOnSiteMaterial3.Location = new Point(1081, 132); this.btnSearchOnSiteMaterial3.Size = new Size(30, 23); this.btnSearchOnSiteMaterial3.Name = "btnSearchOnSiteMaterial3";
@@ -2138,24 +2159,28 @@ namespace FentaRen.PlugIns.Incentives
             // cbOnSiteStorage1
             this.cbOnSiteStorage1.Location = new Point(205, 157); this.cbOnSiteStorage1.Size = new Size(300, 21); this.cbOnSiteStorage1.Name = "cbOnSiteStorage1";
             this.cbOnSiteStorage1.DropDownWidth = 500;
+            this.cbOnSiteStorage1.Items.AddRange(new object[] { "1 Bulk storage or warehousing", "2 Processing or manufacturing", "3 Packaged goods for sale", "4 Repair or service", "0 Other", "U Undetermined", "N None" });
             this.tpFire.Controls.Add(this.cbOnSiteStorage1);
             this.label91.Location = new Point(580, 160); this.label91.Size = new Size(190, 21); this.label91.Text = "On Site Storage2";
             this.tpFire.Controls.Add(this.label91);
             // cbOnSiteStorage2
             this.cbOnSiteStorage2.Location = new Point(775, 157); this.cbOnSiteStorage2.Size = new Size(300, 21); this.cbOnSiteStorage2.Name = "cbOnSiteStorage2";
             this.cbOnSiteStorage2.DropDownWidth = 500;
+            this.cbOnSiteStorage2.Items.AddRange(new object[] { "1 Bulk storage or warehousing", "2 Processing or manufacturing", "3 Packaged goods for sale", "4 Repair or service", "0 Other", "U Undetermined", "N None" });
             this.tpFire.Controls.Add(this.cbOnSiteStorage2);
             this.label92.Location = new Point(10, 185); this.label92.Size = new Size(190, 21); this.label92.Text = "On Site Storage3";
             this.tpFire.Controls.Add(this.label92);
             // cbOnSiteStorage3
             this.cbOnSiteStorage3.Location = new Point(205, 182); this.cbOnSiteStorage3.Size = new Size(300, 21); this.cbOnSiteStorage3.Name = "cbOnSiteStorage3";
             this.cbOnSiteStorage3.DropDownWidth = 500;
+            this.cbOnSiteStorage3.Items.AddRange(new object[] { "1 Bulk storage or warehousing", "2 Processing or manufacturing", "3 Packaged goods for sale", "4 Repair or service", "0 Other", "U Undetermined", "N None" });
             this.tpFire.Controls.Add(this.cbOnSiteStorage3);
             this.label93.Location = new Point(580, 185); this.label93.Size = new Size(190, 21); this.label93.Text = "Area Of Origin";
             this.tpFire.Controls.Add(this.label93);
             // cbAreaOfOrigin
             this.cbAreaOfOrigin.Location = new Point(775, 182); this.cbAreaOfOrigin.Size = new Size(300, 21); this.cbAreaOfOrigin.Name = "cbAreaOfOrigin";
             this.cbAreaOfOrigin.DropDownWidth = 500;
+            this.cbAreaOfOrigin.Items.AddRange(new object[] { "00 Other area of fire origin", "01 Hallway corridor, mall", "02 Exterior stairway, ramp, or fire escape", "03 Interior stairway or ramp", "04 Escalator - general area, not inside mechanism", "05 Entrance way, lobby", "09 Egress/exit, other", "10 Assembly area, other", "11 Arena, assembly area with fixed seats - 100 or more", "12 Assembly area without fixed seats - 100 or more", "13 Assembly area - less than 100 persons", "14 Common room, den, family room, living room, lounge", "15 Sales area, showroom", "16 Art gallery, exhibit hall, library", "17 Swimming pool", "20 Function areas, other", "21 Bedroom - < 5 persons", "22 Bedroom - 5+ persons, including barrack/dormitory", "23 Dining room, cafeteria, bar area, beverage service", "24 Cooking area, kitchen", "25 Bathroom, checkroom, lavatory, locker room", "26 Laundry area, wash house (laundry)", "27 Office", "28 Personal service area, barber/beauty salon area", "29 Laboratory", "30 Technical processing areas, other", "31 Laboratory", "32 Operating room, treatment or procedure room", "33 Computer room, control room or center", "34 Projection room, spotlight area", "35 Processing/manufacturing area, workroom", "40 Storage area, other", "41 Storage room, area, tank, or bin", "42 Closet", "43 Storage: supplies or tools; dead storage", "44 Records storage room, storage vault", "45 Shipping/receiving area; loading area, dock or bay, mail room", "46 Chute/container - trash, rubbish, waste", "47 Vehicle storage area; garage, carport", "48 Display/storage area for products", "50 Service facilities, other", "51 Elevator or dumbwaiter", "52 Conduit, pipe, utility, or ventilation shaft", "53 Light shaft", "54 Chute; laundry or mail, excluding trash chutes", "55 Duct for HVAC, cable, exhaust, heating, or AC", "56 Incinerator room", "57 Chimney", "58 Conveyor", "60 Equipment or service area, other", "61 Machinery room or area; elevator machinery room", "62 Heating room or area, water heater area", "63 Switchgear area, transformer vault", "64 Electrical panel area", "65 Telephone room", "66 Transfer area", "70 Structural areas, other", "71 Substructure area or space, crawl space", "72 Exterior balcony, unenclosed porch", "73 Ceiling & floor assembly, crawl space between stories", "74 Attic: vacant, crawl space above top story", "75 Wall assembly, concealed wall space", "76 Wall surface: exterior", "77 Roof surface: exterior", "78 Awning", "80 Transportation, vehicle areas, other", "81 Operator/passenger area of transportation equipment", "82 Cargo/trunk area - all vehicles", "83 Engine area, running gear, wheel area", "84 Fuel tank, fuel line", "85 Separate operator/control area of transportation equipment", "86 Exterior, exposed surface", "90 Outside area, other", "91 Lawn, field, or open area", "92 Courtyard, patio, porch, terrace", "93 Wildland, woods", "94 Storage area, outside", "95 Vacant structural area", "96 Vehicle parking area", "97 Trash, rubbish area (outside)", "98 Construction/renovation area", "UU Undetermined" });
             this.tpFire.Controls.Add(this.cbAreaOfOrigin);
             // btnSearchAreaOfOrigin
             this.btnSearchAreaOfOrigin.Location = new Point(1081, 182); this.btnSearchAreaOfOrigin.Size = new Size(30, 23); this.btnSearchAreaOfOrigin.Name = "btnSearchAreaOfOrigin";
@@ -2166,6 +2191,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbItemFirstIgnited
             this.cbItemFirstIgnited.Location = new Point(205, 207); this.cbItemFirstIgnited.Size = new Size(300, 21); this.cbItemFirstIgnited.Name = "cbItemFirstIgnited";
             this.cbItemFirstIgnited.DropDownWidth = 500;
+            this.cbItemFirstIgnited.Items.AddRange(new object[] { "10 Structural component, finish, other", "11 Exterior roof covering or finish", "12 Exterior sidewall covering, surface, finish", "13 Exterior trim, including doors", "14 Floor covering or rug/carpet/mat, surface", "15 Interior wall covering excluding drapes, etc.", "16 Interior ceiling covering or finish", "17 Structural member or framing", "18 Thermal, acoustical insulation within wall, partition or floor/ceiling space", "20 Furniture, utensils, other", "21 Upholstered sofa, chair, vehicle seats", "22 Non-upholstered chair, bench", "23 Cabinetry", "24 Ironing board", "25 Appliance housing or casing", "26 Household utensils", "30 Soft goods, wearing apparel, other", "31 Mattress, pillow", "32 Bedding; blanket, sheet, comforter", "33 Linen; other than bedding", "34 Wearing apparel not on a person", "35 Wearing apparel on a person", "36 Curtains, blinds, drapery, tapestry", "37 Goods not made up, including fabrics and yard goods", "38 Luggage", "40 Adornment, recreational material, signs, other", "41 Christmas tree", "42 Decorations", "43 Sign, including outdoor signs such as billboards", "44 Chips, including wood chips", "45 Toy, game", "46 Awning, canopy", "47 Tarpaulin, tent", "50 Storage supplies, other", "51 Box, carton, bag, basket, barrel", "52 Material being used to make a product", "53 Pallet, skid (empty)", "54 Cord, rope, twine, yarn", "55 Packing, wrapping material", "56 Baled goods or material", "57 Bulk storage", "58 Film, residue, including paint & resin", "59 Rolled, wound material (paper and fabrics)", "60 Liquids, piping, filters, other", "61 Atomized liquid, vaporized liquid, aerosol", "62 Flammable liquid/gas - in/from engine or burner", "63 Flammable liquid/gas - in container or pipe", "64 Flammable liquid/gas - uncontained", "65 Flammable liquid/gas - in/from final container", "66 Pipe, duct, conduit, hose", "67 Pipe, duct, conduit or hose covering", "68 Filter, including evaporative cooler pads", "70 Organic materials, other", "71 Agricultural crop, including fruits and vegetables", "72 Light vegetation - not crop, including grass", "73 Heavy vegetation - not crop, including trees", "74 Animal, living or dead", "75 Human, living or dead", "76 Cooking materials, including edible materials", "77 Feathers or fur, not on bird or animal", "78 Cooking materials (conversion only)", "80 General materials, other", "81 Electrical wire, cable insulation", "82 Transformer, including transformer fluids", "83 Conveyor belt, drive belt, V-belt", "84 Tire", "85 Book", "86 Magazine, newspaper, writing paper", "87 Adhesive", "88 Dust, fiber, lint, including sawdust and excelsior", "91 Oily rags", "92 Rubbish, trash, or waste", "93 Oily rags (conversion only)", "94 Trash, rubbish, waste (conversion only)", "95 Transformer", "96 Multiple items first ignited", "97 Multiple items first ignited (conversion only)", "00 Item first ignited, other", "UU Undetermined" });
             this.tpFire.Controls.Add(this.cbItemFirstIgnited);
             // btnSearchItemFirstIgnited
             this.btnSearchItemFirstIgnited.Location = new Point(511, 207); this.btnSearchItemFirstIgnited.Size = new Size(30, 23); this.btnSearchItemFirstIgnited.Name = "btnSearchItemFirstIgnited";
@@ -2176,6 +2202,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbHeatSource
             this.cbHeatSource.Location = new Point(775, 207); this.cbHeatSource.Size = new Size(300, 21); this.cbHeatSource.Name = "cbHeatSource";
             this.cbHeatSource.DropDownWidth = 500;
+            this.cbHeatSource.Items.AddRange(new object[] { "10 Operating equipment, other", "11 Spark, ember, or flame from operating equipment", "12 Radiated, conducted heat from operating equipment", "13 Electrical arcing", "20 Hot or smoldering object, other", "40 Hot embers or ashes", "41 Heat, spark from friction", "42 Molten, hot material", "43 Hot ember or ash", "50 Explosive, fireworks, other", "51 Munitions", "53 Blasting agent, primer cord, black powder fuse", "54 Fireworks", "55 Model and amateur rockets", "56 Incendiary device", "60 Other open flame or smoking materials, other", "61 Cigarette", "62 Pipe or cigar", "63 Heat from undetermined smoking material", "64 Match", "65 Lighter: cigarette lighter, cigar lighter", "66 Candle", "67 Warning or road flare; fusee", "68 Backfire from internal combustion engine", "69 Flame/torch used for lighting", "70 Chemical, natural heat source, other", "71 Sunlight", "72 Spontaneous combustion, chemical reaction", "73 Lightning discharge", "74 Other static discharge", "80 Heat spread from another fire, other", "81 Heat from direct flame, convection currents", "82 Radiated heat from another fire", "83 Flying brand, ember, spark", "84 Conducted heat from another fire", "97 Multiple heat sources including multiple ignitions", "00 Heat source: other", "UU Undetermined" });
             this.tpFire.Controls.Add(this.cbHeatSource);
             // btnSearchHeatSource
             this.btnSearchHeatSource.Location = new Point(1081, 207); this.btnSearchHeatSource.Size = new Size(30, 23); this.btnSearchHeatSource.Name = "btnSearchHeatSource";
@@ -2186,6 +2213,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbTypeFirstIgnited
             this.cbTypeFirstIgnited.Location = new Point(205, 232); this.cbTypeFirstIgnited.Size = new Size(300, 21); this.cbTypeFirstIgnited.Name = "cbTypeFirstIgnited";
             this.cbTypeFirstIgnited.DropDownWidth = 500;
+            this.cbTypeFirstIgnited.Items.AddRange(new object[] { "10 Flammable gas, other", "11 Natural gas", "12 LP gas", "13 Anhydrous ammonia", "14 Hydrogen", "20 Flammable, combustible liquid, other", "21 Ether, pentane-type flammable liquid", "22 Acetone, alcohol, etc.", "23 Gasoline", "24 Household-type flammable liquid", "25 Kerosene, diesel fuel, fuel oil", "26 Cooking oil, transformer, or lubricating oil", "27 Creosote, petroleum jelly", "28 Turpentine, mineral spirits", "30 Volatile solid or chemical, other", "31 Fat, grease, butter, margarine, lard", "32 Petroleum jelly and non-food grease", "33 Polish, paraffin, wax", "34 Adhesive, resin, tar, glue, asphalt, pitch", "35 Paint, varnish - applied", "36 Combustible metals", "37 Fireworks, explosives", "38 Oxidizer, including nitrates, peroxide", "40 Plastics", "41 Plastic", "50 Natural product, other", "51 Rubber, excluding synthetic rubbers", "52 Cork", "53 Leather", "54 Hay, straw", "55 Grain, natural fiber", "56 Coal, coke, briquettes, peat", "57 Food, starch", "58 Tobacco", "60 Wood or paper - processed, other", "61 Wood chips, sawdust, shavings", "62 Round timber, including round posts, poles", "63 Sawn wood, including all finished lumber", "64 Plywood", "65 Fiberboard, particleboard, hardboard", "66 Wood pulp", "67 Paper, including cellulose, waxed paper", "68 Cardboard", "69 Newspaper, magazine", "70 Fabric, textile, fur, other", "71 Fabric, fiber, cotton, blends, rayon, wool", "72 Fur, silk, other fabric", "73 Synthetic fiber", "74 Wig", "75 Human hair", "76 Man-made fabric", "77 Feathers", "80 Material compounded with oil, other", "81 Linoleum", "82 Oilcloth", "83 Oil-based paint", "99 Multiple types of material", "00 Type of material, other", "UU Undetermined" });
             this.tpFire.Controls.Add(this.cbTypeFirstIgnited);
             // btnSearchTypeFirstIgnited
             this.btnSearchTypeFirstIgnited.Location = new Point(511, 232); this.btnSearchTypeFirstIgnited.Size = new Size(30, 23); this.btnSearchTypeFirstIgnited.Name = "btnSearchTypeFirstIgnited";
@@ -2204,12 +2232,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbCauseOfIgnition
             this.cbCauseOfIgnition.Location = new Point(775, 257); this.cbCauseOfIgnition.Size = new Size(300, 21); this.cbCauseOfIgnition.Name = "cbCauseOfIgnition";
             this.cbCauseOfIgnition.DropDownWidth = 500;
+            this.cbCauseOfIgnition.Items.AddRange(new object[] { "1 Intentional", "2 Unintentional", "3 Failure of equipment or heat source", "4 Act of nature", "5 Cause under investigation", "0 Cause, other", "U Cause undetermined after investigation" });
             this.tpFire.Controls.Add(this.cbCauseOfIgnition);
             this.label98.Location = new Point(10, 285); this.label98.Size = new Size(500, 21); this.label98.Text = "Fire Factors";
             this.tpFire.Controls.Add(this.label98);
             // clbFireFactors
             this.clbFireFactors.Location = new Point(10, 304); this.clbFireFactors.Size = new Size(540, 124); this.clbFireFactors.Name = "clbFireFactors";
             this.clbFireFactors.CheckOnClick = true;
+            this.clbFireFactors.Items.AddRange(new object[] { "10 Misuse of material or product, other", "11 Abandoned or discarded materials or products", "12 Heat source too close to combustibles", "13 Cutting, welding too close to combustible", "14 Flammable liquid or gas spilled", "15 Improper fueling technique", "16 Flammable liquid used to kindle fire", "17 Washing part, painting with flammable liquid", "18 Improper container or storage", "19 Playing with heat source", "20 Mechanical failure, malfunction, other", "21 Automatic control failure", "22 Manual control failure", "23 Leak or break", "25 Worn out", "26 Backfire", "27 Improper fuel used", "30 Electrical failure, malfunction, other", "31 Water-caused short-circuit arc", "32 Short-circuit arc from mechanical damage", "33 Short-circuit arc from defective, worn insulation", "34 Unspecified short-circuit arc", "35 Arc from faulty contact, broken conductor", "36 Arc, spark from operating equipment", "37 Fluorescent light ballast", "40 Design, manufacture, installation deficiency, other", "41 Design deficiency", "42 Construction deficiency", "43 Installation deficiency", "44 Manufacturing deficiency", "50 Operational deficiency, other", "51 Collision, knock down, run over, turn over", "52 Accidentally turned on, not turned off", "53 Equipment unattended", "54 Equipment overloaded", "55 Failure to clean", "56 Improper startup or shutdown procedures", "57 Equipment used for not intended purpose", "58 Equipment not operated properly", "60 Natural condition, other", "61 High wind", "62 Storm", "63 High water including floods", "64 Earthquake", "65 Volcanic action", "66 Animal", "70 Fire spread or control, other", "71 Exposure fire", "72 Rekindle", "73 Outside/open fire for debris or waste disposal", "74 Outside/open fire for warming or cooking", "75 Agricultural burning", "00 Factors contributing to ignition, other", "UU Undetermined", "NN None" });
             this.tpFire.Controls.Add(this.clbFireFactors);
             // cbFireFactorsNone
             this.cbFireFactorsNone.Location = new Point(558, 304); this.cbFireFactorsNone.Size = new Size(60, 21); this.cbFireFactorsNone.Name = "cbFireFactorsNone";
@@ -2220,6 +2250,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbFireHumanFactors
             this.clbFireHumanFactors.Location = new Point(10, 456); this.clbFireHumanFactors.Size = new Size(540, 124); this.clbFireHumanFactors.Name = "clbFireHumanFactors";
             this.clbFireHumanFactors.CheckOnClick = true;
+            this.clbFireHumanFactors.Items.AddRange(new object[] { "1 Asleep", "2 Possibly impaired by alcohol or drugs", "3 Unattended or unsupervised person", "4 Possibly mentally disabled", "5 Physically disabled", "6 Multiple persons involved", "7 Age was a factor", "N None" });
             this.tpFire.Controls.Add(this.clbFireHumanFactors);
             // cbFireHumanFactorsNone
             this.cbFireHumanFactorsNone.Location = new Point(558, 456); this.cbFireHumanFactorsNone.Size = new Size(60, 21); this.cbFireHumanFactorsNone.Name = "cbFireHumanFactorsNone";
@@ -2248,6 +2279,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbEquipmentInvolved
             this.cbEquipmentInvolved.Location = new Point(205, 638); this.cbEquipmentInvolved.Size = new Size(300, 21); this.cbEquipmentInvolved.Name = "cbEquipmentInvolved";
             this.cbEquipmentInvolved.DropDownWidth = 500;
+            this.cbEquipmentInvolved.Items.AddRange(new object[] { "100 Heating, ventilation, and air conditioning, other", "111 Air conditioner", "112 Heat pump", "113 Fan", "114 Humidifier, non-heating", "115 Ion generator", "116 Dehumidifier, portable", "117 Evaporative cooler", "120 Fireplace, chimney, other", "121 Fireplace, masonry", "122 Fireplace, factory-built", "123 Fireplace, insert/stove", "124 Stove, heating", "125 Chimney connector, vent connector", "126 Chimney - brick, stone, masonry", "127 Chimney, metal", "131 Furnace, local heating unit, built-in", "132 Furnace, central heating unit", "133 Furnace, heating unit, central", "141 Heater, excluding catalytic and oil-filled", "142 Heater, catalytic", "143 Heater, oil-filled", "144 Heat lamp", "145 Heat tape", "151 Water heater", "152 Steam line, heat pipe, hot air duct", "200 Electrical distribution, lighting & power transfer, other", "210 Unclassified electrical wiring", "211 Electrical power or utility line", "212 Electrical service supply wires from utility", "213 Electric meter, meter box", "214 Wiring from meter box to circuit breaker", "215 Panel board, switch board, circuit breaker board", "216 Electrical branch circuit", "217 Outlet, receptacle", "218 Wall switch", "219 Ground fault interrupter", "221 Transformer, distribution type", "222 Overcurrent, disconnect equipment", "223 Low-voltage transformer", "224 Generator", "225 Inverter", "226 Uninterrupted power supply (UPS)", "227 Surge protector", "228 Battery charger, rectifier", "229 Battery, all types", "230 Lamp, light fixture, other", "231 Lamp - tabletop, floor, desk", "232 Lamp, lightbulb", "233 Incandescent lighting fixture", "234 Fluorescent light fixture, ballast", "235 Halogen light fixture", "236 Sodium, mercury vapor light fixture", "237 Work or trouble light", "238 Light bulb", "241 Nightlight", "242 Decorative lights - line voltage", "243 Decorative or landscape lighting - low voltage", "244 Sign", "251 Fence, electric", "260 Cord, plug, other", "261 Power cord, plug, detachable from appliance", "262 Power cord, plug, permanently attached", "263 Extension cord", "300 Shop tools and industrial equipment, other", "311 Power saw", "312 Power lathe", "313 Power shaper, router, jointer, planer", "314 Power cutting tool", "315 Power drill, screwdriver", "316 Sander, grinder, buffer, polisher", "317 Hydraulic equipment", "321 Painting equipment", "322 Compressor, gas or air", "331 Welding torch", "332 Cutting torch", "333 Burners", "334 Soldering equipment", "341 Air compressor", "342 Gas compressor", "343 Atomizing equipment", "344 Pump", "345 Wet/dry vacuum (shop vac)", "351 Hoist, lift", "352 Power transfer equipment", "353 Conveyor", "354 Printing press", "355 Casting, molding, forging equipment", "356 Heat-treating equipment", "357 Tar kettle", "358 Working or shaping machine", "361 Coating machine", "362 Chemical process equipment", "363 Waste recovery equipment", "364 Heat treating equipment", "365 Incinerator", "400 Commercial and medical equipment, other", "411 Dental, medical, or other powered bed, chair, wheelchair", "412 Medical imaging equipment", "413 Medical monitoring equipment", "414 Oxygen administration equipment", "415 Radiological equipment", "416 Therapeutic equipment", "417 Sterilizer, medical", "421 Electronic equipment, other", "422 Computer, monitor", "423 Printer, copier", "424 Fax machine", "425 Cash register", "426 Scanner", "431 Telephone", "432 Cellular telephone", "433 Radio, two-way", "441 Amusement ride", "442 Game equipment", "451 Vending machine", "452 Water cooler", "453 Ice maker", "500 Garden tools and agricultural equipment, other", "511 Lawn mower, riding", "512 Lawn mower", "513 Chain saw", "514 Leaf blower", "515 Trimmer, edger", "516 Snow blower", "521 Farm equipment", "522 Hay processing equipment", "523 Elevator, grain", "600 Kitchen and cooking equipment, other", "611 Blender, food processor, mixer", "612 Can opener", "613 Coffee maker or teapot", "614 Deep fryer", "615 Dishwasher", "616 Garbage disposer", "621 Range, cooktop", "622 Oven, rotisserie", "623 Microwave oven", "624 Toaster, toaster oven", "625 Grill, hibachi, barbecue", "626 Griddle", "627 Steam table, warming drawer", "631 Refrigerator, freezer", "632 Freezer", "633 Ice maker", "634 Water heater, instant", "641 Waffle iron, sandwich maker", "642 Slow cooker", "643 Hot plate", "644 Bread maker", "645 Electric skillet", "646 Popcorn maker", "647 Wok, frying pan", "651 Grease hood or duct exhaust fan", "652 Commercial cooking equipment", "700 Electronic and other electrical equipment, other", "711 Computer", "712 Computer device", "713 Telephone or answering machine", "714 Television", "715 Radio", "716 Stereo, record player, tape player", "717 Video game console", "718 Projector", "719 Camera", "721 Electric blanket, heating pad", "722 Electric bedding", "723 Hair dryer", "724 Hair curler, straightener", "725 Shaver", "726 Toothbrush", "727 Massage appliance", "731 Sewing machine", "732 Clothes iron", "741 Clothes dryer", "742 Washing machine", "743 Trash compactor", "744 Vacuum cleaner", "751 Aquarium", "752 Holiday lights", "753 Insect trap", "754 Timer", "755 Wireless device, charger", "800 Personal and household equipment, other", "811 Hearing aid", "812 Toy, powered", "813 Model vehicle", "814 Exercise equipment", "815 Musical instrument", "816 Hot tub, whirlpool, spa", "817 Swimming pool equipment", "818 Charcoal lighter", "821 Lighter", "822 Candle", "823 Torch", "824 Lantern", "825 Fireworks", "000 Equipment involved in ignition, other", "UUU Undetermined", "NNN No equipment" });
             this.tpFire.Controls.Add(this.cbEquipmentInvolved);
             // cbEquipmentInvolvedNone
             this.cbEquipmentInvolvedNone.Location = new Point(511, 638); this.cbEquipmentInvolvedNone.Size = new Size(60, 21); this.cbEquipmentInvolvedNone.Name = "cbEquipmentInvolvedNone";
@@ -2295,12 +2327,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbEquipmentPowerSource
             this.cbEquipmentPowerSource.Location = new Point(205, 739); this.cbEquipmentPowerSource.Size = new Size(300, 21); this.cbEquipmentPowerSource.Name = "cbEquipmentPowerSource";
             this.cbEquipmentPowerSource.DropDownWidth = 500;
+            this.cbEquipmentPowerSource.Items.AddRange(new object[] { "10 Electrical, other", "11 Electrical line voltage (> 50 volts)", "12 Battery, low voltage (< 50 volts)", "20 Gas fuels, other", "21 Natural gas", "22 LP gas", "30 Liquid fuels, other", "31 Gasoline", "32 Diesel fuel", "33 Kerosene", "34 Fuel oil", "40 Solid fuel, other", "41 Wood, paper", "42 Coal, charcoal", "50 Chemical, other", "60 Mechanical, other", "70 Other power source", "00 Power source, other", "UU Undetermined" });
             this.tpFire.Controls.Add(this.cbEquipmentPowerSource);
             this.label109.Location = new Point(10, 767); this.label109.Size = new Size(500, 21); this.label109.Text = "Fire Suppression Factors";
             this.tpFire.Controls.Add(this.label109);
             // clbFireSuppressionFactors
             this.clbFireSuppressionFactors.Location = new Point(10, 786); this.clbFireSuppressionFactors.Size = new Size(540, 124); this.clbFireSuppressionFactors.Name = "clbFireSuppressionFactors";
             this.clbFireSuppressionFactors.CheckOnClick = true;
+            this.clbFireSuppressionFactors.Items.AddRange(new object[] { "100 Building construction or design, other", "111 Roof collapse", "112 Roof assembly combustible", "113 Ceiling collapse", "114 Ceiling biscuit", "115 Floor collapse", "116 Floor assembly combustible", "121 Walls or partitions collapse", "122 Walls or partitions combustible", "123 Exterior wall collapse", "131 Interior finish", "141 Large undivided building", "151 Open shaft", "161 Lack of fire stops", "171 Lightweight construction", "200 Act or omission, other", "211 Delay in detection of fire", "212 Delay in reporting fire", "213 Incorrect information", "221 Inadequate water supply", "300 On-site materials, other", "311 Hazardous materials", "400 Delays, other", "411 Traffic congestion", "412 Road closed or obstructed", "500 Weather, other", "511 High winds", "600 Natural or physical barriers, other", "700 Equipment or personnel problems, other", "000 Fire suppression factors, other", "UUU Undetermined", "NNN None" });
             this.tpFire.Controls.Add(this.clbFireSuppressionFactors);
             // cbFireFireSuppressionFactorsNone
             this.cbFireFireSuppressionFactorsNone.Location = new Point(558, 786); this.cbFireFireSuppressionFactorsNone.Size = new Size(60, 21); this.cbFireFireSuppressionFactorsNone.Name = "cbFireFireSuppressionFactorsNone";
@@ -2311,6 +2345,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbMobilePropertyInvolved
             this.cbMobilePropertyInvolved.Location = new Point(205, 916); this.cbMobilePropertyInvolved.Size = new Size(300, 21); this.cbMobilePropertyInvolved.Name = "cbMobilePropertyInvolved";
             this.cbMobilePropertyInvolved.DropDownWidth = 500;
+            this.cbMobilePropertyInvolved.Items.AddRange(new object[] { "1 Not involved in ignition, but burned", "2 Involved in ignition, but did not burn", "3 Involved in ignition and burned", "N None" });
             this.tpFire.Controls.Add(this.cbMobilePropertyInvolved);
             // cbMobileNone
             this.cbMobileNone.Location = new Point(511, 916); this.cbMobileNone.Size = new Size(60, 21); this.cbMobileNone.Name = "cbMobileNone";
@@ -2337,6 +2372,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbMobileState
             this.cbMobileState.Location = new Point(775, 965); this.cbMobileState.Size = new Size(300, 21); this.cbMobileState.Name = "cbMobileState";
             this.cbMobileState.DropDownWidth = 500;
+            this.cbMobileState.Items.AddRange(new object[] { "AL", "AK", "AZ", "AR", "CA", "CO", "CT", "DE", "DC", "FL", "GA", "HI", "ID", "IL", "IN", "IA", "KS", "KY", "LA", "ME", "MD", "MA", "MI", "MN", "MS", "MO", "MT", "NE", "NV", "NH", "NJ", "NM", "NY", "NC", "ND", "OH", "OK", "OR", "PA", "RI", "SC", "SD", "TN", "TX", "UT", "VT", "VA", "WA", "WV", "WI", "WY", "PR", "VI", "GU", "AS", "MP" });
             this.tpFire.Controls.Add(this.cbMobileState);
             this.label115.Location = new Point(10, 993); this.label115.Size = new Size(190, 21); this.label115.Text = "Mobile VIN";
             this.tpFire.Controls.Add(this.label115);
@@ -2372,12 +2408,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbStructureType
             this.cbStructureType.Location = new Point(205, 58); this.cbStructureType.Size = new Size(300, 21); this.cbStructureType.Name = "cbStructureType";
             this.cbStructureType.DropDownWidth = 500;
+            this.cbStructureType.Items.AddRange(new object[] { "1 Enclosed building", "2 Fixed portable or mobile structure", "3 Open structure", "4 Air-supported structure", "5 Tent", "6 Open platform (e.g., piers)", "7 Underground structure (work areas)", "8 Connective structure (e.g., fences)", "0 Structure type, other" });
             this.tpStructureFire.Controls.Add(this.cbStructureType);
             this.label117.Location = new Point(580, 61); this.label117.Size = new Size(190, 21); this.label117.Text = "Building Status";
             this.tpStructureFire.Controls.Add(this.label117);
             // cbBuildingStatus
             this.cbBuildingStatus.Location = new Point(775, 58); this.cbBuildingStatus.Size = new Size(300, 21); this.cbBuildingStatus.Name = "cbBuildingStatus";
             this.cbBuildingStatus.DropDownWidth = 500;
+            this.cbBuildingStatus.Items.AddRange(new object[] { "1 Under construction", "2 Occupied and operating", "3 Idle, not routinely used", "4 Under major renovation", "5 Vacant and secured", "6 Vacant and unsecured", "7 Being demolished", "0 Other", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbBuildingStatus);
             this.label118.Location = new Point(10, 86); this.label118.Size = new Size(190, 21); this.label118.Text = "Num Stories At Or Above Grade";
             this.tpStructureFire.Controls.Add(this.label118);
@@ -2424,6 +2462,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFireSpread
             this.cbFireSpread.Location = new Point(775, 155); this.cbFireSpread.Size = new Size(300, 21); this.cbFireSpread.Name = "cbFireSpread";
             this.cbFireSpread.DropDownWidth = 500;
+            this.cbFireSpread.Items.AddRange(new object[] { "1 Confined to object of origin", "2 Confined to room of origin", "3 Confined to floor of origin", "4 Confined to building of origin", "5 Beyond building of origin" });
             this.tpStructureFire.Controls.Add(this.cbFireSpread);
             // cbNoFlameSpread
             this.cbNoFlameSpread.Location = new Point(1081, 155); this.cbNoFlameSpread.Size = new Size(144, 21); this.cbNoFlameSpread.Name = "cbNoFlameSpread";
@@ -2458,6 +2497,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbItemContributingMost
             this.cbItemContributingMost.Location = new Point(205, 228); this.cbItemContributingMost.Size = new Size(300, 21); this.cbItemContributingMost.Name = "cbItemContributingMost";
             this.cbItemContributingMost.DropDownWidth = 500;
+            this.cbItemContributingMost.Items.AddRange(new object[] { "10 Structural component, finish, other", "11 Exterior roof covering or finish", "12 Exterior sidewall covering, surface, finish", "13 Exterior trim, including doors", "14 Floor covering or rug/carpet/mat, surface", "15 Interior wall covering excluding drapes, etc.", "16 Interior ceiling covering or finish", "17 Structural member or framing", "18 Thermal, acoustical insulation within wall, partition or floor/ceiling space", "20 Furniture, utensils, other", "21 Upholstered sofa, chair, vehicle seats", "22 Non-upholstered chair, bench", "23 Cabinetry", "24 Ironing board", "25 Appliance housing or casing", "26 Household utensils", "30 Soft goods, wearing apparel, other", "31 Mattress, pillow", "32 Bedding; blanket, sheet, comforter", "33 Linen; other than bedding", "34 Wearing apparel not on a person", "35 Wearing apparel on a person", "36 Curtains, blinds, drapery, tapestry", "37 Goods not made up, including fabrics and yard goods", "38 Luggage", "40 Adornment, recreational material, signs, other", "41 Christmas tree", "42 Decorations", "43 Sign, including outdoor signs such as billboards", "44 Chips, including wood chips", "45 Toy, game", "46 Awning, canopy", "47 Tarpaulin, tent", "50 Storage supplies, other", "51 Box, carton, bag, basket, barrel", "52 Material being used to make a product", "53 Pallet, skid (empty)", "54 Cord, rope, twine, yarn", "55 Packing, wrapping material", "56 Baled goods or material", "57 Bulk storage", "58 Film, residue, including paint & resin", "59 Rolled, wound material (paper and fabrics)", "60 Liquids, piping, filters, other", "61 Atomized liquid, vaporized liquid, aerosol", "62 Flammable liquid/gas - in/from engine or burner", "63 Flammable liquid/gas - in container or pipe", "64 Flammable liquid/gas - uncontained", "65 Flammable liquid/gas - in/from final container", "66 Pipe, duct, conduit, hose", "67 Pipe, duct, conduit or hose covering", "68 Filter, including evaporative cooler pads", "70 Organic materials, other", "71 Agricultural crop, including fruits and vegetables", "72 Light vegetation - not crop, including grass", "73 Heavy vegetation - not crop, including trees", "74 Animal, living or dead", "75 Human, living or dead", "76 Cooking materials, including edible materials", "77 Feathers or fur, not on bird or animal", "78 Cooking materials (conversion only)", "80 General materials, other", "81 Electrical wire, cable insulation", "82 Transformer, including transformer fluids", "83 Conveyor belt, drive belt, V-belt", "84 Tire", "85 Book", "86 Magazine, newspaper, writing paper", "87 Adhesive", "88 Dust, fiber, lint, including sawdust and excelsior", "91 Oily rags", "92 Rubbish, trash, or waste", "93 Oily rags (conversion only)", "94 Trash, rubbish, waste (conversion only)", "95 Transformer", "96 Multiple items first ignited", "97 Multiple items first ignited (conversion only)", "00 Item first ignited, other", "UU Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbItemContributingMost);
             // btnSearchItemContributingMost
             this.btnSearchItemContributingMost.Location = new Point(511, 228); this.btnSearchItemContributingMost.Size = new Size(30, 23); this.btnSearchItemContributingMost.Name = "btnSearchItemContributingMost";
@@ -2468,6 +2508,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbTypeOfMaterial
             this.cbTypeOfMaterial.Location = new Point(775, 228); this.cbTypeOfMaterial.Size = new Size(300, 21); this.cbTypeOfMaterial.Name = "cbTypeOfMaterial";
             this.cbTypeOfMaterial.DropDownWidth = 500;
+            this.cbTypeOfMaterial.Items.AddRange(new object[] { "10 Flammable gas, other", "11 Natural gas", "12 LP gas", "13 Anhydrous ammonia", "14 Hydrogen", "20 Flammable, combustible liquid, other", "21 Ether, pentane-type flammable liquid", "22 Acetone, alcohol, etc.", "23 Gasoline", "24 Household-type flammable liquid", "25 Kerosene, diesel fuel, fuel oil", "26 Cooking oil, transformer, or lubricating oil", "27 Creosote, petroleum jelly", "28 Turpentine, mineral spirits", "30 Volatile solid or chemical, other", "31 Fat, grease, butter, margarine, lard", "32 Petroleum jelly and non-food grease", "33 Polish, paraffin, wax", "34 Adhesive, resin, tar, glue, asphalt, pitch", "35 Paint, varnish - applied", "36 Combustible metals", "37 Fireworks, explosives", "38 Oxidizer, including nitrates, peroxide", "40 Plastics", "41 Plastic", "50 Natural product, other", "51 Rubber, excluding synthetic rubbers", "52 Cork", "53 Leather", "54 Hay, straw", "55 Grain, natural fiber", "56 Coal, coke, briquettes, peat", "57 Food, starch", "58 Tobacco", "60 Wood or paper - processed, other", "61 Wood chips, sawdust, shavings", "62 Round timber, including round posts, poles", "63 Sawn wood, including all finished lumber", "64 Plywood", "65 Fiberboard, particleboard, hardboard", "66 Wood pulp", "67 Paper, including cellulose, waxed paper", "68 Cardboard", "69 Newspaper, magazine", "70 Fabric, textile, fur, other", "71 Fabric, fiber, cotton, blends, rayon, wool", "72 Fur, silk, other fabric", "73 Synthetic fiber", "74 Wig", "75 Human hair", "76 Man-made fabric", "77 Feathers", "80 Material compounded with oil, other", "81 Linoleum", "82 Oilcloth", "83 Oil-based paint", "99 Multiple types of material", "00 Type of material, other", "UU Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbTypeOfMaterial);
             // btnSearchTypeOfMaterial
             this.btnSearchTypeOfMaterial.Location = new Point(1081, 228); this.btnSearchTypeOfMaterial.Size = new Size(30, 23); this.btnSearchTypeOfMaterial.Name = "btnSearchTypeOfMaterial";
@@ -2478,54 +2519,63 @@ namespace FentaRen.PlugIns.Incentives
             // cbPresenceOfDetectors
             this.cbPresenceOfDetectors.Location = new Point(205, 253); this.cbPresenceOfDetectors.Size = new Size(300, 21); this.cbPresenceOfDetectors.Name = "cbPresenceOfDetectors";
             this.cbPresenceOfDetectors.DropDownWidth = 500;
+            this.cbPresenceOfDetectors.Items.AddRange(new object[] { "1 Present", "N None present", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbPresenceOfDetectors);
             this.label132.Location = new Point(580, 256); this.label132.Size = new Size(190, 21); this.label132.Text = "Detector Type";
             this.tpStructureFire.Controls.Add(this.label132);
             // cbDetectorType
             this.cbDetectorType.Location = new Point(775, 253); this.cbDetectorType.Size = new Size(300, 21); this.cbDetectorType.Name = "cbDetectorType";
             this.cbDetectorType.DropDownWidth = 500;
+            this.cbDetectorType.Items.AddRange(new object[] { "1 Smoke", "2 Heat", "3 Combination of smoke and heat in a single unit", "4 Sprinkler, water flow detection", "5 More than 1 type present", "0 Other", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbDetectorType);
             this.label133.Location = new Point(10, 281); this.label133.Size = new Size(190, 21); this.label133.Text = "Detector Power Supply";
             this.tpStructureFire.Controls.Add(this.label133);
             // cbDetectorPowerSupply
             this.cbDetectorPowerSupply.Location = new Point(205, 278); this.cbDetectorPowerSupply.Size = new Size(300, 21); this.cbDetectorPowerSupply.Name = "cbDetectorPowerSupply";
             this.cbDetectorPowerSupply.DropDownWidth = 500;
+            this.cbDetectorPowerSupply.Items.AddRange(new object[] { "1 Battery only", "2 Hardwire only", "3 Plug-in", "4 Hardwire with battery", "5 Plug-in with battery", "6 Mechanical", "7 Multiple detectors & power supplies", "0 Other", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbDetectorPowerSupply);
             this.label134.Location = new Point(580, 281); this.label134.Size = new Size(190, 21); this.label134.Text = "Detector Operation";
             this.tpStructureFire.Controls.Add(this.label134);
             // cbDetectorOperation
             this.cbDetectorOperation.Location = new Point(775, 278); this.cbDetectorOperation.Size = new Size(300, 21); this.cbDetectorOperation.Name = "cbDetectorOperation";
             this.cbDetectorOperation.DropDownWidth = 500;
+            this.cbDetectorOperation.Items.AddRange(new object[] { "1 Fire too small to activate", "2 Operated", "3 Failed to operate", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbDetectorOperation);
             this.label135.Location = new Point(10, 306); this.label135.Size = new Size(190, 21); this.label135.Text = "Detector Effectiveness";
             this.tpStructureFire.Controls.Add(this.label135);
             // cbDetectorEffectiveness
             this.cbDetectorEffectiveness.Location = new Point(205, 303); this.cbDetectorEffectiveness.Size = new Size(300, 21); this.cbDetectorEffectiveness.Name = "cbDetectorEffectiveness";
             this.cbDetectorEffectiveness.DropDownWidth = 500;
+            this.cbDetectorEffectiveness.Items.AddRange(new object[] { "1 Alerted occupants, occupants responded", "2 Occupants failed to respond", "3 There were no occupants", "4 Failed to alert occupants", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbDetectorEffectiveness);
             this.label136.Location = new Point(580, 306); this.label136.Size = new Size(190, 21); this.label136.Text = "Detector Failure Reason";
             this.tpStructureFire.Controls.Add(this.label136);
             // cbDetectorFailureReason
             this.cbDetectorFailureReason.Location = new Point(775, 303); this.cbDetectorFailureReason.Size = new Size(300, 21); this.cbDetectorFailureReason.Name = "cbDetectorFailureReason";
             this.cbDetectorFailureReason.DropDownWidth = 500;
+            this.cbDetectorFailureReason.Items.AddRange(new object[] { "1 Power failure, shutoff, or disconnect", "2 Improper installation or placement", "3 Defective", "4 Lack of maintenance, including not cleaning", "5 Battery missing or disconnected", "6 Battery discharged or dead", "0 Other", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbDetectorFailureReason);
             this.label137.Location = new Point(10, 331); this.label137.Size = new Size(190, 21); this.label137.Text = "Ext Presence";
             this.tpStructureFire.Controls.Add(this.label137);
             // cbExtPresence
             this.cbExtPresence.Location = new Point(205, 328); this.cbExtPresence.Size = new Size(300, 21); this.cbExtPresence.Name = "cbExtPresence";
             this.cbExtPresence.DropDownWidth = 500;
+            this.cbExtPresence.Items.AddRange(new object[] { "1 Present", "2 Partial system present", "N None present", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbExtPresence);
             this.label138.Location = new Point(580, 331); this.label138.Size = new Size(190, 21); this.label138.Text = "Ext Type";
             this.tpStructureFire.Controls.Add(this.label138);
             // cbExtType
             this.cbExtType.Location = new Point(775, 328); this.cbExtType.Size = new Size(300, 21); this.cbExtType.Name = "cbExtType";
             this.cbExtType.DropDownWidth = 500;
+            this.cbExtType.Items.AddRange(new object[] { "1 Wet-pipe sprinkler", "2 Dry-pipe sprinkler", "3 Other sprinkler system", "4 Dry chemical system", "5 Foam system", "6 Halogen-type system", "7 Carbon dioxide (CO2) system", "0 Other special hazard system", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbExtType);
             this.label139.Location = new Point(10, 356); this.label139.Size = new Size(190, 21); this.label139.Text = "Ext Operation";
             this.tpStructureFire.Controls.Add(this.label139);
             // cbExtOperation
             this.cbExtOperation.Location = new Point(205, 353); this.cbExtOperation.Size = new Size(300, 21); this.cbExtOperation.Name = "cbExtOperation";
             this.cbExtOperation.DropDownWidth = 500;
+            this.cbExtOperation.Items.AddRange(new object[] { "1 Operated and effective", "2 Operated and not effective", "3 Fire too small to activate", "4 Failed to operate", "0 Other", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbExtOperation);
             this.label140.Location = new Point(580, 356); this.label140.Size = new Size(190, 21); this.label140.Text = "Num Sprinkler Heads Operating";
             this.tpStructureFire.Controls.Add(this.label140);
@@ -2538,6 +2588,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbExtFailureReason
             this.cbExtFailureReason.Location = new Point(205, 378); this.cbExtFailureReason.Size = new Size(300, 21); this.cbExtFailureReason.Name = "cbExtFailureReason";
             this.cbExtFailureReason.DropDownWidth = 500;
+            this.cbExtFailureReason.Items.AddRange(new object[] { "1 System shut off", "2 Not enough agent discharged", "3 Agent discharged but did not reach fire", "4 Wrong type of system", "5 Fire not in area protected", "6 System components damaged", "7 Lack of maintenance", "8 Manual intervention", "0 Other", "U Undetermined" });
             this.tpStructureFire.Controls.Add(this.cbExtFailureReason);
             this.tpStructureFire.Name = "tpStructureFire"; this.tpStructureFire.Text = "3 - Structure Fire"; this.tpStructureFire.AutoScroll = true; this.tpStructureFire.UseVisualStyleBackColor = true;
             this.tabControl1.TabPages.Add(this.tpStructureFire);
@@ -2577,6 +2628,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivCause
             this.cbCivCause.Location = new Point(205, 236); this.cbCivCause.Size = new Size(300, 21); this.cbCivCause.Name = "cbCivCause";
             this.cbCivCause.DropDownWidth = 500;
+            this.cbCivCause.Items.AddRange(new object[] { "1 Exposure to fire products", "2 Exposure to toxic fumes other than smoke", "3 Jumped in escape attempt", "4 Fell, slipped, or tripped", "5 Caught, trapped by structural components", "6 Collapse of structural components", "7 Struck by or contact with object", "8 Overexertion", "9 Multiple causes", "0 Other", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivCause);
             this.label144.Location = new Point(580, 239); this.label144.Size = new Size(190, 21); this.label144.Text = "Civ First Name";
             this.tpCivFireCasualty.Controls.Add(this.label144);
@@ -2593,6 +2645,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivGender
             this.cbCivGender.Location = new Point(775, 261); this.cbCivGender.Size = new Size(300, 21); this.cbCivGender.Name = "cbCivGender";
             this.cbCivGender.DropDownWidth = 500;
+            this.cbCivGender.Items.AddRange(new object[] { "1 Male", "2 Female", "U Unknown" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivGender);
             this.label147.Location = new Point(10, 289); this.label147.Size = new Size(190, 21); this.label147.Text = "Civ Age";
             this.tpCivFireCasualty.Controls.Add(this.label147);
@@ -2611,6 +2664,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivSeverity
             this.cbCivSeverity.Location = new Point(205, 310); this.cbCivSeverity.Size = new Size(300, 21); this.cbCivSeverity.Name = "cbCivSeverity";
             this.cbCivSeverity.DropDownWidth = 500;
+            this.cbCivSeverity.Items.AddRange(new object[] { "1 Minor", "2 Moderate", "3 Severe", "4 Life threatening", "5 Death", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivSeverity);
             this.label150.Location = new Point(580, 313); this.label150.Size = new Size(190, 21); this.label150.Text = "Civ Casualty Injured Date";
             this.tpCivFireCasualty.Controls.Add(this.label150);
@@ -2633,12 +2687,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivGeneralLocation
             this.cbCivGeneralLocation.Location = new Point(205, 335); this.cbCivGeneralLocation.Size = new Size(300, 21); this.cbCivGeneralLocation.Name = "cbCivGeneralLocation";
             this.cbCivGeneralLocation.DropDownWidth = 500;
+            this.cbCivGeneralLocation.Items.AddRange(new object[] { "1 In area of origin", "2 In building of origin, not in area of origin", "3 Outside building of origin", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivGeneralLocation);
             this.label152.Location = new Point(580, 338); this.label152.Size = new Size(190, 21); this.label152.Text = "Civ Specific Location";
             this.tpCivFireCasualty.Controls.Add(this.label152);
             // cbCivSpecificLocation
             this.cbCivSpecificLocation.Location = new Point(775, 335); this.cbCivSpecificLocation.Size = new Size(300, 21); this.cbCivSpecificLocation.Name = "cbCivSpecificLocation";
             this.cbCivSpecificLocation.DropDownWidth = 500;
+            this.cbCivSpecificLocation.Items.AddRange(new object[] { "00 Other area of fire origin", "01 Hallway corridor, mall", "02 Exterior stairway, ramp, or fire escape", "03 Interior stairway or ramp", "04 Escalator - general area, not inside mechanism", "05 Entrance way, lobby", "09 Egress/exit, other", "10 Assembly area, other", "11 Arena, assembly area with fixed seats - 100 or more", "12 Assembly area without fixed seats - 100 or more", "13 Assembly area - less than 100 persons", "14 Common room, den, family room, living room, lounge", "15 Sales area, showroom", "16 Art gallery, exhibit hall, library", "17 Swimming pool", "20 Function areas, other", "21 Bedroom - < 5 persons", "22 Bedroom - 5+ persons, including barrack/dormitory", "23 Dining room, cafeteria, bar area, beverage service", "24 Cooking area, kitchen", "25 Bathroom, checkroom, lavatory, locker room", "26 Laundry area, wash house (laundry)", "27 Office", "28 Personal service area, barber/beauty salon area", "29 Laboratory", "30 Technical processing areas, other", "31 Laboratory", "32 Operating room, treatment or procedure room", "33 Computer room, control room or center", "34 Projection room, spotlight area", "35 Processing/manufacturing area, workroom", "40 Storage area, other", "41 Storage room, area, tank, or bin", "42 Closet", "43 Storage: supplies or tools; dead storage", "44 Records storage room, storage vault", "45 Shipping/receiving area; loading area, dock or bay, mail room", "46 Chute/container - trash, rubbish, waste", "47 Vehicle storage area; garage, carport", "48 Display/storage area for products", "50 Service facilities, other", "51 Elevator or dumbwaiter", "52 Conduit, pipe, utility, or ventilation shaft", "53 Light shaft", "54 Chute; laundry or mail, excluding trash chutes", "55 Duct for HVAC, cable, exhaust, heating, or AC", "56 Incinerator room", "57 Chimney", "58 Conveyor", "60 Equipment or service area, other", "61 Machinery room or area; elevator machinery room", "62 Heating room or area, water heater area", "63 Switchgear area, transformer vault", "64 Electrical panel area", "65 Telephone room", "66 Transfer area", "70 Structural areas, other", "71 Substructure area or space, crawl space", "72 Exterior balcony, unenclosed porch", "73 Ceiling & floor assembly, crawl space between stories", "74 Attic: vacant, crawl space above top story", "75 Wall assembly, concealed wall space", "76 Wall surface: exterior", "77 Roof surface: exterior", "78 Awning", "80 Transportation, vehicle areas, other", "81 Operator/passenger area of transportation equipment", "82 Cargo/trunk area - all vehicles", "83 Engine area, running gear, wheel area", "84 Fuel tank, fuel line", "85 Separate operator/control area of transportation equipment", "86 Exterior, exposed surface", "90 Outside area, other", "91 Lawn, field, or open area", "92 Courtyard, patio, porch, terrace", "93 Wildland, woods", "94 Storage area, outside", "95 Vacant structural area", "96 Vehicle parking area", "97 Trash, rubbish area (outside)", "98 Construction/renovation area", "UU Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivSpecificLocation);
             // btnSearchCivSpecificLocation
             this.btnSearchCivSpecificLocation.Location = new Point(1081, 335); this.btnSearchCivSpecificLocation.Size = new Size(30, 23); this.btnSearchCivSpecificLocation.Name = "btnSearchCivSpecificLocation";
@@ -2649,6 +2705,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivLocationAtTimeOfIncident
             this.cbCivLocationAtTimeOfIncident.Location = new Point(205, 360); this.cbCivLocationAtTimeOfIncident.Size = new Size(300, 21); this.cbCivLocationAtTimeOfIncident.Name = "cbCivLocationAtTimeOfIncident";
             this.cbCivLocationAtTimeOfIncident.DropDownWidth = 500;
+            this.cbCivLocationAtTimeOfIncident.Items.AddRange(new object[] { "1 In area of origin", "2 In building of origin, not in area of origin", "3 Outside building of origin", "4 Outside of area of origin, in structure", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivLocationAtTimeOfIncident);
             this.label154.Location = new Point(580, 363); this.label154.Size = new Size(190, 21); this.label154.Text = "Civ Story At Start Of Incident";
             this.tpCivFireCasualty.Controls.Add(this.label154);
@@ -2672,30 +2729,35 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivCasualtySuffix
             this.cbCivCasualtySuffix.Location = new Point(205, 409); this.cbCivCasualtySuffix.Size = new Size(300, 21); this.cbCivCasualtySuffix.Name = "cbCivCasualtySuffix";
             this.cbCivCasualtySuffix.DropDownWidth = 500;
+            this.cbCivCasualtySuffix.Items.AddRange(new object[] { "Jr.", "Sr.", "II", "III", "IV" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivCasualtySuffix);
             this.label158.Location = new Point(580, 412); this.label158.Size = new Size(190, 21); this.label158.Text = "Civ Ethnicity";
             this.tpCivFireCasualty.Controls.Add(this.label158);
             // cbCivEthnicity
             this.cbCivEthnicity.Location = new Point(775, 409); this.cbCivEthnicity.Size = new Size(300, 21); this.cbCivEthnicity.Name = "cbCivEthnicity";
             this.cbCivEthnicity.DropDownWidth = 500;
+            this.cbCivEthnicity.Items.AddRange(new object[] { "1 Hispanic or Latino", "0 Non Hispanic or Latino", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivEthnicity);
             this.label159.Location = new Point(10, 437); this.label159.Size = new Size(190, 21); this.label159.Text = "Civ Race";
             this.tpCivFireCasualty.Controls.Add(this.label159);
             // cbCivRace
             this.cbCivRace.Location = new Point(205, 434); this.cbCivRace.Size = new Size(300, 21); this.cbCivRace.Name = "cbCivRace";
             this.cbCivRace.DropDownWidth = 500;
+            this.cbCivRace.Items.AddRange(new object[] { "1 White", "2 Black, African American", "3 American Indian, Alaska Native", "4 Asian", "5 Native Hawaiian, Other Pacific Islander", "0 Other, including multiracial", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivRace);
             this.label160.Location = new Point(580, 437); this.label160.Size = new Size(190, 21); this.label160.Text = "Civ Affiliation";
             this.tpCivFireCasualty.Controls.Add(this.label160);
             // cbCivAffiliation
             this.cbCivAffiliation.Location = new Point(775, 434); this.cbCivAffiliation.Size = new Size(300, 21); this.cbCivAffiliation.Name = "cbCivAffiliation";
             this.cbCivAffiliation.DropDownWidth = 500;
+            this.cbCivAffiliation.Items.AddRange(new object[] { "1 Civilian", "2 Emergency medical service personnel", "3 Police", "0 Other" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivAffiliation);
             this.label161.Location = new Point(10, 462); this.label161.Size = new Size(500, 21); this.label161.Text = "Civ Cas Human Factors";
             this.tpCivFireCasualty.Controls.Add(this.label161);
             // clbCivCasHumanFactors
             this.clbCivCasHumanFactors.Location = new Point(10, 481); this.clbCivCasHumanFactors.Size = new Size(540, 124); this.clbCivCasHumanFactors.Name = "clbCivCasHumanFactors";
             this.clbCivCasHumanFactors.CheckOnClick = true;
+            this.clbCivCasHumanFactors.Items.AddRange(new object[] { "1 Asleep", "2 Unconscious", "3 Possibly impaired by alcohol", "4 Possibly impaired by other drug or chemical", "5 Possibly mentally disabled", "6 Physically disabled", "7 Physically restrained", "8 Unattended or unsupervised person", "N None" });
             this.tpCivFireCasualty.Controls.Add(this.clbCivCasHumanFactors);
             // cbCivCasualtyHumanFactorsNone
             this.cbCivCasualtyHumanFactorsNone.Location = new Point(558, 481); this.cbCivCasualtyHumanFactorsNone.Size = new Size(60, 21); this.cbCivCasualtyHumanFactorsNone.Name = "cbCivCasualtyHumanFactorsNone";
@@ -2706,12 +2768,14 @@ namespace FentaRen.PlugIns.Incentives
             // clbCivCasOtherFactors
             this.clbCivCasOtherFactors.Location = new Point(10, 633); this.clbCivCasOtherFactors.Size = new Size(540, 124); this.clbCivCasOtherFactors.Name = "clbCivCasOtherFactors";
             this.clbCivCasOtherFactors.CheckOnClick = true;
+            this.clbCivCasOtherFactors.Items.AddRange(new object[] { "1 Fire spread extremely rapidly", "2 Vision blocked by smoke", "3 Egress problem", "4 Unfamiliar with exits", "5 Exits blocked by flames", "6 Exits blocked by smoke", "7 Exits blocked by security devices", "8 Exits blocked by other than fire", "9 Clothing on fire", "10 Hazardous product", "11 Collapse of structure", "0 Other", "N None" });
             this.tpCivFireCasualty.Controls.Add(this.clbCivCasOtherFactors);
             this.label163.Location = new Point(10, 766); this.label163.Size = new Size(190, 21); this.label163.Text = "Civ Activity When Injured";
             this.tpCivFireCasualty.Controls.Add(this.label163);
             // cbCivActivityWhenInjured
             this.cbCivActivityWhenInjured.Location = new Point(205, 763); this.cbCivActivityWhenInjured.Size = new Size(300, 21); this.cbCivActivityWhenInjured.Name = "cbCivActivityWhenInjured";
             this.cbCivActivityWhenInjured.DropDownWidth = 500;
+            this.cbCivActivityWhenInjured.Items.AddRange(new object[] { "1 Escaping", "2 Rescue attempt", "3 Fire control", "4 Return to vicinity of fire before control", "5 Return to vicinity of fire after control", "6 Sleeping", "7 Unable to act", "8 Irrational act", "0 Other", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivActivityWhenInjured);
             // cbCivStoryStartBelow
             this.cbCivStoryStartBelow.Location = new Point(775, 763); this.cbCivStoryStartBelow.Size = new Size(192, 21); this.cbCivStoryStartBelow.Name = "cbCivStoryStartBelow";
@@ -2726,6 +2790,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivPrimaryApparentSymptom
             this.cbCivPrimaryApparentSymptom.Location = new Point(775, 788); this.cbCivPrimaryApparentSymptom.Size = new Size(300, 21); this.cbCivPrimaryApparentSymptom.Name = "cbCivPrimaryApparentSymptom";
             this.cbCivPrimaryApparentSymptom.DropDownWidth = 500;
+            this.cbCivPrimaryApparentSymptom.Items.AddRange(new object[] { "11 Smoke inhalation", "12 Burns and smoke inhalation", "13 Burns only", "21 Asphyxiation", "22 Cardiac arrest", "23 Stroke", "24 Heart attack", "31 Cut or laceration", "32 Bruise or contusion", "33 Sprain, strain", "34 Fracture", "35 Dislocation", "36 Crushing", "37 Amputation", "41 Poisoning", "42 Shock", "43 Dizziness, fainting, weakness", "44 Exhaustion, fatigue", "45 Nausea", "46 Chest pains", "51 Hypothermia", "52 Hyperthermia", "53 Electric shock", "00 Other", "UU Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivPrimaryApparentSymptom);
             // btnSearchCivPrimaryApparentSymptom
             this.btnSearchCivPrimaryApparentSymptom.Location = new Point(1081, 788); this.btnSearchCivPrimaryApparentSymptom.Size = new Size(30, 23); this.btnSearchCivPrimaryApparentSymptom.Name = "btnSearchCivPrimaryApparentSymptom";
@@ -2736,6 +2801,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbCivPrimaryAreaOfBodyInjured
             this.cbCivPrimaryAreaOfBodyInjured.Location = new Point(205, 813); this.cbCivPrimaryAreaOfBodyInjured.Size = new Size(300, 21); this.cbCivPrimaryAreaOfBodyInjured.Name = "cbCivPrimaryAreaOfBodyInjured";
             this.cbCivPrimaryAreaOfBodyInjured.DropDownWidth = 500;
+            this.cbCivPrimaryAreaOfBodyInjured.Items.AddRange(new object[] { "1 Head", "2 Neck and shoulder", "3 Thorax", "4 Abdomen", "5 Upper extremities", "6 Lower extremities", "7 Internal", "8 Multiple body parts", "U Undetermined" });
             this.tpCivFireCasualty.Controls.Add(this.cbCivPrimaryAreaOfBodyInjured);
             // cbCivTransported
             this.cbCivTransported.Location = new Point(775, 813); this.cbCivTransported.Size = new Size(144, 21); this.cbCivTransported.Name = "cbCivTransported";
@@ -2788,6 +2854,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyCauseOfInjury
             this.cbFFCasualtyCauseOfInjury.Location = new Point(205, 236); this.cbFFCasualtyCauseOfInjury.Size = new Size(300, 21); this.cbFFCasualtyCauseOfInjury.Name = "cbFFCasualtyCauseOfInjury";
             this.cbFFCasualtyCauseOfInjury.DropDownWidth = 500;
+            this.cbFFCasualtyCauseOfInjury.Items.AddRange(new object[] { "1 Fell, slipped, tripped", "2 Jumped", "3 Overexertion, strain", "4 Stress", "5 Exposure to fire products", "6 Exposure to hazard", "7 Struck or assaulted by person or animal", "8 Struck by or contact with object", "9 Extreme weather", "0 Other", "U Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyCauseOfInjury);
             this.label169.Location = new Point(580, 239); this.label169.Size = new Size(190, 21); this.label169.Text = "FF Casualty First Name";
             this.tpFireServiceCasualty.Controls.Add(this.label169);
@@ -2804,6 +2871,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyGender
             this.cbFFCasualtyGender.Location = new Point(775, 261); this.cbFFCasualtyGender.Size = new Size(300, 21); this.cbFFCasualtyGender.Name = "cbFFCasualtyGender";
             this.cbFFCasualtyGender.DropDownWidth = 500;
+            this.cbFFCasualtyGender.Items.AddRange(new object[] { "1 Male", "2 Female", "U Unknown" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyGender);
             this.label172.Location = new Point(10, 289); this.label172.Size = new Size(190, 21); this.label172.Text = "FF Casualty Age";
             this.tpFireServiceCasualty.Controls.Add(this.label172);
@@ -2822,6 +2890,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtySeverity
             this.cbFFCasualtySeverity.Location = new Point(205, 310); this.cbFFCasualtySeverity.Size = new Size(300, 21); this.cbFFCasualtySeverity.Name = "cbFFCasualtySeverity";
             this.cbFFCasualtySeverity.DropDownWidth = 500;
+            this.cbFFCasualtySeverity.Items.AddRange(new object[] { "1 Report only, including exposure", "2 First aid only", "3 Treated by physician", "4 Moderate", "5 Severe", "6 Life threatening", "7 Death", "U Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtySeverity);
             this.label175.Location = new Point(580, 313); this.label175.Size = new Size(190, 21); this.label175.Text = "FF Casualty Date Of Injury";
             this.tpFireServiceCasualty.Controls.Add(this.label175);
@@ -2844,6 +2913,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyObject
             this.cbFFCasualtyObject.Location = new Point(205, 335); this.cbFFCasualtyObject.Size = new Size(300, 21); this.cbFFCasualtyObject.Name = "cbFFCasualtyObject";
             this.cbFFCasualtyObject.DropDownWidth = 500;
+            this.cbFFCasualtyObject.Items.AddRange(new object[] { "10 Structure, other", "11 Floor", "12 Wall", "13 Roof", "14 Ceiling", "15 Stairs", "16 Door", "17 Window", "18 Ladder, fixed", "19 Fence", "20 Vehicle, other", "21 Apparatus", "22 Private vehicle", "23 Aircraft", "24 Boat", "30 Equipment, other", "31 Hose", "32 Nozzle", "33 Ladder, ground", "34 Aerial device", "35 Tools, hand", "36 Tools, power", "37 SCBA", "38 Protective clothing", "39 Rescue equipment", "40 Materials, other", "41 Debris", "42 Glass", "43 Nails", "44 Hazardous material", "45 Electrical wiring", "46 Water", "47 Ice", "48 Smoke", "49 Fire", "50 Hot material", "51 Person", "52 Animal", "60 Terrain, other", "61 Ground", "62 Curb", "63 Hole, excavation", "64 Vegetation", "65 Manhole, vault", "71 Apparatus step, tailboard", "72 Vehicle door", "73 Vehicle seat", "74 Seat belt", "75 Compartment", "00 Other", "UU Undetermined", "NN None" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyObject);
             // cbFFCasualtyObjectNone
             this.cbFFCasualtyObjectNone.Location = new Point(511, 335); this.cbFFCasualtyObjectNone.Size = new Size(60, 21); this.cbFFCasualtyObjectNone.Name = "cbFFCasualtyObjectNone";
@@ -2858,12 +2928,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtySpecific
             this.cbFFCasualtySpecific.Location = new Point(205, 360); this.cbFFCasualtySpecific.Size = new Size(300, 21); this.cbFFCasualtySpecific.Name = "cbFFCasualtySpecific";
             this.cbFFCasualtySpecific.DropDownWidth = 500;
+            this.cbFFCasualtySpecific.Items.AddRange(new object[] { "00 Other area of fire origin", "01 Hallway corridor, mall", "02 Exterior stairway, ramp, or fire escape", "03 Interior stairway or ramp", "04 Escalator - general area, not inside mechanism", "05 Entrance way, lobby", "09 Egress/exit, other", "10 Assembly area, other", "11 Arena, assembly area with fixed seats - 100 or more", "12 Assembly area without fixed seats - 100 or more", "13 Assembly area - less than 100 persons", "14 Common room, den, family room, living room, lounge", "15 Sales area, showroom", "16 Art gallery, exhibit hall, library", "17 Swimming pool", "20 Function areas, other", "21 Bedroom - < 5 persons", "22 Bedroom - 5+ persons, including barrack/dormitory", "23 Dining room, cafeteria, bar area, beverage service", "24 Cooking area, kitchen", "25 Bathroom, checkroom, lavatory, locker room", "26 Laundry area, wash house (laundry)", "27 Office", "28 Personal service area, barber/beauty salon area", "29 Laboratory", "30 Technical processing areas, other", "31 Laboratory", "32 Operating room, treatment or procedure room", "33 Computer room, control room or center", "34 Projection room, spotlight area", "35 Processing/manufacturing area, workroom", "40 Storage area, other", "41 Storage room, area, tank, or bin", "42 Closet", "43 Storage: supplies or tools; dead storage", "44 Records storage room, storage vault", "45 Shipping/receiving area; loading area, dock or bay, mail room", "46 Chute/container - trash, rubbish, waste", "47 Vehicle storage area; garage, carport", "48 Display/storage area for products", "50 Service facilities, other", "51 Elevator or dumbwaiter", "52 Conduit, pipe, utility, or ventilation shaft", "53 Light shaft", "54 Chute; laundry or mail, excluding trash chutes", "55 Duct for HVAC, cable, exhaust, heating, or AC", "56 Incinerator room", "57 Chimney", "58 Conveyor", "60 Equipment or service area, other", "61 Machinery room or area; elevator machinery room", "62 Heating room or area, water heater area", "63 Switchgear area, transformer vault", "64 Electrical panel area", "65 Telephone room", "66 Transfer area", "70 Structural areas, other", "71 Substructure area or space, crawl space", "72 Exterior balcony, unenclosed porch", "73 Ceiling & floor assembly, crawl space between stories", "74 Attic: vacant, crawl space above top story", "75 Wall assembly, concealed wall space", "76 Wall surface: exterior", "77 Roof surface: exterior", "78 Awning", "80 Transportation, vehicle areas, other", "81 Operator/passenger area of transportation equipment", "82 Cargo/trunk area - all vehicles", "83 Engine area, running gear, wheel area", "84 Fuel tank, fuel line", "85 Separate operator/control area of transportation equipment", "86 Exterior, exposed surface", "90 Outside area, other", "91 Lawn, field, or open area", "92 Courtyard, patio, porch, terrace", "93 Wildland, woods", "94 Storage area, outside", "95 Vacant structural area", "96 Vehicle parking area", "97 Trash, rubbish area (outside)", "98 Construction/renovation area", "UU Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtySpecific);
             this.tblblVehicleType.Location = new Point(580, 363); this.tblblVehicleType.Size = new Size(190, 21); this.tblblVehicleType.Name = "tblblVehicleType"; this.tblblVehicleType.Text = "Vehicle Type";
             this.tpFireServiceCasualty.Controls.Add(this.tblblVehicleType);
             // cbFFCasualtyVehicleType
             this.cbFFCasualtyVehicleType.Location = new Point(775, 360); this.cbFFCasualtyVehicleType.Size = new Size(300, 21); this.cbFFCasualtyVehicleType.Name = "cbFFCasualtyVehicleType";
             this.cbFFCasualtyVehicleType.DropDownWidth = 500;
+            this.cbFFCasualtyVehicleType.Items.AddRange(new object[] { "1 Engine", "2 Truck or aerial", "3 Tanker", "4 Ambulance", "5 Brush truck", "6 Privately owned vehicle", "0 Other" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyVehicleType);
             this.label178.Location = new Point(10, 388); this.label178.Size = new Size(190, 21); this.label178.Text = "FF Casualty MI";
             this.tpFireServiceCasualty.Controls.Add(this.label178);
@@ -2875,6 +2947,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtySuffix
             this.cbFFCasualtySuffix.Location = new Point(775, 385); this.cbFFCasualtySuffix.Size = new Size(300, 21); this.cbFFCasualtySuffix.Name = "cbFFCasualtySuffix";
             this.cbFFCasualtySuffix.DropDownWidth = 500;
+            this.cbFFCasualtySuffix.Items.AddRange(new object[] { "Jr.", "Sr.", "II", "III", "IV" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtySuffix);
             this.label180.Location = new Point(10, 413); this.label180.Size = new Size(190, 21); this.label180.Text = "FF Casualty ID Number";
             this.tpFireServiceCasualty.Controls.Add(this.label180);
@@ -2886,6 +2959,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyFireServiceType
             this.cbFFCasualtyFireServiceType.Location = new Point(775, 410); this.cbFFCasualtyFireServiceType.Size = new Size(300, 21); this.cbFFCasualtyFireServiceType.Name = "cbFFCasualtyFireServiceType";
             this.cbFFCasualtyFireServiceType.DropDownWidth = 500;
+            this.cbFFCasualtyFireServiceType.Items.AddRange(new object[] { "1 Career", "2 Volunteer", "U Unknown" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyFireServiceType);
             this.label182.Location = new Point(10, 438); this.label182.Size = new Size(190, 21); this.label182.Text = "FF Casualty Num Prior Responses";
             this.tpFireServiceCasualty.Controls.Add(this.label182);
@@ -2898,24 +2972,28 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyUsualAssignment
             this.cbFFCasualtyUsualAssignment.Location = new Point(775, 435); this.cbFFCasualtyUsualAssignment.Size = new Size(300, 21); this.cbFFCasualtyUsualAssignment.Name = "cbFFCasualtyUsualAssignment";
             this.cbFFCasualtyUsualAssignment.DropDownWidth = 500;
+            this.cbFFCasualtyUsualAssignment.Items.AddRange(new object[] { "1 Suppression", "2 EMS", "3 Prevention/inspection", "4 Training", "5 Maintenance", "6 Communications", "7 Administration", "0 Other", "U Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyUsualAssignment);
             this.label184.Location = new Point(10, 463); this.label184.Size = new Size(190, 21); this.label184.Text = "FF Casualty Activity";
             this.tpFireServiceCasualty.Controls.Add(this.label184);
             // cbFFCasualtyActivity
             this.cbFFCasualtyActivity.Location = new Point(205, 460); this.cbFFCasualtyActivity.Size = new Size(300, 21); this.cbFFCasualtyActivity.Name = "cbFFCasualtyActivity";
             this.cbFFCasualtyActivity.DropDownWidth = 500;
+            this.cbFFCasualtyActivity.Items.AddRange(new object[] { "11 Driving or riding vehicle", "12 Responding to incident", "13 Returning from incident", "21 Advancing hose lines", "22 Handling charged hose lines", "23 Operating master stream", "24 Ventilation", "25 Forcible entry", "26 Search and rescue", "27 Salvage and overhaul", "31 Extrication", "32 EMS patient care", "33 Lifting, carrying patient", "41 Training", "42 Physical fitness", "51 Station maintenance", "52 Vehicle maintenance", "61 Inspection", "00 Other", "UU Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyActivity);
             this.label185.Location = new Point(580, 463); this.label185.Size = new Size(190, 21); this.label185.Text = "FF Casualty Physical Condition";
             this.tpFireServiceCasualty.Controls.Add(this.label185);
             // cbFFCasualtyPhysicalCondition
             this.cbFFCasualtyPhysicalCondition.Location = new Point(775, 460); this.cbFFCasualtyPhysicalCondition.Size = new Size(300, 21); this.cbFFCasualtyPhysicalCondition.Name = "cbFFCasualtyPhysicalCondition";
             this.cbFFCasualtyPhysicalCondition.DropDownWidth = 500;
+            this.cbFFCasualtyPhysicalCondition.Items.AddRange(new object[] { "1 Rested", "2 Fatigued", "3 Ill or injured", "4 Impaired by drugs", "5 Impaired by alcohol", "0 Other", "U Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyPhysicalCondition);
             this.label186.Location = new Point(10, 488); this.label186.Size = new Size(190, 21); this.label186.Text = "FF Casualty Taken To";
             this.tpFireServiceCasualty.Controls.Add(this.label186);
             // cbFFCasualtyTakenTo
             this.cbFFCasualtyTakenTo.Location = new Point(205, 485); this.cbFFCasualtyTakenTo.Size = new Size(300, 21); this.cbFFCasualtyTakenTo.Name = "cbFFCasualtyTakenTo";
             this.cbFFCasualtyTakenTo.DropDownWidth = 500;
+            this.cbFFCasualtyTakenTo.Items.AddRange(new object[] { "1 Hospital", "2 Doctor's office", "3 Morgue or funeral home", "4 Residence", "5 Station or quarters", "0 Other", "N Not transported", "U Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyTakenTo);
             // cbFFCasualtyNotTransported
             this.cbFFCasualtyNotTransported.Location = new Point(775, 485); this.cbFFCasualtyNotTransported.Size = new Size(240, 21); this.cbFFCasualtyNotTransported.Name = "cbFFCasualtyNotTransported";
@@ -2926,6 +3004,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyPrimarySymptom
             this.cbFFCasualtyPrimarySymptom.Location = new Point(205, 510); this.cbFFCasualtyPrimarySymptom.Size = new Size(300, 21); this.cbFFCasualtyPrimarySymptom.Name = "cbFFCasualtyPrimarySymptom";
             this.cbFFCasualtyPrimarySymptom.DropDownWidth = 500;
+            this.cbFFCasualtyPrimarySymptom.Items.AddRange(new object[] { "11 Smoke inhalation", "12 Burns and smoke inhalation", "13 Burns only", "21 Asphyxiation", "22 Cardiac arrest", "23 Stroke", "24 Heart attack", "31 Cut or laceration", "32 Bruise or contusion", "33 Sprain, strain", "34 Fracture", "35 Dislocation", "36 Crushing", "37 Amputation", "41 Poisoning", "42 Shock", "43 Dizziness, fainting, weakness", "44 Exhaustion, fatigue", "45 Nausea", "46 Chest pains", "51 Hypothermia", "52 Hyperthermia", "53 Electric shock", "00 Other", "UU Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyPrimarySymptom);
             // btnSearchFFCasualtyPrimarySymptom
             this.btnSearchFFCasualtyPrimarySymptom.Location = new Point(511, 510); this.btnSearchFFCasualtyPrimarySymptom.Size = new Size(30, 23); this.btnSearchFFCasualtyPrimarySymptom.Name = "btnSearchFFCasualtyPrimarySymptom";
@@ -2936,6 +3015,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyPrimaryBodyPart
             this.cbFFCasualtyPrimaryBodyPart.Location = new Point(775, 510); this.cbFFCasualtyPrimaryBodyPart.Size = new Size(300, 21); this.cbFFCasualtyPrimaryBodyPart.Name = "cbFFCasualtyPrimaryBodyPart";
             this.cbFFCasualtyPrimaryBodyPart.DropDownWidth = 500;
+            this.cbFFCasualtyPrimaryBodyPart.Items.AddRange(new object[] { "11 Head", "12 Eye", "13 Ear", "14 Nose", "15 Mouth", "16 Face", "17 Neck", "21 Shoulder", "22 Arm", "23 Elbow", "24 Wrist", "25 Hand", "26 Finger", "31 Chest", "32 Back", "33 Abdomen", "34 Pelvis", "35 Hip", "41 Leg", "42 Knee", "43 Ankle", "44 Foot", "45 Toe", "51 Internal - heart", "52 Internal - lungs", "53 Internal - other", "61 Multiple - head and trunk", "62 Multiple - upper extremities", "63 Multiple - lower extremities", "64 Multiple - extremities", "65 Multiple - whole body", "70 Skin", "80 Spine", "90 Body as a whole", "00 Other", "NN None", "UU Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyPrimaryBodyPart);
             // cbFFCasualtyBodyPartNone
             this.cbFFCasualtyBodyPartNone.Location = new Point(1081, 510); this.cbFFCasualtyBodyPartNone.Size = new Size(60, 21); this.cbFFCasualtyBodyPartNone.Name = "cbFFCasualtyBodyPartNone";
@@ -2950,6 +3030,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyFactor
             this.cbFFCasualtyFactor.Location = new Point(205, 535); this.cbFFCasualtyFactor.Size = new Size(300, 21); this.cbFFCasualtyFactor.Name = "cbFFCasualtyFactor";
             this.cbFFCasualtyFactor.DropDownWidth = 500;
+            this.cbFFCasualtyFactor.Items.AddRange(new object[] { "10 Building or structure factor, other", "11 Collapse", "12 Floor gave way", "13 Roof gave way", "14 Stairs gave way", "20 Terrain or surface factor, other", "21 Slippery surface", "22 Uneven surface", "23 Debris", "30 Equipment factor, other", "31 Equipment failure", "32 Improper use of equipment", "33 Lack of equipment", "40 Fire or smoke factor, other", "41 Flashover", "42 Backdraft", "43 Rapid fire spread", "50 Weather factor, other", "51 Extreme heat", "52 Extreme cold", "53 Ice", "60 Personal factor, other", "61 Fatigue", "62 Lack of training", "63 Inattention", "70 Vehicle factor, other", "71 Vehicle collision", "00 Other", "UU Undetermined", "NN None" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyFactor);
             // btnSearchFFCasualtyFactor
             this.btnSearchFFCasualtyFactor.Location = new Point(511, 535); this.btnSearchFFCasualtyFactor.Size = new Size(30, 23); this.btnSearchFFCasualtyFactor.Name = "btnSearchFFCasualtyFactor";
@@ -2960,12 +3041,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyWhere
             this.cbFFCasualtyWhere.Location = new Point(775, 535); this.cbFFCasualtyWhere.Size = new Size(300, 21); this.cbFFCasualtyWhere.Name = "cbFFCasualtyWhere";
             this.cbFFCasualtyWhere.DropDownWidth = 500;
+            this.cbFFCasualtyWhere.Items.AddRange(new object[] { "1 En route to incident", "2 At incident scene", "3 Returning from incident", "4 At station", "5 Other on-duty", "0 Other", "U Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyWhere);
             this.label191.Location = new Point(10, 563); this.label191.Size = new Size(190, 21); this.label191.Text = "FF Casualty Injury Relationship To Structure";
             this.tpFireServiceCasualty.Controls.Add(this.label191);
             // cbFFCasualtyInjuryRelationshipToStructure
             this.cbFFCasualtyInjuryRelationshipToStructure.Location = new Point(205, 560); this.cbFFCasualtyInjuryRelationshipToStructure.Size = new Size(300, 21); this.cbFFCasualtyInjuryRelationshipToStructure.Name = "cbFFCasualtyInjuryRelationshipToStructure";
             this.cbFFCasualtyInjuryRelationshipToStructure.DropDownWidth = 500;
+            this.cbFFCasualtyInjuryRelationshipToStructure.Items.AddRange(new object[] { "1 Inside", "2 On roof", "3 Outside", "N Not structure related", "U Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyInjuryRelationshipToStructure);
             this.label192.Location = new Point(580, 563); this.label192.Size = new Size(190, 21); this.label192.Text = "FF Casualty Story Of Injury";
             this.tpFireServiceCasualty.Controls.Add(this.label192);
@@ -3013,6 +3096,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyEquipMainProblem
             this.cbFFCasualtyEquipMainProblem.Location = new Point(205, 924); this.cbFFCasualtyEquipMainProblem.Size = new Size(300, 21); this.cbFFCasualtyEquipMainProblem.Name = "cbFFCasualtyEquipMainProblem";
             this.cbFFCasualtyEquipMainProblem.DropDownWidth = 500;
+            this.cbFFCasualtyEquipMainProblem.Items.AddRange(new object[] { "10 Failed, other", "11 Melted", "12 Burned", "13 Torn", "14 Broken", "15 Leaked", "16 Did not function", "20 Improper fit", "30 Improper use", "00 Other", "UU Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyEquipMainProblem);
             // btnSearchFFCasualtyEquipMainProblem
             this.btnSearchFFCasualtyEquipMainProblem.Location = new Point(511, 924); this.btnSearchFFCasualtyEquipMainProblem.Size = new Size(30, 23); this.btnSearchFFCasualtyEquipMainProblem.Name = "btnSearchFFCasualtyEquipMainProblem";
@@ -3023,6 +3107,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbFFCasualtyEquipItem
             this.cbFFCasualtyEquipItem.Location = new Point(775, 924); this.cbFFCasualtyEquipItem.Size = new Size(300, 21); this.cbFFCasualtyEquipItem.Name = "cbFFCasualtyEquipItem";
             this.cbFFCasualtyEquipItem.DropDownWidth = 500;
+            this.cbFFCasualtyEquipItem.Items.AddRange(new object[] { "100 Protective clothing, other", "110 Helmet", "120 Coat", "130 Pants", "140 Boots", "150 Gloves", "160 Hood", "200 SCBA, other", "210 Facepiece", "220 Regulator", "230 Cylinder", "240 Harness", "250 PASS device", "300 Tools, other", "400 Hose, other", "500 Apparatus, other", "600 Ladder, other", "000 Other", "UUU Undetermined" });
             this.tpFireServiceCasualty.Controls.Add(this.cbFFCasualtyEquipItem);
             // btnSearchFFCasualtyEquipItem
             this.btnSearchFFCasualtyEquipItem.Location = new Point(1081, 924); this.btnSearchFFCasualtyEquipItem.Size = new Size(30, 23); this.btnSearchFFCasualtyEquipItem.Name = "btnSearchFFCasualtyEquipItem";
@@ -3076,30 +3161,35 @@ namespace FentaRen.PlugIns.Incentives
             // cbEMSBodySite1
             this.cbEMSBodySite1.Location = new Point(205, 58); this.cbEMSBodySite1.Size = new Size(300, 21); this.cbEMSBodySite1.Name = "cbEMSBodySite1";
             this.cbEMSBodySite1.DropDownWidth = 500;
+            this.cbEMSBodySite1.Items.AddRange(new object[] { "1 Head", "2 Neck", "3 Chest", "4 Abdomen", "5 Back", "6 Pelvis", "7 Upper extremities", "8 Lower extremities", "9 Internal", "0 Multiple", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSBodySite1);
             this.label202.Location = new Point(580, 61); this.label202.Size = new Size(190, 21); this.label202.Text = "EMS Injury Type1";
             this.tpEMS.Controls.Add(this.label202);
             // cbEMSInjuryType1
             this.cbEMSInjuryType1.Location = new Point(775, 58); this.cbEMSInjuryType1.Size = new Size(300, 21); this.cbEMSInjuryType1.Name = "cbEMSInjuryType1";
             this.cbEMSInjuryType1.DropDownWidth = 500;
+            this.cbEMSInjuryType1.Items.AddRange(new object[] { "1 Amputation", "2 Blunt injury", "3 Burn", "4 Crush", "5 Dislocation/fracture", "6 Gunshot", "7 Laceration", "8 Puncture/stab", "9 Soft tissue swelling, bruising", "0 Other", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSInjuryType1);
             this.label203.Location = new Point(10, 86); this.label203.Size = new Size(190, 21); this.label203.Text = "EMS Cause Of Injury";
             this.tpEMS.Controls.Add(this.label203);
             // cbEMSCauseOfInjury
             this.cbEMSCauseOfInjury.Location = new Point(205, 83); this.cbEMSCauseOfInjury.Size = new Size(300, 21); this.cbEMSCauseOfInjury.Name = "cbEMSCauseOfInjury";
             this.cbEMSCauseOfInjury.DropDownWidth = 500;
+            this.cbEMSCauseOfInjury.Items.AddRange(new object[] { "1 Chemical exposure", "2 Drowning", "3 Electrocution", "4 Excessive heat", "5 Excessive cold", "6 Fall", "7 Firearm", "8 Smoke inhalation", "9 Motor vehicle accident", "10 Bicycle accident", "11 Pedestrian struck", "12 Assault", "13 Bite/sting", "14 Machinery", "15 Fire or flames", "16 Sports injury", "00 Other", "UU Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSCauseOfInjury);
             this.label204.Location = new Point(10, 111); this.label204.Size = new Size(500, 21); this.label204.Text = "EMS Procedures Used";
             this.tpEMS.Controls.Add(this.label204);
             // clbEMSProceduresUsed
             this.clbEMSProceduresUsed.Location = new Point(10, 130); this.clbEMSProceduresUsed.Size = new Size(540, 124); this.clbEMSProceduresUsed.Name = "clbEMSProceduresUsed";
             this.clbEMSProceduresUsed.CheckOnClick = true;
+            this.clbEMSProceduresUsed.Items.AddRange(new object[] { "01 Airway insertion", "02 Anti-shock trousers", "03 Assist ventilation", "04 Bleeding control", "05 Burn care", "06 Cardiac pacing", "07 Cardioversion (defib) manual", "08 Chest/abdominal thrust", "09 CPR", "10 Cricothyroidotomy", "11 Defibrillation by AED", "12 EKG monitoring", "13 Extrication", "14 Intubation (EGTA)", "15 Intubation (ET)", "16 IO/IV therapy", "17 Medications therapy", "18 Oxygen therapy", "19 OB care and delivery", "20 Prevent hypothermia", "21 Restrain patient", "22 Spinal immobilization", "23 Splint extremities", "24 Suction/aspirate", "00 Other", "NN None" });
             this.tpEMS.Controls.Add(this.clbEMSProceduresUsed);
             this.label205.Location = new Point(10, 263); this.label205.Size = new Size(500, 21); this.label205.Text = "EMS Safety Equip";
             this.tpEMS.Controls.Add(this.label205);
             // clbEMSSafetyEquip
             this.clbEMSSafetyEquip.Location = new Point(10, 282); this.clbEMSSafetyEquip.Size = new Size(540, 124); this.clbEMSSafetyEquip.Name = "clbEMSSafetyEquip";
             this.clbEMSSafetyEquip.CheckOnClick = true;
+            this.clbEMSSafetyEquip.Items.AddRange(new object[] { "1 Safety belt", "2 Child safety seat", "3 Airbag", "4 Helmet", "5 Protective clothing", "6 Floatation device", "0 Other" });
             this.tpEMS.Controls.Add(this.clbEMSSafetyEquip);
             // cbEMSSafetyEquipmentNone
             this.cbEMSSafetyEquipmentNone.Location = new Point(558, 282); this.cbEMSSafetyEquipmentNone.Size = new Size(60, 21); this.cbEMSSafetyEquipmentNone.Name = "cbEMSSafetyEquipmentNone";
@@ -3110,12 +3200,14 @@ namespace FentaRen.PlugIns.Incentives
             // clbCardiacArrest
             this.clbCardiacArrest.Location = new Point(10, 40); this.clbCardiacArrest.Size = new Size(540, 124); this.clbCardiacArrest.Name = "clbCardiacArrest";
             this.clbCardiacArrest.CheckOnClick = true;
+            this.clbCardiacArrest.Items.AddRange(new object[] { "1 Pre-arrival arrest", "2 Post-arrival arrest" });
             this.gbEMSCardiacArrest.Controls.Add(this.clbCardiacArrest);
             this.label207.Location = new Point(10, 173); this.label207.Size = new Size(190, 21); this.label207.Text = "EMS Initial Arrest Rhythm";
             this.gbEMSCardiacArrest.Controls.Add(this.label207);
             // cbEMSInitialArrestRhythm
             this.cbEMSInitialArrestRhythm.Location = new Point(205, 170); this.cbEMSInitialArrestRhythm.Size = new Size(300, 21); this.cbEMSInitialArrestRhythm.Name = "cbEMSInitialArrestRhythm";
             this.cbEMSInitialArrestRhythm.DropDownWidth = 500;
+            this.cbEMSInitialArrestRhythm.Items.AddRange(new object[] { "1 Ventricular fibrillation/ventricular tachycardia", "2 Other", "U Undetermined" });
             this.gbEMSCardiacArrest.Controls.Add(this.cbEMSInitialArrestRhythm);
             // cbEMSCardiacArrestWitness
             this.cbEMSCardiacArrestWitness.Location = new Point(775, 170); this.cbEMSCardiacArrestWitness.Size = new Size(232, 21); this.cbEMSCardiacArrestWitness.Name = "cbEMSCardiacArrestWitness";
@@ -3132,30 +3224,35 @@ namespace FentaRen.PlugIns.Incentives
             // cbEMSInitialLevel
             this.cbEMSInitialLevel.Location = new Point(205, 628); this.cbEMSInitialLevel.Size = new Size(300, 21); this.cbEMSInitialLevel.Name = "cbEMSInitialLevel";
             this.cbEMSInitialLevel.DropDownWidth = 500;
+            this.cbEMSInitialLevel.Items.AddRange(new object[] { "1 First responder", "2 EMT-basic", "3 EMT-intermediate", "4 EMT-paramedic", "0 Other provider", "N No care" });
             this.tpEMS.Controls.Add(this.cbEMSInitialLevel);
             this.label209.Location = new Point(580, 631); this.label209.Size = new Size(190, 21); this.label209.Text = "EMS Highest Level";
             this.tpEMS.Controls.Add(this.label209);
             // cbEMSHighestLevel
             this.cbEMSHighestLevel.Location = new Point(775, 628); this.cbEMSHighestLevel.Size = new Size(300, 21); this.cbEMSHighestLevel.Name = "cbEMSHighestLevel";
             this.cbEMSHighestLevel.DropDownWidth = 500;
+            this.cbEMSHighestLevel.Items.AddRange(new object[] { "1 First responder", "2 EMT-basic", "3 EMT-intermediate", "4 EMT-paramedic", "0 Other provider", "N No care" });
             this.tpEMS.Controls.Add(this.cbEMSHighestLevel);
             this.label210.Location = new Point(10, 656); this.label210.Size = new Size(190, 21); this.label210.Text = "EMS Patient Status";
             this.tpEMS.Controls.Add(this.label210);
             // cbEMSPatientStatus
             this.cbEMSPatientStatus.Location = new Point(205, 653); this.cbEMSPatientStatus.Size = new Size(300, 21); this.cbEMSPatientStatus.Name = "cbEMSPatientStatus";
             this.cbEMSPatientStatus.DropDownWidth = 500;
+            this.cbEMSPatientStatus.Items.AddRange(new object[] { "1 Improved", "2 Remained same", "3 Worsened" });
             this.tpEMS.Controls.Add(this.cbEMSPatientStatus);
             this.label211.Location = new Point(580, 656); this.label211.Size = new Size(190, 21); this.label211.Text = "EMS Pulse On Transfer";
             this.tpEMS.Controls.Add(this.label211);
             // cbEMSPulseOnTransfer
             this.cbEMSPulseOnTransfer.Location = new Point(775, 653); this.cbEMSPulseOnTransfer.Size = new Size(300, 21); this.cbEMSPulseOnTransfer.Name = "cbEMSPulseOnTransfer";
             this.cbEMSPulseOnTransfer.DropDownWidth = 500;
+            this.cbEMSPulseOnTransfer.Items.AddRange(new object[] { "1 Pulse on transfer", "2 No pulse on transfer" });
             this.tpEMS.Controls.Add(this.cbEMSPulseOnTransfer);
             this.label212.Location = new Point(10, 681); this.label212.Size = new Size(190, 21); this.label212.Text = "EMS Disposition";
             this.tpEMS.Controls.Add(this.label212);
             // cbEMSDisposition
             this.cbEMSDisposition.Location = new Point(205, 678); this.cbEMSDisposition.Size = new Size(300, 21); this.cbEMSDisposition.Name = "cbEMSDisposition";
             this.cbEMSDisposition.DropDownWidth = 500;
+            this.cbEMSDisposition.Items.AddRange(new object[] { "A FD transport to ECF", "B Non-FD transport", "C Non-FD transport with FD attendant", "D Non-emergency transfer", "E Other", "F Refused care", "G Dead on arrival", "H No treatment/assessment required" });
             this.tpEMS.Controls.Add(this.cbEMSDisposition);
             this.label213.Location = new Point(10, 706); this.label213.Size = new Size(500, 21); this.label213.Text = "EMS Patients";
             this.tpEMS.Controls.Add(this.label213);
@@ -3180,6 +3277,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbEMSHumanFactors
             this.clbEMSHumanFactors.Location = new Point(10, 927); this.clbEMSHumanFactors.Size = new Size(540, 124); this.clbEMSHumanFactors.Name = "clbEMSHumanFactors";
             this.clbEMSHumanFactors.CheckOnClick = true;
+            this.clbEMSHumanFactors.Items.AddRange(new object[] { "1 Asleep", "2 Unconscious", "3 Possibly impaired by alcohol", "4 Possibly impaired by other drug or chemical", "5 Possibly mentally disabled", "6 Physically disabled", "7 Physically restrained", "8 Unattended person", "N None" });
             this.tpEMS.Controls.Add(this.clbEMSHumanFactors);
             // cbEMSHumanFactorsNone
             this.cbEMSHumanFactorsNone.Location = new Point(558, 927); this.cbEMSHumanFactorsNone.Size = new Size(60, 21); this.cbEMSHumanFactorsNone.Name = "cbEMSHumanFactorsNone";
@@ -3190,6 +3288,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbEMSOtherFactors
             this.cbEMSOtherFactors.Location = new Point(205, 1057); this.cbEMSOtherFactors.Size = new Size(300, 21); this.cbEMSOtherFactors.Name = "cbEMSOtherFactors";
             this.cbEMSOtherFactors.DropDownWidth = 500;
+            this.cbEMSOtherFactors.Items.AddRange(new object[] { "1 Accompanied by person with impairment", "2 Physically restrained", "3 Unattended person", "N None" });
             this.tpEMS.Controls.Add(this.cbEMSOtherFactors);
             // cbEMSOtherFactorsNone
             this.cbEMSOtherFactorsNone.Location = new Point(511, 1057); this.cbEMSOtherFactorsNone.Size = new Size(60, 21); this.cbEMSOtherFactorsNone.Name = "cbEMSOtherFactorsNone";
@@ -3256,72 +3355,84 @@ namespace FentaRen.PlugIns.Incentives
             // cbEMSProviderImpression
             this.cbEMSProviderImpression.Location = new Point(205, 1155); this.cbEMSProviderImpression.Size = new Size(300, 21); this.cbEMSProviderImpression.Name = "cbEMSProviderImpression";
             this.cbEMSProviderImpression.DropDownWidth = 500;
+            this.cbEMSProviderImpression.Items.AddRange(new object[] { "10 Abdominal pain", "11 Airway obstruction", "12 Allergic reaction, excludes stings & venomous bites", "13 Altered level of consciousness", "14 Behavioral/psychiatric disorder", "15 Burns", "16 Cardiac arrest", "17 Cardiac dysrhythmia", "18 Chest pain", "19 Diabetic symptom", "20 Do not resuscitate", "21 Electrocution", "22 General illness", "23 Hemorrhaging/bleeding", "24 Hyperthermia", "25 Hypothermia", "26 Hypovolemia", "27 Inhalation injury, toxic gas", "28 Motor vehicle accident", "29 Multiple trauma", "30 Obvious death", "31 Overdose/poisoning", "32 Pregnancy/childbirth", "33 Respiratory arrest", "34 Respiratory distress", "35 Seizure", "36 Sexual assault", "37 Sting/bite", "38 Stroke/CVA", "39 Syncope/fainting", "40 Trauma", "00 Other impression/assessment", "NN None/no patient or refused treatment" });
             this.tpEMS.Controls.Add(this.cbEMSProviderImpression);
             this.label222.Location = new Point(580, 1158); this.label222.Size = new Size(190, 21); this.label222.Text = "EMS Gender";
             this.tpEMS.Controls.Add(this.label222);
             // cbEMSGender
             this.cbEMSGender.Location = new Point(775, 1155); this.cbEMSGender.Size = new Size(300, 21); this.cbEMSGender.Name = "cbEMSGender";
             this.cbEMSGender.DropDownWidth = 500;
+            this.cbEMSGender.Items.AddRange(new object[] { "1 Male", "2 Female", "U Unknown" });
             this.tpEMS.Controls.Add(this.cbEMSGender);
             this.label223.Location = new Point(10, 1183); this.label223.Size = new Size(190, 21); this.label223.Text = "EMS Body Site2";
             this.tpEMS.Controls.Add(this.label223);
             // cbEMSBodySite2
             this.cbEMSBodySite2.Location = new Point(205, 1180); this.cbEMSBodySite2.Size = new Size(300, 21); this.cbEMSBodySite2.Name = "cbEMSBodySite2";
             this.cbEMSBodySite2.DropDownWidth = 500;
+            this.cbEMSBodySite2.Items.AddRange(new object[] { "1 Head", "2 Neck", "3 Chest", "4 Abdomen", "5 Back", "6 Pelvis", "7 Upper extremities", "8 Lower extremities", "9 Internal", "0 Multiple", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSBodySite2);
             this.label224.Location = new Point(580, 1183); this.label224.Size = new Size(190, 21); this.label224.Text = "EMS Injury Type2";
             this.tpEMS.Controls.Add(this.label224);
             // cbEMSInjuryType2
             this.cbEMSInjuryType2.Location = new Point(775, 1180); this.cbEMSInjuryType2.Size = new Size(300, 21); this.cbEMSInjuryType2.Name = "cbEMSInjuryType2";
             this.cbEMSInjuryType2.DropDownWidth = 500;
+            this.cbEMSInjuryType2.Items.AddRange(new object[] { "1 Amputation", "2 Blunt injury", "3 Burn", "4 Crush", "5 Dislocation/fracture", "6 Gunshot", "7 Laceration", "8 Puncture/stab", "9 Soft tissue swelling, bruising", "0 Other", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSInjuryType2);
             this.label225.Location = new Point(10, 1208); this.label225.Size = new Size(190, 21); this.label225.Text = "EMS Body Site3";
             this.tpEMS.Controls.Add(this.label225);
             // cbEMSBodySite3
             this.cbEMSBodySite3.Location = new Point(205, 1205); this.cbEMSBodySite3.Size = new Size(300, 21); this.cbEMSBodySite3.Name = "cbEMSBodySite3";
             this.cbEMSBodySite3.DropDownWidth = 500;
+            this.cbEMSBodySite3.Items.AddRange(new object[] { "1 Head", "2 Neck", "3 Chest", "4 Abdomen", "5 Back", "6 Pelvis", "7 Upper extremities", "8 Lower extremities", "9 Internal", "0 Multiple", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSBodySite3);
             this.label226.Location = new Point(580, 1208); this.label226.Size = new Size(190, 21); this.label226.Text = "EMS Injury Type3";
             this.tpEMS.Controls.Add(this.label226);
             // cbEMSInjuryType3
             this.cbEMSInjuryType3.Location = new Point(775, 1205); this.cbEMSInjuryType3.Size = new Size(300, 21); this.cbEMSInjuryType3.Name = "cbEMSInjuryType3";
             this.cbEMSInjuryType3.DropDownWidth = 500;
+            this.cbEMSInjuryType3.Items.AddRange(new object[] { "1 Amputation", "2 Blunt injury", "3 Burn", "4 Crush", "5 Dislocation/fracture", "6 Gunshot", "7 Laceration", "8 Puncture/stab", "9 Soft tissue swelling, bruising", "0 Other", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSInjuryType3);
             this.label227.Location = new Point(10, 1233); this.label227.Size = new Size(190, 21); this.label227.Text = "EMS Body Site4";
             this.tpEMS.Controls.Add(this.label227);
             // cbEMSBodySite4
             this.cbEMSBodySite4.Location = new Point(205, 1230); this.cbEMSBodySite4.Size = new Size(300, 21); this.cbEMSBodySite4.Name = "cbEMSBodySite4";
             this.cbEMSBodySite4.DropDownWidth = 500;
+            this.cbEMSBodySite4.Items.AddRange(new object[] { "1 Head", "2 Neck", "3 Chest", "4 Abdomen", "5 Back", "6 Pelvis", "7 Upper extremities", "8 Lower extremities", "9 Internal", "0 Multiple", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSBodySite4);
             this.label228.Location = new Point(580, 1233); this.label228.Size = new Size(190, 21); this.label228.Text = "EMS Injury Type4";
             this.tpEMS.Controls.Add(this.label228);
             // cbEMSInjuryType4
             this.cbEMSInjuryType4.Location = new Point(775, 1230); this.cbEMSInjuryType4.Size = new Size(300, 21); this.cbEMSInjuryType4.Name = "cbEMSInjuryType4";
             this.cbEMSInjuryType4.DropDownWidth = 500;
+            this.cbEMSInjuryType4.Items.AddRange(new object[] { "1 Amputation", "2 Blunt injury", "3 Burn", "4 Crush", "5 Dislocation/fracture", "6 Gunshot", "7 Laceration", "8 Puncture/stab", "9 Soft tissue swelling, bruising", "0 Other", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSInjuryType4);
             this.label229.Location = new Point(10, 1258); this.label229.Size = new Size(190, 21); this.label229.Text = "EMS Body Site5";
             this.tpEMS.Controls.Add(this.label229);
             // cbEMSBodySite5
             this.cbEMSBodySite5.Location = new Point(205, 1255); this.cbEMSBodySite5.Size = new Size(300, 21); this.cbEMSBodySite5.Name = "cbEMSBodySite5";
             this.cbEMSBodySite5.DropDownWidth = 500;
+            this.cbEMSBodySite5.Items.AddRange(new object[] { "1 Head", "2 Neck", "3 Chest", "4 Abdomen", "5 Back", "6 Pelvis", "7 Upper extremities", "8 Lower extremities", "9 Internal", "0 Multiple", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSBodySite5);
             this.label230.Location = new Point(580, 1258); this.label230.Size = new Size(190, 21); this.label230.Text = "EMS Injury Type5";
             this.tpEMS.Controls.Add(this.label230);
             // cbEMSInjuryType5
             this.cbEMSInjuryType5.Location = new Point(775, 1255); this.cbEMSInjuryType5.Size = new Size(300, 21); this.cbEMSInjuryType5.Name = "cbEMSInjuryType5";
             this.cbEMSInjuryType5.DropDownWidth = 500;
+            this.cbEMSInjuryType5.Items.AddRange(new object[] { "1 Amputation", "2 Blunt injury", "3 Burn", "4 Crush", "5 Dislocation/fracture", "6 Gunshot", "7 Laceration", "8 Puncture/stab", "9 Soft tissue swelling, bruising", "0 Other", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSInjuryType5);
             this.label231.Location = new Point(10, 1283); this.label231.Size = new Size(190, 21); this.label231.Text = "EMS Ethnicity";
             this.tpEMS.Controls.Add(this.label231);
             // cbEMSEthnicity
             this.cbEMSEthnicity.Location = new Point(205, 1280); this.cbEMSEthnicity.Size = new Size(300, 21); this.cbEMSEthnicity.Name = "cbEMSEthnicity";
             this.cbEMSEthnicity.DropDownWidth = 500;
+            this.cbEMSEthnicity.Items.AddRange(new object[] { "1 Hispanic or Latino", "0 Non Hispanic or Latino", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSEthnicity);
             this.label232.Location = new Point(580, 1283); this.label232.Size = new Size(190, 21); this.label232.Text = "EMS Race";
             this.tpEMS.Controls.Add(this.label232);
             // cbEMSRace
             this.cbEMSRace.Location = new Point(775, 1280); this.cbEMSRace.Size = new Size(300, 21); this.cbEMSRace.Name = "cbEMSRace";
             this.cbEMSRace.DropDownWidth = 500;
+            this.cbEMSRace.Items.AddRange(new object[] { "1 White", "2 Black, African American", "3 American Indian, Alaska Native", "4 Asian", "5 Native Hawaiian, Other Pacific Islander", "0 Other, including multiracial", "U Undetermined" });
             this.tpEMS.Controls.Add(this.cbEMSRace);
             // btnEMSAdd
             this.btnEMSAdd.Location = new Point(205, 1305); this.btnEMSAdd.Size = new Size(75, 23); this.btnEMSAdd.Name = "btnEMSAdd";
@@ -3352,60 +3463,70 @@ namespace FentaRen.PlugIns.Incentives
             // cbHazMatDOTHazClass
             this.cbHazMatDOTHazClass.Location = new Point(205, 58); this.cbHazMatDOTHazClass.Size = new Size(300, 21); this.cbHazMatDOTHazClass.Name = "cbHazMatDOTHazClass";
             this.cbHazMatDOTHazClass.DropDownWidth = 500;
+            this.cbHazMatDOTHazClass.Items.AddRange(new object[] { "11 Explosives with a mass explosion hazard", "12 Explosives with a projection hazard", "13 Explosives with predominately a fire hazard", "14 Explosives with no significant blast hazard", "15 Very insensitive explosives", "16 Extremely insensitive detonating articles", "21 Flammable gas", "22 Nonflammable compressed gas", "23 Poisonous gas", "31 Flammable liquid", "32 Combustible liquid", "41 Flammable solid", "42 Spontaneously combustible material", "43 Dangerous when wet material", "51 Oxidizer", "52 Organic peroxide", "61 Poisonous material", "62 Infectious substance", "70 Radioactive material", "80 Corrosive material", "90 Miscellaneous dangerous goods", "00 Other", "UU Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatDOTHazClass);
             this.label234.Location = new Point(580, 61); this.label234.Size = new Size(190, 21); this.label234.Text = "Haz Mat Container Type";
             this.tpHazMat.Controls.Add(this.label234);
             // cbHazMatContainerType
             this.cbHazMatContainerType.Location = new Point(775, 58); this.cbHazMatContainerType.Size = new Size(300, 21); this.cbHazMatContainerType.Name = "cbHazMatContainerType";
             this.cbHazMatContainerType.DropDownWidth = 500;
+            this.cbHazMatContainerType.Items.AddRange(new object[] { "10 Drum, other", "11 Drum, steel", "12 Drum, plastic", "20 Cylinder, other", "21 Cylinder, compressed gas", "30 Tank, other", "31 Tank, aboveground", "32 Tank, underground", "33 Tank truck", "34 Rail tank car", "40 Bag, sack", "50 Box, carton", "60 Bottle, jar", "70 Pipeline", "80 Intermodal container", "00 Other", "UU Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatContainerType);
             this.label235.Location = new Point(10, 86); this.label235.Size = new Size(190, 21); this.label235.Text = "Haz Mat Chem Units";
             this.tpHazMat.Controls.Add(this.label235);
             // cbHazMatChemUnits
             this.cbHazMatChemUnits.Location = new Point(205, 83); this.cbHazMatChemUnits.Size = new Size(300, 21); this.cbHazMatChemUnits.Name = "cbHazMatChemUnits";
             this.cbHazMatChemUnits.DropDownWidth = 500;
+            this.cbHazMatChemUnits.Items.AddRange(new object[] { "1 Ounces", "2 Pounds", "3 Tons", "4 Fluid ounces", "5 Gallons", "6 Barrels", "7 Liters", "8 Cubic feet", "9 Cubic meters", "0 Other", "U Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatChemUnits);
             this.label236.Location = new Point(580, 86); this.label236.Size = new Size(190, 21); this.label236.Text = "Haz Mat Est Amt Released Units";
             this.tpHazMat.Controls.Add(this.label236);
             // cbHazMatEstAmtReleasedUnits
             this.cbHazMatEstAmtReleasedUnits.Location = new Point(775, 83); this.cbHazMatEstAmtReleasedUnits.Size = new Size(300, 21); this.cbHazMatEstAmtReleasedUnits.Name = "cbHazMatEstAmtReleasedUnits";
             this.cbHazMatEstAmtReleasedUnits.DropDownWidth = 500;
+            this.cbHazMatEstAmtReleasedUnits.Items.AddRange(new object[] { "1 Ounces", "2 Pounds", "3 Tons", "4 Fluid ounces", "5 Gallons", "6 Barrels", "7 Liters", "8 Cubic feet", "9 Cubic meters", "0 Other", "U Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatEstAmtReleasedUnits);
             this.label237.Location = new Point(10, 111); this.label237.Size = new Size(190, 21); this.label237.Text = "Haz Mat Physical State";
             this.tpHazMat.Controls.Add(this.label237);
             // cbHazMatPhysicalState
             this.cbHazMatPhysicalState.Location = new Point(205, 108); this.cbHazMatPhysicalState.Size = new Size(300, 21); this.cbHazMatPhysicalState.Name = "cbHazMatPhysicalState";
             this.cbHazMatPhysicalState.DropDownWidth = 500;
+            this.cbHazMatPhysicalState.Items.AddRange(new object[] { "1 Solid", "2 Liquid", "3 Gas", "U Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatPhysicalState);
             this.label238.Location = new Point(580, 111); this.label238.Size = new Size(190, 21); this.label238.Text = "Haz Mat Released Into";
             this.tpHazMat.Controls.Add(this.label238);
             // cbHazMatReleasedInto
             this.cbHazMatReleasedInto.Location = new Point(775, 108); this.cbHazMatReleasedInto.Size = new Size(300, 21); this.cbHazMatReleasedInto.Name = "cbHazMatReleasedInto";
             this.cbHazMatReleasedInto.DropDownWidth = 500;
+            this.cbHazMatReleasedInto.Items.AddRange(new object[] { "1 Air", "2 Water", "3 Ground", "4 Air and water", "5 Air and ground", "6 Water and ground", "7 Air, water, and ground", "0 Other", "U Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatReleasedInto);
             this.label239.Location = new Point(10, 136); this.label239.Size = new Size(190, 21); this.label239.Text = "Haz Mat Released From";
             this.tpHazMat.Controls.Add(this.label239);
             // cbHazMatReleasedFrom
             this.cbHazMatReleasedFrom.Location = new Point(205, 133); this.cbHazMatReleasedFrom.Size = new Size(300, 21); this.cbHazMatReleasedFrom.Name = "cbHazMatReleasedFrom";
             this.cbHazMatReleasedFrom.DropDownWidth = 500;
+            this.cbHazMatReleasedFrom.Items.AddRange(new object[] { "1 Inside/on structure", "2 Outside of structure", "3 In vehicle", "4 Open area", "0 Other", "U Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatReleasedFrom);
             this.label240.Location = new Point(580, 136); this.label240.Size = new Size(190, 21); this.label240.Text = "Haz Mat Population Density";
             this.tpHazMat.Controls.Add(this.label240);
             // cbHazMatPopulationDensity
             this.cbHazMatPopulationDensity.Location = new Point(775, 133); this.cbHazMatPopulationDensity.Size = new Size(300, 21); this.cbHazMatPopulationDensity.Name = "cbHazMatPopulationDensity";
             this.cbHazMatPopulationDensity.DropDownWidth = 500;
+            this.cbHazMatPopulationDensity.Items.AddRange(new object[] { "1 Urban", "2 Suburban", "3 Rural" });
             this.tpHazMat.Controls.Add(this.cbHazMatPopulationDensity);
             this.label241.Location = new Point(10, 161); this.label241.Size = new Size(190, 21); this.label241.Text = "Haz Mat Area Affected";
             this.tpHazMat.Controls.Add(this.label241);
             // cbHazMatAreaAffected
             this.cbHazMatAreaAffected.Location = new Point(205, 158); this.cbHazMatAreaAffected.Size = new Size(300, 21); this.cbHazMatAreaAffected.Name = "cbHazMatAreaAffected";
             this.cbHazMatAreaAffected.DropDownWidth = 500;
+            this.cbHazMatAreaAffected.Items.AddRange(new object[] { "1 Square feet", "2 Blocks", "3 Square miles", "4 Acres", "5 Square yards", "0 Other" });
             this.tpHazMat.Controls.Add(this.cbHazMatAreaAffected);
             this.label242.Location = new Point(580, 161); this.label242.Size = new Size(190, 21); this.label242.Text = "Haz Mat Area Evacuated";
             this.tpHazMat.Controls.Add(this.label242);
             // cbHazMatAreaEvacuated
             this.cbHazMatAreaEvacuated.Location = new Point(775, 158); this.cbHazMatAreaEvacuated.Size = new Size(300, 21); this.cbHazMatAreaEvacuated.Name = "cbHazMatAreaEvacuated";
             this.cbHazMatAreaEvacuated.DropDownWidth = 500;
+            this.cbHazMatAreaEvacuated.Items.AddRange(new object[] { "1 Square feet", "2 Blocks", "3 Square miles", "4 Acres", "5 Square yards", "0 Other" });
             this.tpHazMat.Controls.Add(this.cbHazMatAreaEvacuated);
             // cbHazMatAreaEvacuatedNone
             this.cbHazMatAreaEvacuatedNone.Location = new Point(1081, 158); this.cbHazMatAreaEvacuatedNone.Size = new Size(60, 21); this.cbHazMatAreaEvacuatedNone.Name = "cbHazMatAreaEvacuatedNone";
@@ -3416,30 +3537,35 @@ namespace FentaRen.PlugIns.Incentives
             // clbHazMatActions
             this.clbHazMatActions.Location = new Point(10, 205); this.clbHazMatActions.Size = new Size(540, 124); this.clbHazMatActions.Name = "clbHazMatActions";
             this.clbHazMatActions.CheckOnClick = true;
+            this.clbHazMatActions.Items.AddRange(new object[] { "40 Hazardous condition, other", "41 Identify, analyze hazardous materials", "42 HazMat detection, monitoring, sampling & analysis", "43 Hazardous materials spill control and confinement", "44 Hazardous materials leak control & containment", "45 Remove hazard", "46 Decontaminate persons or equipment", "47 Decontaminate occupancy or area", "48 Remove hazardous materials", "50 Fires, rescues & hazardous conditions, other", "51 Ventilate", "52 Forcible entry", "53 Evacuate area", "54 Determine no hazardous condition", "55 Establish safe area", "56 Provide air supply", "57 Provide light or electrical power", "58 Operate apparatus or vehicle", "70 Assistance, other", "71 Assist physically disabled", "72 Assist animal", "73 Provide manpower", "74 Provide apparatus", "75 Provide equipment", "76 Provide water", "77 Control crowd", "78 Control traffic", "79 Assess severe weather or natural disaster damage", "80 Information, investigation & enforcement, other", "81 Incident command", "82 Notify other agencies", "83 Provide information to public or media", "84 Refer to proper authority", "85 Enforce codes", "86 Investigate", "00 Action taken, other" });
             this.tpHazMat.Controls.Add(this.clbHazMatActions);
             this.label244.Location = new Point(10, 338); this.label244.Size = new Size(190, 21); this.label244.Text = "Haz Mat Fire Release Occured First";
             this.tpHazMat.Controls.Add(this.label244);
             // cbHazMatFireReleaseOccuredFirst
             this.cbHazMatFireReleaseOccuredFirst.Location = new Point(205, 335); this.cbHazMatFireReleaseOccuredFirst.Size = new Size(300, 21); this.cbHazMatFireReleaseOccuredFirst.Name = "cbHazMatFireReleaseOccuredFirst";
             this.cbHazMatFireReleaseOccuredFirst.DropDownWidth = 500;
+            this.cbHazMatFireReleaseOccuredFirst.Items.AddRange(new object[] { "1 Ignition preceded release", "2 Release preceded ignition", "N Neither", "U Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatFireReleaseOccuredFirst);
             this.label245.Location = new Point(580, 338); this.label245.Size = new Size(190, 21); this.label245.Text = "Haz Mat Cause Of Release";
             this.tpHazMat.Controls.Add(this.label245);
             // cbHazMatCauseOfRelease
             this.cbHazMatCauseOfRelease.Location = new Point(775, 335); this.cbHazMatCauseOfRelease.Size = new Size(300, 21); this.cbHazMatCauseOfRelease.Name = "cbHazMatCauseOfRelease";
             this.cbHazMatCauseOfRelease.DropDownWidth = 500;
+            this.cbHazMatCauseOfRelease.Items.AddRange(new object[] { "1 Intentional", "2 Unintentional release", "3 Container or containment failure", "4 Act of nature", "5 Cause under investigation", "0 Other", "U Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatCauseOfRelease);
             this.label246.Location = new Point(10, 363); this.label246.Size = new Size(500, 21); this.label246.Text = "Haz Mat Factors Contributing";
             this.tpHazMat.Controls.Add(this.label246);
             // clbHazMatFactorsContributing
             this.clbHazMatFactorsContributing.Location = new Point(10, 382); this.clbHazMatFactorsContributing.Size = new Size(540, 124); this.clbHazMatFactorsContributing.Name = "clbHazMatFactorsContributing";
             this.clbHazMatFactorsContributing.CheckOnClick = true;
+            this.clbHazMatFactorsContributing.Items.AddRange(new object[] { "11 Abandoned or discarded container", "12 Improper container", "13 Improper storage", "14 Improper handling", "21 Mechanical failure", "22 Leak or break", "23 Corrosion", "31 Collision", "32 Overturn", "41 Natural condition", "00 Other", "UU Undetermined", "NN None" });
             this.tpHazMat.Controls.Add(this.clbHazMatFactorsContributing);
             this.label247.Location = new Point(10, 515); this.label247.Size = new Size(500, 21); this.label247.Text = "Haz Mat Factors Affecting Mitigation";
             this.tpHazMat.Controls.Add(this.label247);
             // clbHazMatFactorsAffectingMitigation
             this.clbHazMatFactorsAffectingMitigation.Location = new Point(10, 534); this.clbHazMatFactorsAffectingMitigation.Size = new Size(540, 124); this.clbHazMatFactorsAffectingMitigation.Name = "clbHazMatFactorsAffectingMitigation";
             this.clbHazMatFactorsAffectingMitigation.CheckOnClick = true;
+            this.clbHazMatFactorsAffectingMitigation.Items.AddRange(new object[] { "11 Inadequate information", "12 Language barrier", "21 Weather", "22 Terrain", "31 Access problem", "41 Lack of equipment", "42 Lack of personnel", "00 Other", "NN None" });
             this.tpHazMat.Controls.Add(this.clbHazMatFactorsAffectingMitigation);
             // cbHazMatFactorsAffectingMitigationNone
             this.cbHazMatFactorsAffectingMitigationNone.Location = new Point(558, 534); this.cbHazMatFactorsAffectingMitigationNone.Size = new Size(60, 21); this.cbHazMatFactorsAffectingMitigationNone.Name = "cbHazMatFactorsAffectingMitigationNone";
@@ -3450,6 +3576,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbHazMatEquipment
             this.cbHazMatEquipment.Location = new Point(205, 664); this.cbHazMatEquipment.Size = new Size(300, 21); this.cbHazMatEquipment.Name = "cbHazMatEquipment";
             this.cbHazMatEquipment.DropDownWidth = 500;
+            this.cbHazMatEquipment.Items.AddRange(new object[] { "100 Heating, ventilation, and air conditioning, other", "111 Air conditioner", "112 Heat pump", "113 Fan", "114 Humidifier, non-heating", "115 Ion generator", "116 Dehumidifier, portable", "117 Evaporative cooler", "120 Fireplace, chimney, other", "121 Fireplace, masonry", "122 Fireplace, factory-built", "123 Fireplace, insert/stove", "124 Stove, heating", "125 Chimney connector, vent connector", "126 Chimney - brick, stone, masonry", "127 Chimney, metal", "131 Furnace, local heating unit, built-in", "132 Furnace, central heating unit", "133 Furnace, heating unit, central", "141 Heater, excluding catalytic and oil-filled", "142 Heater, catalytic", "143 Heater, oil-filled", "144 Heat lamp", "145 Heat tape", "151 Water heater", "152 Steam line, heat pipe, hot air duct", "200 Electrical distribution, lighting & power transfer, other", "210 Unclassified electrical wiring", "211 Electrical power or utility line", "212 Electrical service supply wires from utility", "213 Electric meter, meter box", "214 Wiring from meter box to circuit breaker", "215 Panel board, switch board, circuit breaker board", "216 Electrical branch circuit", "217 Outlet, receptacle", "218 Wall switch", "219 Ground fault interrupter", "221 Transformer, distribution type", "222 Overcurrent, disconnect equipment", "223 Low-voltage transformer", "224 Generator", "225 Inverter", "226 Uninterrupted power supply (UPS)", "227 Surge protector", "228 Battery charger, rectifier", "229 Battery, all types", "230 Lamp, light fixture, other", "231 Lamp - tabletop, floor, desk", "232 Lamp, lightbulb", "233 Incandescent lighting fixture", "234 Fluorescent light fixture, ballast", "235 Halogen light fixture", "236 Sodium, mercury vapor light fixture", "237 Work or trouble light", "238 Light bulb", "241 Nightlight", "242 Decorative lights - line voltage", "243 Decorative or landscape lighting - low voltage", "244 Sign", "251 Fence, electric", "260 Cord, plug, other", "261 Power cord, plug, detachable from appliance", "262 Power cord, plug, permanently attached", "263 Extension cord", "300 Shop tools and industrial equipment, other", "311 Power saw", "312 Power lathe", "313 Power shaper, router, jointer, planer", "314 Power cutting tool", "315 Power drill, screwdriver", "316 Sander, grinder, buffer, polisher", "317 Hydraulic equipment", "321 Painting equipment", "322 Compressor, gas or air", "331 Welding torch", "332 Cutting torch", "333 Burners", "334 Soldering equipment", "341 Air compressor", "342 Gas compressor", "343 Atomizing equipment", "344 Pump", "345 Wet/dry vacuum (shop vac)", "351 Hoist, lift", "352 Power transfer equipment", "353 Conveyor", "354 Printing press", "355 Casting, molding, forging equipment", "356 Heat-treating equipment", "357 Tar kettle", "358 Working or shaping machine", "361 Coating machine", "362 Chemical process equipment", "363 Waste recovery equipment", "364 Heat treating equipment", "365 Incinerator", "400 Commercial and medical equipment, other", "411 Dental, medical, or other powered bed, chair, wheelchair", "412 Medical imaging equipment", "413 Medical monitoring equipment", "414 Oxygen administration equipment", "415 Radiological equipment", "416 Therapeutic equipment", "417 Sterilizer, medical", "421 Electronic equipment, other", "422 Computer, monitor", "423 Printer, copier", "424 Fax machine", "425 Cash register", "426 Scanner", "431 Telephone", "432 Cellular telephone", "433 Radio, two-way", "441 Amusement ride", "442 Game equipment", "451 Vending machine", "452 Water cooler", "453 Ice maker", "500 Garden tools and agricultural equipment, other", "511 Lawn mower, riding", "512 Lawn mower", "513 Chain saw", "514 Leaf blower", "515 Trimmer, edger", "516 Snow blower", "521 Farm equipment", "522 Hay processing equipment", "523 Elevator, grain", "600 Kitchen and cooking equipment, other", "611 Blender, food processor, mixer", "612 Can opener", "613 Coffee maker or teapot", "614 Deep fryer", "615 Dishwasher", "616 Garbage disposer", "621 Range, cooktop", "622 Oven, rotisserie", "623 Microwave oven", "624 Toaster, toaster oven", "625 Grill, hibachi, barbecue", "626 Griddle", "627 Steam table, warming drawer", "631 Refrigerator, freezer", "632 Freezer", "633 Ice maker", "634 Water heater, instant", "641 Waffle iron, sandwich maker", "642 Slow cooker", "643 Hot plate", "644 Bread maker", "645 Electric skillet", "646 Popcorn maker", "647 Wok, frying pan", "651 Grease hood or duct exhaust fan", "652 Commercial cooking equipment", "700 Electronic and other electrical equipment, other", "711 Computer", "712 Computer device", "713 Telephone or answering machine", "714 Television", "715 Radio", "716 Stereo, record player, tape player", "717 Video game console", "718 Projector", "719 Camera", "721 Electric blanket, heating pad", "722 Electric bedding", "723 Hair dryer", "724 Hair curler, straightener", "725 Shaver", "726 Toothbrush", "727 Massage appliance", "731 Sewing machine", "732 Clothes iron", "741 Clothes dryer", "742 Washing machine", "743 Trash compactor", "744 Vacuum cleaner", "751 Aquarium", "752 Holiday lights", "753 Insect trap", "754 Timer", "755 Wireless device, charger", "800 Personal and household equipment, other", "811 Hearing aid", "812 Toy, powered", "813 Model vehicle", "814 Exercise equipment", "815 Musical instrument", "816 Hot tub, whirlpool, spa", "817 Swimming pool equipment", "818 Charcoal lighter", "821 Lighter", "822 Candle", "823 Torch", "824 Lantern", "825 Fireworks", "000 Equipment involved in ignition, other", "UUU Undetermined", "NNN No equipment" });
             this.tpHazMat.Controls.Add(this.cbHazMatEquipment);
             // cbHazMatEquipmentNone
             this.cbHazMatEquipmentNone.Location = new Point(511, 664); this.cbHazMatEquipmentNone.Size = new Size(60, 21); this.cbHazMatEquipmentNone.Name = "cbHazMatEquipmentNone";
@@ -3464,6 +3591,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbHazMatMobilePropertyType
             this.cbHazMatMobilePropertyType.Location = new Point(205, 689); this.cbHazMatMobilePropertyType.Size = new Size(300, 21); this.cbHazMatMobilePropertyType.Name = "cbHazMatMobilePropertyType";
             this.cbHazMatMobilePropertyType.DropDownWidth = 500;
+            this.cbHazMatMobilePropertyType.Items.AddRange(new object[] { "10 Passenger road vehicle, other", "11 Automobile, station wagon", "12 Bus, school bus", "13 Motor home, camper, bus conversion", "14 Motorcycle, motor scooter", "15 Off-road vehicle", "16 Trailer, camping", "17 Pickup truck, van, SUV", "20 Freight road vehicle, other", "21 Truck, general freight", "22 Tank truck", "23 Garbage, waste, refuse truck", "24 Truck-tractor, semi-trailer", "25 Trailer", "30 Rail transport vehicle, other", "31 Passenger train", "32 Freight train", "33 Locomotive", "40 Water vessel, other", "41 Boat, personal watercraft", "42 Ship", "43 Barge", "50 Air vehicle, other", "51 Airplane, personal", "52 Airplane, commercial", "53 Helicopter", "54 Glider, balloon", "60 Industrial, construction vehicle, other", "61 Construction vehicle", "62 Forklift", "63 Crane", "70 Agricultural vehicle, other", "71 Tractor", "72 Harvester, combine", "80 Other mobile property", "00 Mobile property type, other", "UU Undetermined", "NN None" });
             this.tpHazMat.Controls.Add(this.cbHazMatMobilePropertyType);
             // cbHazMatMobileInvolvedNone
             this.cbHazMatMobileInvolvedNone.Location = new Point(511, 689); this.cbHazMatMobileInvolvedNone.Size = new Size(60, 21); this.cbHazMatMobileInvolvedNone.Name = "cbHazMatMobileInvolvedNone";
@@ -3474,18 +3602,21 @@ namespace FentaRen.PlugIns.Incentives
             // cbHazMatMobilePropertyMake
             this.cbHazMatMobilePropertyMake.Location = new Point(205, 714); this.cbHazMatMobilePropertyMake.Size = new Size(300, 21); this.cbHazMatMobilePropertyMake.Name = "cbHazMatMobilePropertyMake";
             this.cbHazMatMobilePropertyMake.DropDownWidth = 500;
+            this.cbHazMatMobilePropertyMake.Items.AddRange(new object[] { "AC Acura", "AM AMC", "AU Audi", "BM BMW", "BU Buick", "CA Cadillac", "CH Chevrolet", "CR Chrysler", "DA Daewoo", "DO Dodge", "FE Ferrari", "FO Ford", "FR Freightliner", "GM GMC", "HO Honda", "HY Hyundai", "IN Infiniti", "IS Isuzu", "JA Jaguar", "JE Jeep", "KI Kia", "KW Kenworth", "LA Land Rover", "LE Lexus", "LI Lincoln", "MA Mack", "MZ Mazda", "ME Mercedes-Benz", "MR Mercury", "MI Mitsubishi", "NI Nissan", "OL Oldsmobile", "PE Peterbilt", "PL Plymouth", "PO Pontiac", "PR Porsche", "SA Saab", "SN Saturn", "SU Subaru", "SZ Suzuki", "TO Toyota", "VW Volkswagen", "VO Volvo", "WS Western Star", "HD Harley-Davidson", "KA Kawasaki", "YA Yamaha", "OT Other make", "UU Undetermined" });
             this.tpHazMat.Controls.Add(this.cbHazMatMobilePropertyMake);
             this.label251.Location = new Point(580, 717); this.label251.Size = new Size(190, 21); this.label251.Text = "Haz Mat Disposition";
             this.tpHazMat.Controls.Add(this.label251);
             // cbHazMatDisposition
             this.cbHazMatDisposition.Location = new Point(775, 714); this.cbHazMatDisposition.Size = new Size(300, 21); this.cbHazMatDisposition.Name = "cbHazMatDisposition";
             this.cbHazMatDisposition.DropDownWidth = 500;
+            this.cbHazMatDisposition.Items.AddRange(new object[] { "1 Completed by fire service only", "2 Completed with fire service present", "3 Released to local agency", "4 Released to county agency", "5 Released to state agency", "6 Released to federal agency", "7 Released to private agency", "8 Released to property owner or manager", "0 Other" });
             this.tpHazMat.Controls.Add(this.cbHazMatDisposition);
             this.label252.Location = new Point(10, 742); this.label252.Size = new Size(190, 21); this.label252.Text = "Haz Mat Mobile State";
             this.tpHazMat.Controls.Add(this.label252);
             // cbHazMatMobileState
             this.cbHazMatMobileState.Location = new Point(205, 739); this.cbHazMatMobileState.Size = new Size(300, 21); this.cbHazMatMobileState.Name = "cbHazMatMobileState";
             this.cbHazMatMobileState.DropDownWidth = 500;
+            this.cbHazMatMobileState.Items.AddRange(new object[] { "AL", "AK", "AZ", "AR", "CA", "CO", "CT", "DE", "DC", "FL", "GA", "HI", "ID", "IL", "IN", "IA", "KS", "KY", "LA", "ME", "MD", "MA", "MI", "MN", "MS", "MO", "MT", "NE", "NV", "NH", "NJ", "NM", "NY", "NC", "ND", "OH", "OK", "OR", "PA", "RI", "SC", "SD", "TN", "TX", "UT", "VT", "VA", "WA", "WV", "WI", "WY", "PR", "VI", "GU", "AS", "MP" });
             this.tpHazMat.Controls.Add(this.cbHazMatMobileState);
             this.label253.Location = new Point(580, 742); this.label253.Size = new Size(190, 21); this.label253.Text = "Haz Mat Mobile DOT Number";
             this.tpHazMat.Controls.Add(this.label253);
@@ -3648,36 +3779,42 @@ namespace FentaRen.PlugIns.Incentives
             // cbWildlandSubsection
             this.cbWildlandSubsection.Location = new Point(205, 58); this.cbWildlandSubsection.Size = new Size(300, 21); this.cbWildlandSubsection.Name = "cbWildlandSubsection";
             this.cbWildlandSubsection.DropDownWidth = 500;
+            this.cbWildlandSubsection.Items.AddRange(new object[] { "NE", "NW", "SE", "SW" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandSubsection);
             this.label275.Location = new Point(580, 61); this.label275.Size = new Size(190, 21); this.label275.Text = "Wildland Meridian";
             this.tpWildlandFire.Controls.Add(this.label275);
             // cbWildlandMeridian
             this.cbWildlandMeridian.Location = new Point(775, 58); this.cbWildlandMeridian.Size = new Size(300, 21); this.cbWildlandMeridian.Name = "cbWildlandMeridian";
             this.cbWildlandMeridian.DropDownWidth = 500;
+            this.cbWildlandMeridian.Items.AddRange(new object[] { "01 1st Principal", "02 2nd Principal", "03 3rd Principal", "04 4th Principal", "05 5th Principal", "06 6th Principal", "07 Black Hills", "08 Boise", "09 Chickasaw", "10 Choctaw", "11 Cimarron", "12 Copper River", "13 Fairbanks", "14 Gila and Salt River", "15 Humboldt", "16 Huntsville", "17 Indian", "18 Louisiana", "19 Michigan", "20 Principal", "21 Mount Diablo", "22 Navajo", "23 New Mexico", "24 St. Helena", "25 St. Stephens", "26 Salt Lake", "27 San Bernardino", "28 Seward", "29 Tallahassee", "30 Uintah", "31 Ute", "32 Washington", "33 Willamette", "34 Wind River", "35 Ohio River Survey", "44 Kateel River", "45 Umiat", "46 Williams" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandMeridian);
             this.label276.Location = new Point(10, 86); this.label276.Size = new Size(190, 21); this.label276.Text = "Wildland Area Type";
             this.tpWildlandFire.Controls.Add(this.label276);
             // cbWildlandAreaType
             this.cbWildlandAreaType.Location = new Point(205, 83); this.cbWildlandAreaType.Size = new Size(300, 21); this.cbWildlandAreaType.Name = "cbWildlandAreaType";
             this.cbWildlandAreaType.DropDownWidth = 500;
+            this.cbWildlandAreaType.Items.AddRange(new object[] { "1 Rural", "2 Urban", "3 Rural/urban or suburban", "U Undetermined" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandAreaType);
             this.label277.Location = new Point(580, 86); this.label277.Size = new Size(190, 21); this.label277.Text = "Wildland Fire Cause";
             this.tpWildlandFire.Controls.Add(this.label277);
             // cbWildlandFireCause
             this.cbWildlandFireCause.Location = new Point(775, 83); this.cbWildlandFireCause.Size = new Size(300, 21); this.cbWildlandFireCause.Name = "cbWildlandFireCause";
             this.cbWildlandFireCause.DropDownWidth = 500;
+            this.cbWildlandFireCause.Items.AddRange(new object[] { "1 Natural source", "2 Equipment", "3 Smoking", "4 Open/outdoor fire", "5 Debris/vegetation burn", "6 Structure exposure", "7 Incendiary", "8 Misuse of fire", "9 Other", "U Undetermined" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandFireCause);
             this.label278.Location = new Point(10, 111); this.label278.Size = new Size(190, 21); this.label278.Text = "Wildland Heat Source";
             this.tpWildlandFire.Controls.Add(this.label278);
             // cbWildlandHeatSource
             this.cbWildlandHeatSource.Location = new Point(205, 108); this.cbWildlandHeatSource.Size = new Size(300, 21); this.cbWildlandHeatSource.Name = "cbWildlandHeatSource";
             this.cbWildlandHeatSource.DropDownWidth = 500;
+            this.cbWildlandHeatSource.Items.AddRange(new object[] { "10 Operating equipment, other", "11 Spark, ember, or flame from operating equipment", "12 Radiated, conducted heat from operating equipment", "13 Electrical arcing", "20 Hot or smoldering object, other", "40 Hot embers or ashes", "41 Heat, spark from friction", "42 Molten, hot material", "43 Hot ember or ash", "50 Explosive, fireworks, other", "51 Munitions", "53 Blasting agent, primer cord, black powder fuse", "54 Fireworks", "55 Model and amateur rockets", "56 Incendiary device", "60 Other open flame or smoking materials, other", "61 Cigarette", "62 Pipe or cigar", "63 Heat from undetermined smoking material", "64 Match", "65 Lighter: cigarette lighter, cigar lighter", "66 Candle", "67 Warning or road flare; fusee", "68 Backfire from internal combustion engine", "69 Flame/torch used for lighting", "70 Chemical, natural heat source, other", "71 Sunlight", "72 Spontaneous combustion, chemical reaction", "73 Lightning discharge", "74 Other static discharge", "80 Heat spread from another fire, other", "81 Heat from direct flame, convection currents", "82 Radiated heat from another fire", "83 Flying brand, ember, spark", "84 Conducted heat from another fire", "97 Multiple heat sources including multiple ignitions", "00 Heat source: other", "UU Undetermined" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandHeatSource);
             this.label279.Location = new Point(580, 111); this.label279.Size = new Size(190, 21); this.label279.Text = "Wildland Mobile Property Type";
             this.tpWildlandFire.Controls.Add(this.label279);
             // cbWildlandMobilePropertyType
             this.cbWildlandMobilePropertyType.Location = new Point(775, 108); this.cbWildlandMobilePropertyType.Size = new Size(300, 21); this.cbWildlandMobilePropertyType.Name = "cbWildlandMobilePropertyType";
             this.cbWildlandMobilePropertyType.DropDownWidth = 500;
+            this.cbWildlandMobilePropertyType.Items.AddRange(new object[] { "10 Passenger road vehicle, other", "11 Automobile, station wagon", "12 Bus, school bus", "13 Motor home, camper, bus conversion", "14 Motorcycle, motor scooter", "15 Off-road vehicle", "16 Trailer, camping", "17 Pickup truck, van, SUV", "20 Freight road vehicle, other", "21 Truck, general freight", "22 Tank truck", "23 Garbage, waste, refuse truck", "24 Truck-tractor, semi-trailer", "25 Trailer", "30 Rail transport vehicle, other", "31 Passenger train", "32 Freight train", "33 Locomotive", "40 Water vessel, other", "41 Boat, personal watercraft", "42 Ship", "43 Barge", "50 Air vehicle, other", "51 Airplane, personal", "52 Airplane, commercial", "53 Helicopter", "54 Glider, balloon", "60 Industrial, construction vehicle, other", "61 Construction vehicle", "62 Forklift", "63 Crane", "70 Agricultural vehicle, other", "71 Tractor", "72 Harvester, combine", "80 Other mobile property", "00 Mobile property type, other", "UU Undetermined", "NN None" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandMobilePropertyType);
             // cbWildlandMobilePropertyNone
             this.cbWildlandMobilePropertyNone.Location = new Point(1081, 108); this.cbWildlandMobilePropertyNone.Size = new Size(60, 21); this.cbWildlandMobilePropertyNone.Name = "cbWildlandMobilePropertyNone";
@@ -3688,6 +3825,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbWildlandEquipmentInvolved
             this.cbWildlandEquipmentInvolved.Location = new Point(205, 133); this.cbWildlandEquipmentInvolved.Size = new Size(300, 21); this.cbWildlandEquipmentInvolved.Name = "cbWildlandEquipmentInvolved";
             this.cbWildlandEquipmentInvolved.DropDownWidth = 500;
+            this.cbWildlandEquipmentInvolved.Items.AddRange(new object[] { "100 Heating, ventilation, and air conditioning, other", "111 Air conditioner", "112 Heat pump", "113 Fan", "114 Humidifier, non-heating", "115 Ion generator", "116 Dehumidifier, portable", "117 Evaporative cooler", "120 Fireplace, chimney, other", "121 Fireplace, masonry", "122 Fireplace, factory-built", "123 Fireplace, insert/stove", "124 Stove, heating", "125 Chimney connector, vent connector", "126 Chimney - brick, stone, masonry", "127 Chimney, metal", "131 Furnace, local heating unit, built-in", "132 Furnace, central heating unit", "133 Furnace, heating unit, central", "141 Heater, excluding catalytic and oil-filled", "142 Heater, catalytic", "143 Heater, oil-filled", "144 Heat lamp", "145 Heat tape", "151 Water heater", "152 Steam line, heat pipe, hot air duct", "200 Electrical distribution, lighting & power transfer, other", "210 Unclassified electrical wiring", "211 Electrical power or utility line", "212 Electrical service supply wires from utility", "213 Electric meter, meter box", "214 Wiring from meter box to circuit breaker", "215 Panel board, switch board, circuit breaker board", "216 Electrical branch circuit", "217 Outlet, receptacle", "218 Wall switch", "219 Ground fault interrupter", "221 Transformer, distribution type", "222 Overcurrent, disconnect equipment", "223 Low-voltage transformer", "224 Generator", "225 Inverter", "226 Uninterrupted power supply (UPS)", "227 Surge protector", "228 Battery charger, rectifier", "229 Battery, all types", "230 Lamp, light fixture, other", "231 Lamp - tabletop, floor, desk", "232 Lamp, lightbulb", "233 Incandescent lighting fixture", "234 Fluorescent light fixture, ballast", "235 Halogen light fixture", "236 Sodium, mercury vapor light fixture", "237 Work or trouble light", "238 Light bulb", "241 Nightlight", "242 Decorative lights - line voltage", "243 Decorative or landscape lighting - low voltage", "244 Sign", "251 Fence, electric", "260 Cord, plug, other", "261 Power cord, plug, detachable from appliance", "262 Power cord, plug, permanently attached", "263 Extension cord", "300 Shop tools and industrial equipment, other", "311 Power saw", "312 Power lathe", "313 Power shaper, router, jointer, planer", "314 Power cutting tool", "315 Power drill, screwdriver", "316 Sander, grinder, buffer, polisher", "317 Hydraulic equipment", "321 Painting equipment", "322 Compressor, gas or air", "331 Welding torch", "332 Cutting torch", "333 Burners", "334 Soldering equipment", "341 Air compressor", "342 Gas compressor", "343 Atomizing equipment", "344 Pump", "345 Wet/dry vacuum (shop vac)", "351 Hoist, lift", "352 Power transfer equipment", "353 Conveyor", "354 Printing press", "355 Casting, molding, forging equipment", "356 Heat-treating equipment", "357 Tar kettle", "358 Working or shaping machine", "361 Coating machine", "362 Chemical process equipment", "363 Waste recovery equipment", "364 Heat treating equipment", "365 Incinerator", "400 Commercial and medical equipment, other", "411 Dental, medical, or other powered bed, chair, wheelchair", "412 Medical imaging equipment", "413 Medical monitoring equipment", "414 Oxygen administration equipment", "415 Radiological equipment", "416 Therapeutic equipment", "417 Sterilizer, medical", "421 Electronic equipment, other", "422 Computer, monitor", "423 Printer, copier", "424 Fax machine", "425 Cash register", "426 Scanner", "431 Telephone", "432 Cellular telephone", "433 Radio, two-way", "441 Amusement ride", "442 Game equipment", "451 Vending machine", "452 Water cooler", "453 Ice maker", "500 Garden tools and agricultural equipment, other", "511 Lawn mower, riding", "512 Lawn mower", "513 Chain saw", "514 Leaf blower", "515 Trimmer, edger", "516 Snow blower", "521 Farm equipment", "522 Hay processing equipment", "523 Elevator, grain", "600 Kitchen and cooking equipment, other", "611 Blender, food processor, mixer", "612 Can opener", "613 Coffee maker or teapot", "614 Deep fryer", "615 Dishwasher", "616 Garbage disposer", "621 Range, cooktop", "622 Oven, rotisserie", "623 Microwave oven", "624 Toaster, toaster oven", "625 Grill, hibachi, barbecue", "626 Griddle", "627 Steam table, warming drawer", "631 Refrigerator, freezer", "632 Freezer", "633 Ice maker", "634 Water heater, instant", "641 Waffle iron, sandwich maker", "642 Slow cooker", "643 Hot plate", "644 Bread maker", "645 Electric skillet", "646 Popcorn maker", "647 Wok, frying pan", "651 Grease hood or duct exhaust fan", "652 Commercial cooking equipment", "700 Electronic and other electrical equipment, other", "711 Computer", "712 Computer device", "713 Telephone or answering machine", "714 Television", "715 Radio", "716 Stereo, record player, tape player", "717 Video game console", "718 Projector", "719 Camera", "721 Electric blanket, heating pad", "722 Electric bedding", "723 Hair dryer", "724 Hair curler, straightener", "725 Shaver", "726 Toothbrush", "727 Massage appliance", "731 Sewing machine", "732 Clothes iron", "741 Clothes dryer", "742 Washing machine", "743 Trash compactor", "744 Vacuum cleaner", "751 Aquarium", "752 Holiday lights", "753 Insect trap", "754 Timer", "755 Wireless device, charger", "800 Personal and household equipment, other", "811 Hearing aid", "812 Toy, powered", "813 Model vehicle", "814 Exercise equipment", "815 Musical instrument", "816 Hot tub, whirlpool, spa", "817 Swimming pool equipment", "818 Charcoal lighter", "821 Lighter", "822 Candle", "823 Torch", "824 Lantern", "825 Fireworks", "000 Equipment involved in ignition, other", "UUU Undetermined", "NNN No equipment" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandEquipmentInvolved);
             // cbWildlandEquipmentInvolvedNone
             this.cbWildlandEquipmentInvolvedNone.Location = new Point(511, 133); this.cbWildlandEquipmentInvolvedNone.Size = new Size(60, 21); this.cbWildlandEquipmentInvolvedNone.Name = "cbWildlandEquipmentInvolvedNone";
@@ -3702,60 +3840,70 @@ namespace FentaRen.PlugIns.Incentives
             // cbWildlandWeatherType
             this.cbWildlandWeatherType.Location = new Point(205, 158); this.cbWildlandWeatherType.Size = new Size(300, 21); this.cbWildlandWeatherType.Name = "cbWildlandWeatherType";
             this.cbWildlandWeatherType.DropDownWidth = 500;
+            this.cbWildlandWeatherType.Items.AddRange(new object[] { "1 Clear", "2 Cloudy", "3 Fog", "4 Rain", "5 Snow", "6 Thunderstorm", "7 High wind", "0 Other" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandWeatherType);
             this.label282.Location = new Point(580, 161); this.label282.Size = new Size(190, 21); this.label282.Text = "Wildland Wind Direction";
             this.tpWildlandFire.Controls.Add(this.label282);
             // cbWildlandWindDirection
             this.cbWildlandWindDirection.Location = new Point(775, 158); this.cbWildlandWindDirection.Size = new Size(300, 21); this.cbWildlandWindDirection.Name = "cbWildlandWindDirection";
             this.cbWildlandWindDirection.DropDownWidth = 500;
+            this.cbWildlandWindDirection.Items.AddRange(new object[] { "N", "NE", "E", "SE", "S", "SW", "W", "NW" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandWindDirection);
             this.label283.Location = new Point(10, 186); this.label283.Size = new Size(190, 21); this.label283.Text = "Wildland Fire Danger Rating";
             this.tpWildlandFire.Controls.Add(this.label283);
             // cbWildlandFireDangerRating
             this.cbWildlandFireDangerRating.Location = new Point(205, 183); this.cbWildlandFireDangerRating.Size = new Size(300, 21); this.cbWildlandFireDangerRating.Name = "cbWildlandFireDangerRating";
             this.cbWildlandFireDangerRating.DropDownWidth = 500;
+            this.cbWildlandFireDangerRating.Items.AddRange(new object[] { "L Low", "M Moderate", "H High", "V Very high", "E Extreme" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandFireDangerRating);
             this.label284.Location = new Point(580, 186); this.label284.Size = new Size(190, 21); this.label284.Text = "Wildland NFDRS Fuel Model";
             this.tpWildlandFire.Controls.Add(this.label284);
             // cbWildlandNFDRSFuelModel
             this.cbWildlandNFDRSFuelModel.Location = new Point(775, 183); this.cbWildlandNFDRSFuelModel.Size = new Size(300, 21); this.cbWildlandNFDRSFuelModel.Name = "cbWildlandNFDRSFuelModel";
             this.cbWildlandNFDRSFuelModel.DropDownWidth = 500;
+            this.cbWildlandNFDRSFuelModel.Items.AddRange(new object[] { "A Western grasses (annual)", "B California chaparral", "C Pine-grass savanna", "D Southern rough", "E Hardwood litter (winter)", "F Intermediate brush", "G Short-needle (heavy dead)", "H Short-needle (normal dead)", "I Heavy slash", "J Intermediate slash", "K Light slash", "L Western grasses (perennial)", "N Sawgrass", "O High pocosin", "P Southern pine plantation", "Q Alaska black spruce", "R Hardwood litter (summer)", "S Tundra", "T Sagebrush-grass", "U Western pines" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandNFDRSFuelModel);
             this.label285.Location = new Point(10, 211); this.label285.Size = new Size(190, 21); this.label285.Text = "Wildland Person Responsible";
             this.tpWildlandFire.Controls.Add(this.label285);
             // cbWildlandPersonResponsible
             this.cbWildlandPersonResponsible.Location = new Point(205, 208); this.cbWildlandPersonResponsible.Size = new Size(300, 21); this.cbWildlandPersonResponsible.Name = "cbWildlandPersonResponsible";
             this.cbWildlandPersonResponsible.DropDownWidth = 500;
+            this.cbWildlandPersonResponsible.Items.AddRange(new object[] { "1 Person responsible identified", "2 Person responsible not identified", "U Undetermined" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandPersonResponsible);
             this.label286.Location = new Point(580, 211); this.label286.Size = new Size(190, 21); this.label286.Text = "Wildland Gender";
             this.tpWildlandFire.Controls.Add(this.label286);
             // cbWildlandGender
             this.cbWildlandGender.Location = new Point(775, 208); this.cbWildlandGender.Size = new Size(300, 21); this.cbWildlandGender.Name = "cbWildlandGender";
             this.cbWildlandGender.DropDownWidth = 500;
+            this.cbWildlandGender.Items.AddRange(new object[] { "1 Male", "2 Female", "U Unknown" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandGender);
             this.label287.Location = new Point(10, 236); this.label287.Size = new Size(190, 21); this.label287.Text = "Wildland Activity";
             this.tpWildlandFire.Controls.Add(this.label287);
             // cbWildlandActivity
             this.cbWildlandActivity.Location = new Point(205, 233); this.cbWildlandActivity.Size = new Size(300, 21); this.cbWildlandActivity.Name = "cbWildlandActivity";
             this.cbWildlandActivity.DropDownWidth = 500;
+            this.cbWildlandActivity.Items.AddRange(new object[] { "1 Hunting", "2 Fishing", "3 Camping", "4 Hiking", "5 Off-road vehicle use", "6 Working", "7 Playing", "8 Burning debris", "0 Other", "U Undetermined" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandActivity);
             this.label288.Location = new Point(580, 236); this.label288.Size = new Size(190, 21); this.label288.Text = "Wildland Type Of Right Of Way";
             this.tpWildlandFire.Controls.Add(this.label288);
             // cbWildlandTypeOfRightOfWay
             this.cbWildlandTypeOfRightOfWay.Location = new Point(775, 233); this.cbWildlandTypeOfRightOfWay.Size = new Size(300, 21); this.cbWildlandTypeOfRightOfWay.Name = "cbWildlandTypeOfRightOfWay";
             this.cbWildlandTypeOfRightOfWay.DropDownWidth = 500;
+            this.cbWildlandTypeOfRightOfWay.Items.AddRange(new object[] { "1 Interstate/federal highway", "2 State highway", "3 County road", "4 Local road", "5 Railroad", "6 Power line", "7 Pipeline", "8 Trail", "0 Other" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandTypeOfRightOfWay);
             this.label289.Location = new Point(10, 261); this.label289.Size = new Size(190, 21); this.label289.Text = "Wildland Relative Position";
             this.tpWildlandFire.Controls.Add(this.label289);
             // cbWildlandRelativePosition
             this.cbWildlandRelativePosition.Location = new Point(205, 258); this.cbWildlandRelativePosition.Size = new Size(300, 21); this.cbWildlandRelativePosition.Name = "cbWildlandRelativePosition";
             this.cbWildlandRelativePosition.DropDownWidth = 500;
+            this.cbWildlandRelativePosition.Items.AddRange(new object[] { "1 Ridge top", "2 Upper 1/3 of slope", "3 Middle 1/3 of slope", "4 Lower 1/3 of slope", "5 Valley bottom", "6 Mesa/plateau", "7 Flat", "U Undetermined" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandRelativePosition);
             this.label290.Location = new Point(580, 261); this.label290.Size = new Size(190, 21); this.label290.Text = "Wildland Aspect";
             this.tpWildlandFire.Controls.Add(this.label290);
             // cbWildlandAspect
             this.cbWildlandAspect.Location = new Point(775, 258); this.cbWildlandAspect.Size = new Size(300, 21); this.cbWildlandAspect.Name = "cbWildlandAspect";
             this.cbWildlandAspect.DropDownWidth = 500;
+            this.cbWildlandAspect.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest", "F Flat" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandAspect);
             this.label291.Location = new Point(10, 286); this.label291.Size = new Size(190, 21); this.label291.Text = "Wildland Latitude";
             this.tpWildlandFire.Controls.Add(this.label291);
@@ -3782,6 +3930,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbWildlandHumanFactors
             this.clbWildlandHumanFactors.Location = new Point(10, 353); this.clbWildlandHumanFactors.Size = new Size(540, 124); this.clbWildlandHumanFactors.Name = "clbWildlandHumanFactors";
             this.clbWildlandHumanFactors.CheckOnClick = true;
+            this.clbWildlandHumanFactors.Items.AddRange(new object[] { "1 Asleep", "2 Possibly impaired by alcohol or drugs", "3 Unattended or unsupervised person", "4 Possibly mentally disabled", "5 Physically disabled", "6 Multiple persons involved", "7 Age was a factor", "N None" });
             this.tpWildlandFire.Controls.Add(this.clbWildlandHumanFactors);
             // cbWildlandHumanFactorsNone
             this.cbWildlandHumanFactorsNone.Location = new Point(558, 353); this.cbWildlandHumanFactorsNone.Size = new Size(60, 21); this.cbWildlandHumanFactorsNone.Name = "cbWildlandHumanFactorsNone";
@@ -3792,6 +3941,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbWildlandFactorsContributingToIgnition
             this.clbWildlandFactorsContributingToIgnition.Location = new Point(10, 505); this.clbWildlandFactorsContributingToIgnition.Size = new Size(540, 124); this.clbWildlandFactorsContributingToIgnition.Name = "clbWildlandFactorsContributingToIgnition";
             this.clbWildlandFactorsContributingToIgnition.CheckOnClick = true;
+            this.clbWildlandFactorsContributingToIgnition.Items.AddRange(new object[] { "10 Misuse of material or product, other", "11 Abandoned or discarded materials or products", "12 Heat source too close to combustibles", "13 Cutting, welding too close to combustible", "14 Flammable liquid or gas spilled", "15 Improper fueling technique", "16 Flammable liquid used to kindle fire", "17 Washing part, painting with flammable liquid", "18 Improper container or storage", "19 Playing with heat source", "20 Mechanical failure, malfunction, other", "21 Automatic control failure", "22 Manual control failure", "23 Leak or break", "25 Worn out", "26 Backfire", "27 Improper fuel used", "30 Electrical failure, malfunction, other", "31 Water-caused short-circuit arc", "32 Short-circuit arc from mechanical damage", "33 Short-circuit arc from defective, worn insulation", "34 Unspecified short-circuit arc", "35 Arc from faulty contact, broken conductor", "36 Arc, spark from operating equipment", "37 Fluorescent light ballast", "40 Design, manufacture, installation deficiency, other", "41 Design deficiency", "42 Construction deficiency", "43 Installation deficiency", "44 Manufacturing deficiency", "50 Operational deficiency, other", "51 Collision, knock down, run over, turn over", "52 Accidentally turned on, not turned off", "53 Equipment unattended", "54 Equipment overloaded", "55 Failure to clean", "56 Improper startup or shutdown procedures", "57 Equipment used for not intended purpose", "58 Equipment not operated properly", "60 Natural condition, other", "61 High wind", "62 Storm", "63 High water including floods", "64 Earthquake", "65 Volcanic action", "66 Animal", "70 Fire spread or control, other", "71 Exposure fire", "72 Rekindle", "73 Outside/open fire for debris or waste disposal", "74 Outside/open fire for warming or cooking", "75 Agricultural burning", "00 Factors contributing to ignition, other", "UU Undetermined", "NN None" });
             this.tpWildlandFire.Controls.Add(this.clbWildlandFactorsContributingToIgnition);
             // cbWildlandFactorsContToIgnitionNone
             this.cbWildlandFactorsContToIgnitionNone.Location = new Point(558, 505); this.cbWildlandFactorsContToIgnitionNone.Size = new Size(60, 21); this.cbWildlandFactorsContToIgnitionNone.Name = "cbWildlandFactorsContToIgnitionNone";
@@ -3961,6 +4111,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbWildlandFireSuppressionFactors
             this.clbWildlandFireSuppressionFactors.Location = new Point(10, 950); this.clbWildlandFireSuppressionFactors.Size = new Size(540, 124); this.clbWildlandFireSuppressionFactors.Name = "clbWildlandFireSuppressionFactors";
             this.clbWildlandFireSuppressionFactors.CheckOnClick = true;
+            this.clbWildlandFireSuppressionFactors.Items.AddRange(new object[] { "100 Building construction or design, other", "111 Roof collapse", "112 Roof assembly combustible", "113 Ceiling collapse", "114 Ceiling biscuit", "115 Floor collapse", "116 Floor assembly combustible", "121 Walls or partitions collapse", "122 Walls or partitions combustible", "123 Exterior wall collapse", "131 Interior finish", "141 Large undivided building", "151 Open shaft", "161 Lack of fire stops", "171 Lightweight construction", "200 Act or omission, other", "211 Delay in detection of fire", "212 Delay in reporting fire", "213 Incorrect information", "221 Inadequate water supply", "300 On-site materials, other", "311 Hazardous materials", "400 Delays, other", "411 Traffic congestion", "412 Road closed or obstructed", "500 Weather, other", "511 High winds", "600 Natural or physical barriers, other", "700 Equipment or personnel problems, other", "000 Fire suppression factors, other", "UUU Undetermined", "NNN None" });
             this.tpWildlandFire.Controls.Add(this.clbWildlandFireSuppressionFactors);
             // cbWildlandFireSuppressionFactorsNone
             this.cbWildlandFireSuppressionFactorsNone.Location = new Point(558, 950); this.cbWildlandFireSuppressionFactorsNone.Size = new Size(60, 21); this.cbWildlandFireSuppressionFactorsNone.Name = "cbWildlandFireSuppressionFactorsNone";
@@ -4032,6 +4183,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbWildlandPrimaryCropsBurned
             this.clbWildlandPrimaryCropsBurned.Location = new Point(10, 1248); this.clbWildlandPrimaryCropsBurned.Size = new Size(540, 124); this.clbWildlandPrimaryCropsBurned.Name = "clbWildlandPrimaryCropsBurned";
             this.clbWildlandPrimaryCropsBurned.CheckOnClick = true;
+            this.clbWildlandPrimaryCropsBurned.Items.AddRange(new object[] { "1 Wheat", "2 Corn", "3 Soybeans", "4 Hay", "5 Cotton", "6 Fruit trees", "7 Vegetables", "8 Timber", "0 Other" });
             this.tpWildlandFire.Controls.Add(this.clbWildlandPrimaryCropsBurned);
             this.label322.Location = new Point(10, 1381); this.label322.Size = new Size(190, 21); this.label322.Text = "Wildland Elevation";
             this.tpWildlandFire.Controls.Add(this.label322);
@@ -4072,12 +4224,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbApparatusApparatusType
             this.cbApparatusApparatusType.Location = new Point(205, 58); this.cbApparatusApparatusType.Size = new Size(300, 21); this.cbApparatusApparatusType.Name = "cbApparatusApparatusType";
             this.cbApparatusApparatusType.DropDownWidth = 500;
+            this.cbApparatusApparatusType.Items.AddRange(new object[] { "10 Ground fire suppression, other", "11 Engine", "12 Truck or aerial", "13 Quint", "14 Tanker & pumper combination", "16 Brush truck", "17 ARFF (aircraft rescue and firefighting)", "20 Heavy ground equipment, other", "21 Dozer or plow", "22 Tractor", "24 Tanker or tender", "30 Aircraft, other", "31 Aircraft: fixed wing tanker", "32 Helitanker", "33 Helicopter", "40 Marine equipment, other", "41 Boat", "42 Fire boat", "50 Support equipment, other", "51 Mobile command post", "52 Chief officer car", "53 HazMat unit", "54 Type 1 hazardous materials unit", "55 Breathing apparatus support", "56 Light and air unit", "60 Medical and rescue, other", "61 Rescue unit", "62 Urban search and rescue unit", "63 High-angle rescue", "64 BLS unit", "65 ALS unit", "70 Other apparatus", "91 Mobile property (vehicle) used", "92 Privately owned vehicle", "00 Other apparatus/resource" });
             this.tpApparatus.Controls.Add(this.cbApparatusApparatusType);
             this.label326.Location = new Point(580, 61); this.label326.Size = new Size(190, 21); this.label326.Text = "Apparatus Apparatus Use";
             this.tpApparatus.Controls.Add(this.label326);
             // cbApparatusApparatusUse
             this.cbApparatusApparatusUse.Location = new Point(775, 58); this.cbApparatusApparatusUse.Size = new Size(300, 21); this.cbApparatusApparatusUse.Name = "cbApparatusApparatusUse";
             this.cbApparatusApparatusUse.DropDownWidth = 500;
+            this.cbApparatusApparatusUse.Items.AddRange(new object[] { "1 Suppression", "2 EMS", "0 Other" });
             this.tpApparatus.Controls.Add(this.cbApparatusApparatusUse);
             this.label327.Location = new Point(10, 86); this.label327.Size = new Size(500, 21); this.label327.Text = "Apparatus Personnel";
             this.tpApparatus.Controls.Add(this.label327);
@@ -4310,12 +4464,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonCaseStatus
             this.cbArsonCaseStatus.Location = new Point(205, 18); this.cbArsonCaseStatus.Size = new Size(300, 21); this.cbArsonCaseStatus.Name = "cbArsonCaseStatus";
             this.cbArsonCaseStatus.DropDownWidth = 500;
+            this.cbArsonCaseStatus.Items.AddRange(new object[] { "1 Investigation open", "2 Investigation closed", "3 Investigation inactive", "4 Investigation closed with arrest", "5 Closed with exceptional clearance", "U Undetermined" });
             this.gbArsonBlockC.Controls.Add(this.cbArsonCaseStatus);
             this.label347.Location = new Point(580, 21); this.label347.Size = new Size(190, 21); this.label347.Text = "Arson Availabilityof Material First Ignited";
             this.gbArsonBlockC.Controls.Add(this.label347);
             // cbArsonAvailabilityofMaterialFirstIgnited
             this.cbArsonAvailabilityofMaterialFirstIgnited.Location = new Point(775, 18); this.cbArsonAvailabilityofMaterialFirstIgnited.Size = new Size(300, 21); this.cbArsonAvailabilityofMaterialFirstIgnited.Name = "cbArsonAvailabilityofMaterialFirstIgnited";
             this.cbArsonAvailabilityofMaterialFirstIgnited.DropDownWidth = 500;
+            this.cbArsonAvailabilityofMaterialFirstIgnited.Items.AddRange(new object[] { "1 Transported to scene", "2 Available at scene", "U Undetermined" });
             this.gbArsonBlockC.Controls.Add(this.cbArsonAvailabilityofMaterialFirstIgnited);
             this.gbArsonBlockC.Location = new Point(5, 35); this.gbArsonBlockC.Size = new Size(1130, 33); this.gbArsonBlockC.Name = "gbArsonBlockC"; this.gbArsonBlockC.Text = "C/D  Case Status";
             this.tpArson.Controls.Add(this.gbArsonBlockC);
@@ -4324,18 +4480,21 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonEntryMethod
             this.cbArsonEntryMethod.Location = new Point(205, 74); this.cbArsonEntryMethod.Size = new Size(300, 21); this.cbArsonEntryMethod.Name = "cbArsonEntryMethod";
             this.cbArsonEntryMethod.DropDownWidth = 500;
+            this.cbArsonEntryMethod.Items.AddRange(new object[] { "1 Forcible entry", "2 Unlocked door or window", "3 Key", "4 Open door or window", "0 Other", "U Undetermined" });
             this.tpArson.Controls.Add(this.cbArsonEntryMethod);
             this.label349.Location = new Point(580, 77); this.label349.Size = new Size(190, 21); this.label349.Text = "Arson Extent Of Fire Involvment On Arrival";
             this.tpArson.Controls.Add(this.label349);
             // cbArsonExtentOfFireInvolvmentOnArrival
             this.cbArsonExtentOfFireInvolvmentOnArrival.Location = new Point(775, 74); this.cbArsonExtentOfFireInvolvmentOnArrival.Size = new Size(300, 21); this.cbArsonExtentOfFireInvolvmentOnArrival.Name = "cbArsonExtentOfFireInvolvmentOnArrival";
             this.cbArsonExtentOfFireInvolvmentOnArrival.DropDownWidth = 500;
+            this.cbArsonExtentOfFireInvolvmentOnArrival.Items.AddRange(new object[] { "1 No flame, smoke only", "2 Fire in item or object of origin", "3 Fire in room of origin", "4 Fire in floor of origin", "5 Fire in building of origin", "6 Fire spread beyond building", "U Undetermined" });
             this.tpArson.Controls.Add(this.cbArsonExtentOfFireInvolvmentOnArrival);
             this.label350.Location = new Point(10, 21); this.label350.Size = new Size(190, 21); this.label350.Text = "Arson Container";
             this.gbArsonBlockH.Controls.Add(this.label350);
             // cbArsonContainer
             this.cbArsonContainer.Location = new Point(205, 18); this.cbArsonContainer.Size = new Size(300, 21); this.cbArsonContainer.Name = "cbArsonContainer";
             this.cbArsonContainer.DropDownWidth = 500;
+            this.cbArsonContainer.Items.AddRange(new object[] { "10 Bottle, glass", "20 Bottle, plastic", "30 Jug", "40 Can", "50 Box", "60 Bag", "70 Balloon", "00 Other", "NN None", "UU Undetermined" });
             this.gbArsonBlockH.Controls.Add(this.cbArsonContainer);
             // cbArsonContainerNone
             this.cbArsonContainerNone.Location = new Point(511, 18); this.cbArsonContainerNone.Size = new Size(60, 21); this.cbArsonContainerNone.Name = "cbArsonContainerNone";
@@ -4346,6 +4505,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonIgnitionDelayDevice
             this.cbArsonIgnitionDelayDevice.Location = new Point(205, 43); this.cbArsonIgnitionDelayDevice.Size = new Size(300, 21); this.cbArsonIgnitionDelayDevice.Name = "cbArsonIgnitionDelayDevice";
             this.cbArsonIgnitionDelayDevice.DropDownWidth = 500;
+            this.cbArsonIgnitionDelayDevice.Items.AddRange(new object[] { "10 Wick or fuse", "20 Candle", "30 Cigarette and matchbook", "40 Electrical switch", "50 Remote trigger", "60 Road flare/fusee", "61 Chemical", "62 Timer", "63 Trailer", "64 Plant", "00 Other", "NN None", "UU Undetermined" });
             this.gbArsonBlockH.Controls.Add(this.cbArsonIgnitionDelayDevice);
             // cbArsonIgnitionDelayDeviceNone
             this.cbArsonIgnitionDelayDeviceNone.Location = new Point(511, 43); this.cbArsonIgnitionDelayDeviceNone.Size = new Size(60, 21); this.cbArsonIgnitionDelayDeviceNone.Name = "cbArsonIgnitionDelayDeviceNone";
@@ -4356,6 +4516,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonFuel
             this.cbArsonFuel.Location = new Point(205, 68); this.cbArsonFuel.Size = new Size(300, 21); this.cbArsonFuel.Name = "cbArsonFuel";
             this.cbArsonFuel.DropDownWidth = 500;
+            this.cbArsonFuel.Items.AddRange(new object[] { "10 Gas, other", "11 Natural gas", "12 LP gas", "20 Liquid, other", "21 Gasoline", "22 Kerosene", "23 Diesel fuel", "24 Alcohol", "25 Lighter fluid", "30 Solid, other", "31 Paper", "NN None", "00 Other", "UU Undetermined" });
             this.gbArsonBlockH.Controls.Add(this.cbArsonFuel);
             // cbArsonFuelNone
             this.cbArsonFuelNone.Location = new Point(511, 68); this.cbArsonFuelNone.Size = new Size(60, 21); this.cbArsonFuelNone.Name = "cbArsonFuelNone";
@@ -4368,6 +4529,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonPropertyOwnership
             this.cbArsonPropertyOwnership.Location = new Point(205, 18); this.cbArsonPropertyOwnership.Size = new Size(300, 21); this.cbArsonPropertyOwnership.Name = "cbArsonPropertyOwnership";
             this.cbArsonPropertyOwnership.DropDownWidth = 500;
+            this.cbArsonPropertyOwnership.Items.AddRange(new object[] { "1 Private", "2 City, town, village, local", "3 County or parish", "4 State or province", "5 Federal", "6 Foreign", "7 Military", "0 Other", "U Undetermined" });
             this.gbArsonBlockJ.Controls.Add(this.cbArsonPropertyOwnership);
             this.gbArsonBlockJ.Location = new Point(5, 188); this.gbArsonBlockJ.Size = new Size(1130, 33); this.gbArsonBlockJ.Name = "gbArsonBlockJ"; this.gbArsonBlockJ.Text = "J  Property Ownership";
             this.tpArson.Controls.Add(this.gbArsonBlockJ);
@@ -4376,24 +4538,28 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonJuvenileRace
             this.cbArsonJuvenileRace.Location = new Point(205, 227); this.cbArsonJuvenileRace.Size = new Size(300, 21); this.cbArsonJuvenileRace.Name = "cbArsonJuvenileRace";
             this.cbArsonJuvenileRace.DropDownWidth = 500;
+            this.cbArsonJuvenileRace.Items.AddRange(new object[] { "1 White", "2 Black, African American", "3 American Indian, Alaska Native", "4 Asian", "5 Native Hawaiian, Other Pacific Islander", "0 Other, including multiracial", "U Undetermined" });
             this.tpArson.Controls.Add(this.cbArsonJuvenileRace);
             this.label355.Location = new Point(580, 230); this.label355.Size = new Size(190, 21); this.label355.Text = "Arson Juvenile Ethnicity";
             this.tpArson.Controls.Add(this.label355);
             // cbArsonJuvenileEthnicity
             this.cbArsonJuvenileEthnicity.Location = new Point(775, 227); this.cbArsonJuvenileEthnicity.Size = new Size(300, 21); this.cbArsonJuvenileEthnicity.Name = "cbArsonJuvenileEthnicity";
             this.cbArsonJuvenileEthnicity.DropDownWidth = 500;
+            this.cbArsonJuvenileEthnicity.Items.AddRange(new object[] { "1 Hispanic or Latino", "0 Non Hispanic or Latino", "U Undetermined" });
             this.tpArson.Controls.Add(this.cbArsonJuvenileEthnicity);
             this.label356.Location = new Point(10, 255); this.label356.Size = new Size(190, 21); this.label356.Text = "Arson Juvenile Family Type";
             this.tpArson.Controls.Add(this.label356);
             // cbArsonJuvenileFamilyType
             this.cbArsonJuvenileFamilyType.Location = new Point(205, 252); this.cbArsonJuvenileFamilyType.Size = new Size(300, 21); this.cbArsonJuvenileFamilyType.Name = "cbArsonJuvenileFamilyType";
             this.cbArsonJuvenileFamilyType.DropDownWidth = 500;
+            this.cbArsonJuvenileFamilyType.Items.AddRange(new object[] { "1 Single parent", "2 Two parents", "3 Foster", "4 Extended family", "5 Guardian", "0 Other", "U Undetermined" });
             this.tpArson.Controls.Add(this.cbArsonJuvenileFamilyType);
             this.label357.Location = new Point(580, 255); this.label357.Size = new Size(190, 21); this.label357.Text = "Arson Juvenile Disposition";
             this.tpArson.Controls.Add(this.label357);
             // cbArsonJuvenileDisposition
             this.cbArsonJuvenileDisposition.Location = new Point(775, 252); this.cbArsonJuvenileDisposition.Size = new Size(300, 21); this.cbArsonJuvenileDisposition.Name = "cbArsonJuvenileDisposition";
             this.cbArsonJuvenileDisposition.DropDownWidth = 500;
+            this.cbArsonJuvenileDisposition.Items.AddRange(new object[] { "1 Handled within department", "2 Referred to juvenile court", "3 Referred to other agency", "4 Referred to counseling", "5 Referred to education program", "0 Other", "U Undetermined" });
             this.tpArson.Controls.Add(this.cbArsonJuvenileDisposition);
             this.label358.Location = new Point(10, 280); this.label358.Size = new Size(190, 21); this.label358.Text = "Arson Juvenile Age In Years";
             this.tpArson.Controls.Add(this.label358);
@@ -4412,18 +4578,21 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonJuvenileGender
             this.cbArsonJuvenileGender.Location = new Point(205, 301); this.cbArsonJuvenileGender.Size = new Size(300, 21); this.cbArsonJuvenileGender.Name = "cbArsonJuvenileGender";
             this.cbArsonJuvenileGender.DropDownWidth = 500;
+            this.cbArsonJuvenileGender.Items.AddRange(new object[] { "1 Male", "2 Female", "U Unknown" });
             this.tpArson.Controls.Add(this.cbArsonJuvenileGender);
             this.label361.Location = new Point(580, 304); this.label361.Size = new Size(190, 21); this.label361.Text = "Arson Juvenile Motivation Factor";
             this.tpArson.Controls.Add(this.label361);
             // cbArsonJuvenileMotivationFactor
             this.cbArsonJuvenileMotivationFactor.Location = new Point(775, 301); this.cbArsonJuvenileMotivationFactor.Size = new Size(300, 21); this.cbArsonJuvenileMotivationFactor.Name = "cbArsonJuvenileMotivationFactor";
             this.cbArsonJuvenileMotivationFactor.DropDownWidth = 500;
+            this.cbArsonJuvenileMotivationFactor.Items.AddRange(new object[] { "1 Curiosity", "2 Crisis", "3 Pathological" });
             this.tpArson.Controls.Add(this.cbArsonJuvenileMotivationFactor);
             this.label362.Location = new Point(10, 329); this.label362.Size = new Size(500, 21); this.label362.Text = "Arson Juvenile Risk Factors";
             this.tpArson.Controls.Add(this.label362);
             // clbArsonJuvenileRiskFactors
             this.clbArsonJuvenileRiskFactors.Location = new Point(10, 348); this.clbArsonJuvenileRiskFactors.Size = new Size(540, 124); this.clbArsonJuvenileRiskFactors.Name = "clbArsonJuvenileRiskFactors";
             this.clbArsonJuvenileRiskFactors.CheckOnClick = true;
+            this.clbArsonJuvenileRiskFactors.Items.AddRange(new object[] { "4 ADD/ADHD", "5 History of fire setting", "6 Substance abuse", "7 Diagnosed mental disorder", "8 Transiency", "9 Abuse/neglect", "10 Academic problems", "11 Behavioral problems", "12 Peer pressure", "13 Other" });
             this.tpArson.Controls.Add(this.clbArsonJuvenileRiskFactors);
             this.label363.Location = new Point(10, 481); this.label363.Size = new Size(500, 21); this.label363.Text = "Arson Juvenile Remarks";
             this.tpArson.Controls.Add(this.label363);
@@ -4461,6 +4630,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonAgencyStreetSuffix
             this.cbArsonAgencyStreetSuffix.Location = new Point(775, 42); this.cbArsonAgencyStreetSuffix.Size = new Size(300, 21); this.cbArsonAgencyStreetSuffix.Name = "cbArsonAgencyStreetSuffix";
             this.cbArsonAgencyStreetSuffix.DropDownWidth = 500;
+            this.cbArsonAgencyStreetSuffix.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest" });
             this.gbArsonBlockB.Controls.Add(this.cbArsonAgencyStreetSuffix);
             this.label368.Location = new Point(10, 70); this.label368.Size = new Size(190, 21); this.label368.Text = "Arson Agency Street Name";
             this.gbArsonBlockB.Controls.Add(this.label368);
@@ -4472,6 +4642,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonAgencyStreetType
             this.cbArsonAgencyStreetType.Location = new Point(775, 67); this.cbArsonAgencyStreetType.Size = new Size(300, 21); this.cbArsonAgencyStreetType.Name = "cbArsonAgencyStreetType";
             this.cbArsonAgencyStreetType.DropDownWidth = 500;
+            this.cbArsonAgencyStreetType.Items.AddRange(new object[] { "ALY Alley", "AVE Avenue", "BLVD Boulevard", "BRG Bridge", "BYP Bypass", "CIR Circle", "CT Court", "CTR Center", "CV Cove", "CRES Crescent", "DR Drive", "EXPY Expressway", "EXT Extension", "FWY Freeway", "HWY Highway", "LN Lane", "LOOP Loop", "MALL Mall", "PARK Park", "PASS Pass", "PATH Path", "PIKE Pike", "PKWY Parkway", "PL Place", "PLZ Plaza", "RAMP Ramp", "RD Road", "ROW Row", "RUN Run", "SQ Square", "ST Street", "TER Terrace", "TPKE Turnpike", "TRL Trail", "WALK Walk", "WAY Way", "XING Crossing" });
             this.gbArsonBlockB.Controls.Add(this.cbArsonAgencyStreetType);
             this.label370.Location = new Point(10, 95); this.label370.Size = new Size(190, 21); this.label370.Text = "Arson Agency Apt";
             this.gbArsonBlockB.Controls.Add(this.label370);
@@ -4526,6 +4697,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbArsonAgencyStreetPrefix
             this.cbArsonAgencyStreetPrefix.Location = new Point(775, 189); this.cbArsonAgencyStreetPrefix.Size = new Size(300, 21); this.cbArsonAgencyStreetPrefix.Name = "cbArsonAgencyStreetPrefix";
             this.cbArsonAgencyStreetPrefix.DropDownWidth = 500;
+            this.cbArsonAgencyStreetPrefix.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest" });
             this.gbArsonBlockB.Controls.Add(this.cbArsonAgencyStreetPrefix);
             this.gbArsonBlockB.Location = new Point(5, 764); this.gbArsonBlockB.Size = new Size(1130, 204); this.gbArsonBlockB.Name = "gbArsonBlockB"; this.gbArsonBlockB.Text = "B  Agency Referred To";
             this.tpArson.Controls.Add(this.gbArsonBlockB);
@@ -4534,6 +4706,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbArsonApparentGroupInvolvement
             this.clbArsonApparentGroupInvolvement.Location = new Point(10, 40); this.clbArsonApparentGroupInvolvement.Size = new Size(540, 124); this.clbArsonApparentGroupInvolvement.Name = "clbArsonApparentGroupInvolvement";
             this.clbArsonApparentGroupInvolvement.CheckOnClick = true;
+            this.clbArsonApparentGroupInvolvement.Items.AddRange(new object[] { "1 Terrorist group", "2 Gang", "3 Anti-government group", "4 Outlaw motorcycle organization", "5 Organized crime", "6 Racial/ethnic/religious hate group", "0 Other", "N None", "U Undetermined" });
             this.gbArsonBlockF.Controls.Add(this.clbArsonApparentGroupInvolvement);
             this.gbArsonBlockF.Location = new Point(5, 974); this.gbArsonBlockF.Size = new Size(1130, 160); this.gbArsonBlockF.Name = "gbArsonBlockF"; this.gbArsonBlockF.Text = "F  Apparent Group Involvement";
             this.tpArson.Controls.Add(this.gbArsonBlockF);
@@ -4542,24 +4715,28 @@ namespace FentaRen.PlugIns.Incentives
             // clbArsonInitialObservations
             this.clbArsonInitialObservations.Location = new Point(10, 1162); this.clbArsonInitialObservations.Size = new Size(540, 124); this.clbArsonInitialObservations.Name = "clbArsonInitialObservations";
             this.clbArsonInitialObservations.CheckOnClick = true;
+            this.clbArsonInitialObservations.Items.AddRange(new object[] { "1 Windows/doors locked", "2 Windows/doors ajar", "3 Windows/doors broken", "4 Security system present", "5 Security system activated", "6 Fire department access obstructed", "7 Fire protection systems tampered", "8 Suspicious persons/vehicles", "0 Other", "N None" });
             this.tpArson.Controls.Add(this.clbArsonInitialObservations);
             this.label380.Location = new Point(10, 1295); this.label380.Size = new Size(500, 21); this.label380.Text = "Arson Lab Used";
             this.tpArson.Controls.Add(this.label380);
             // clbArsonLabUsed
             this.clbArsonLabUsed.Location = new Point(10, 1314); this.clbArsonLabUsed.Size = new Size(540, 124); this.clbArsonLabUsed.Name = "clbArsonLabUsed";
             this.clbArsonLabUsed.CheckOnClick = true;
+            this.clbArsonLabUsed.Items.AddRange(new object[] { "1 Local", "2 State", "3 Federal (ATF)", "4 Federal (FBI)", "5 Private", "0 Other", "N None" });
             this.tpArson.Controls.Add(this.clbArsonLabUsed);
             this.label381.Location = new Point(10, 1447); this.label381.Size = new Size(500, 21); this.label381.Text = "Arson Other Investigative Info";
             this.tpArson.Controls.Add(this.label381);
             // clbArsonOtherInvestigativeInfo
             this.clbArsonOtherInvestigativeInfo.Location = new Point(10, 1466); this.clbArsonOtherInvestigativeInfo.Size = new Size(540, 124); this.clbArsonOtherInvestigativeInfo.Name = "clbArsonOtherInvestigativeInfo";
             this.clbArsonOtherInvestigativeInfo.CheckOnClick = true;
+            this.clbArsonOtherInvestigativeInfo.Items.AddRange(new object[] { "1 Multiple points of origin", "2 Fire at location of previous fire", "3 Trailers", "4 Property for sale", "5 Property vacant", "6 Property unsecured", "7 Valuables removed prior to fire", "8 Suspected recent change in insurance", "0 Other", "N None" });
             this.tpArson.Controls.Add(this.clbArsonOtherInvestigativeInfo);
             this.label382.Location = new Point(10, 1599); this.label382.Size = new Size(500, 21); this.label382.Text = "Arson Suspected Motivation Factors";
             this.tpArson.Controls.Add(this.label382);
             // clbArsonSuspectedMotivationFactors
             this.clbArsonSuspectedMotivationFactors.Location = new Point(10, 1618); this.clbArsonSuspectedMotivationFactors.Size = new Size(540, 124); this.clbArsonSuspectedMotivationFactors.Name = "clbArsonSuspectedMotivationFactors";
             this.clbArsonSuspectedMotivationFactors.CheckOnClick = true;
+            this.clbArsonSuspectedMotivationFactors.Items.AddRange(new object[] { "11 Extortion", "12 Labor unrest", "13 Insurance fraud", "14 Intimidation", "15 Void contract/lease", "21 Personal", "22 Hate crime", "23 Institutional", "24 Societal", "25 Protest", "26 Civil unrest", "31 Fireplay/curiosity", "32 Vanity/recognition", "33 Thrills", "34 Attention/sympathy", "35 Sexual excitement", "41 Homicide concealment", "42 Burglary concealment", "43 Auto theft concealment", "44 Destroy records/evidence", "51 Pyromania or psychiatric", "52 Suicide attempt", "00 Other", "UU Undetermined" });
             this.tpArson.Controls.Add(this.clbArsonSuspectedMotivationFactors);
             // btnArsonAddJuvenile
             this.btnArsonAddJuvenile.Location = new Point(205, 1748); this.btnArsonAddJuvenile.Size = new Size(160, 23); this.btnArsonAddJuvenile.Name = "btnArsonAddJuvenile";
@@ -4785,18 +4962,21 @@ namespace FentaRen.PlugIns.Incentives
             // cbVSAVPU
             this.cbVSAVPU.Location = new Point(775, 1341); this.cbVSAVPU.Size = new Size(300, 21); this.cbVSAVPU.Name = "cbVSAVPU";
             this.cbVSAVPU.DropDownWidth = 500;
+            this.cbVSAVPU.Items.AddRange(new object[] { "A Alert", "V Verbal", "P Pain", "U Unresponsive" });
             this.tpQuickEMS.Controls.Add(this.cbVSAVPU);
             this.label410.Location = new Point(10, 1369); this.label410.Size = new Size(190, 21); this.label410.Text = "VS Skin";
             this.tpQuickEMS.Controls.Add(this.label410);
             // cbVSSkin
             this.cbVSSkin.Location = new Point(205, 1366); this.cbVSSkin.Size = new Size(300, 21); this.cbVSSkin.Name = "cbVSSkin";
             this.cbVSSkin.DropDownWidth = 500;
+            this.cbVSSkin.Items.AddRange(new object[] { "Normal", "Pale", "Cyanotic", "Flushed", "Jaundiced", "Warm", "Cool", "Cold", "Moist", "Dry", "Diaphoretic" });
             this.tpQuickEMS.Controls.Add(this.cbVSSkin);
             this.label411.Location = new Point(580, 1369); this.label411.Size = new Size(190, 21); this.label411.Text = "VS Pupils";
             this.tpQuickEMS.Controls.Add(this.label411);
             // cbVSPupils
             this.cbVSPupils.Location = new Point(775, 1366); this.cbVSPupils.Size = new Size(300, 21); this.cbVSPupils.Name = "cbVSPupils";
             this.cbVSPupils.DropDownWidth = 500;
+            this.cbVSPupils.Items.AddRange(new object[] { "PERRL", "Dilated", "Constricted", "Unequal", "Non-reactive" });
             this.tpQuickEMS.Controls.Add(this.cbVSPupils);
             this.label412.Location = new Point(10, 1394); this.label412.Size = new Size(190, 21); this.label412.Text = "SPO2";
             this.tpQuickEMS.Controls.Add(this.label412);
@@ -4853,12 +5033,14 @@ namespace FentaRen.PlugIns.Incentives
             // cbVehicleType
             this.cbVehicleType.Location = new Point(205, 183); this.cbVehicleType.Size = new Size(300, 21); this.cbVehicleType.Name = "cbVehicleType";
             this.cbVehicleType.DropDownWidth = 500;
+            this.cbVehicleType.Items.AddRange(new object[] { "10 Passenger road vehicle, other", "11 Automobile, station wagon", "12 Bus, school bus", "13 Motor home, camper, bus conversion", "14 Motorcycle, motor scooter", "15 Off-road vehicle", "16 Trailer, camping", "17 Pickup truck, van, SUV", "20 Freight road vehicle, other", "21 Truck, general freight", "22 Tank truck", "23 Garbage, waste, refuse truck", "24 Truck-tractor, semi-trailer", "25 Trailer", "30 Rail transport vehicle, other", "31 Passenger train", "32 Freight train", "33 Locomotive", "40 Water vessel, other", "41 Boat, personal watercraft", "42 Ship", "43 Barge", "50 Air vehicle, other", "51 Airplane, personal", "52 Airplane, commercial", "53 Helicopter", "54 Glider, balloon", "60 Industrial, construction vehicle, other", "61 Construction vehicle", "62 Forklift", "63 Crane", "70 Agricultural vehicle, other", "71 Tractor", "72 Harvester, combine", "80 Other mobile property", "00 Mobile property type, other", "UU Undetermined", "NN None" });
             this.tpVehicle.Controls.Add(this.cbVehicleType);
             this.label416.Location = new Point(580, 186); this.label416.Size = new Size(190, 21); this.label416.Text = "Vehicle Make";
             this.tpVehicle.Controls.Add(this.label416);
             // cbVehicleMake
             this.cbVehicleMake.Location = new Point(775, 183); this.cbVehicleMake.Size = new Size(300, 21); this.cbVehicleMake.Name = "cbVehicleMake";
             this.cbVehicleMake.DropDownWidth = 500;
+            this.cbVehicleMake.Items.AddRange(new object[] { "AC Acura", "AM AMC", "AU Audi", "BM BMW", "BU Buick", "CA Cadillac", "CH Chevrolet", "CR Chrysler", "DA Daewoo", "DO Dodge", "FE Ferrari", "FO Ford", "FR Freightliner", "GM GMC", "HO Honda", "HY Hyundai", "IN Infiniti", "IS Isuzu", "JA Jaguar", "JE Jeep", "KI Kia", "KW Kenworth", "LA Land Rover", "LE Lexus", "LI Lincoln", "MA Mack", "MZ Mazda", "ME Mercedes-Benz", "MR Mercury", "MI Mitsubishi", "NI Nissan", "OL Oldsmobile", "PE Peterbilt", "PL Plymouth", "PO Pontiac", "PR Porsche", "SA Saab", "SN Saturn", "SU Subaru", "SZ Suzuki", "TO Toyota", "VW Volkswagen", "VO Volvo", "WS Western Star", "HD Harley-Davidson", "KA Kawasaki", "YA Yamaha", "OT Other make", "UU Undetermined" });
             this.tpVehicle.Controls.Add(this.cbVehicleMake);
             this.label417.Location = new Point(10, 211); this.label417.Size = new Size(190, 21); this.label417.Text = "Vehicle Model";
             this.tpVehicle.Controls.Add(this.label417);
@@ -5035,6 +5217,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbOtherOccupancyType
             this.cbOtherOccupancyType.Location = new Point(775, 125); this.cbOtherOccupancyType.Size = new Size(300, 21); this.cbOtherOccupancyType.Name = "cbOtherOccupancyType";
             this.cbOtherOccupancyType.DropDownWidth = 500;
+            this.cbOtherOccupancyType.Items.AddRange(new object[] { "Residential", "Commercial", "Industrial", "Institutional", "Agricultural", "Vacant", "Other" });
             this.tpOther.Controls.Add(this.cbOtherOccupancyType);
             this.label447.Location = new Point(10, 153); this.label447.Size = new Size(190, 21); this.label447.Text = "Other Who Called";
             this.tpOther.Controls.Add(this.label447);
