@@ -67,7 +67,8 @@ namespace FentaRen.Tests
                     if (f.Modal && f.Visible && !handled.Contains(f))
                     {
                         handled.Add(f);
-                        seen.Add(f.Text + ": " + string.Join(" ", GetTexts(f)));
+                        var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        seen.Add(f.Text + ": " + (field != null ? field.GetValue(f) : string.Join(" ", GetTexts(f))));
                         f.DialogResult = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.Cancel;
                         return;
                     }
@@ -167,6 +168,124 @@ namespace FentaRen.Tests
                 "AND b.PrimaryAction = 93 AND b.MutualAid = 'N' AND HOUR(b.AlarmDateTime) = 10 AND MINUTE(b.InServiceDateTime) = 30"));
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasicCont WHERE OICSLastName = 'Adams' AND MMRFirstName = 'Bob'"));
             Assert.Equal(iAnn, Convert.ToInt32(db.Scalar("SELECT PreparedBy FROM Calls WHERE CallIncidentNumber = 2401")));
+            frm.Close();
+        }
+            /// <summary>
+        /// A call entered on the quick call screen: no NFIRS modules yet, one firefighter on no
+        /// apparatus with a role.
+        /// </summary>
+        private int InsertQuickCall(int iIncidentNumber)
+        {
+            int iCallID = Insert("INSERT INTO Calls (CallDate, CallTime, InServiceDate, InServiceTime, CallTypeID, CallIncidentNumber, IncidentTypeID, StationAssignmentID, " +
+                "StreetNumber, Address, City, State, PrimaryAction, SecondaryAction, OtherAction1, OtherAction2, MutualAid, PreparedDate, PreparedBy, OfficerInChargeID, " +
+                "BillingPartyID, LocationID, BoxOrAlarm, ExportedToNFIRS) VALUES (@p0, 1400, @p0, 1500, @p1, @p2, @p3, @p4, '7', 'Elm', 'Town', 'NY', -1, -1, -1, -1, 5, @p0, @p5, @p5, -1, -1, '', 0)",
+                DateTime.Today.AddDays(-2), iFire, iIncidentNumber, i111, iStation, iAnn);
+            db.Execute("INSERT INTO CallHistory (CallID, FFID, ApparatusID, Hours, RoleID, ApparatusHours, SCBA, Bottles) VALUES (@p0, @p1, -1, 1, 3, 0, 1, 2)", iCallID, iBob);
+            return iCallID;
+        }
+
+        private Form OpenEditEnteredCalls(bool bCanDelete, bool bCanEditQuickCalls, bool bCanEditIncidents, bool bCanOnlyView)
+        {
+            return Screens.Open(Dll, Ns + "EditEnteredCallswApparatusFrm", db.Connection, db.CWD, true, "Ann Adams", bCanDelete, false, false, true,
+                bCanEditQuickCalls, bCanEditIncidents, bCanOnlyView);
+        }
+
+        private static string TreeText(TreeNodeCollection nodes)
+        {
+            string sText = string.Empty;
+            foreach (TreeNode node in nodes)
+                sText += node.Text + "\n" + TreeText(node.Nodes);
+            return sText;
+        }
+
+        /// <summary>Picks the call in the list of entered calls, as a user clicks it.</summary>
+        private static void PickCall(Form frm, int iIncidentNumber)
+        {
+            TreeView tv = Screens.Find<TreeView>(frm, "tvCalls");
+            TreeNode found = null;
+            foreach (TreeNode year in tv.Nodes)
+                foreach (TreeNode station in year.Nodes)
+                    foreach (TreeNode call in station.Nodes)
+                        if (call.Text.Contains("#" + iIncidentNumber + " "))
+                            found = call;
+            Assert.NotNull(found);
+            tv.SelectedNode = found;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void EditEnteredCalls_PickedQuickCallIsCompletedAsAnIncident()
+        {
+            int iCallID = InsertQuickCall(2402);
+            Form frm = OpenEditEnteredCalls(false, true, true, false);
+            PickCall(frm, 2402);
+            // The editor starts from the quick call: its date, times, number and address.
+            Assert.Equal("2402", Screens.Find<TextBox>(frm, "mtbIncidentNumber").Text);
+            Assert.Equal("14", Screens.Find<TextBox>(frm, "mtbAlarmHour").Text);
+            Assert.Equal("Elm", Screens.Find<ComboBox>(frm, "cbStreetName").Text);
+            Assert.StartsWith("111 ", Screens.Find<ComboBox>(frm, "cbIncidentTypes").Text);
+            Assert.False(Screens.Find<ToolStrip>(frm, "toolStrip1").Items["tsbDelete"].Enabled);
+
+            Wait(1200);
+            Pick(frm, "cbAidGiven", "N ");
+            Pick(frm, "cbPrimaryAction", "11 ");
+            Type(frm, "mtbArrivalHour", "14");
+            Type(frm, "mtbArrivalMinute", "10");
+            Type(frm, "mtbLastUnitHour", "14");
+            Type(frm, "mtbLastUnitMinute", "50");
+            Screens.Find<DateTimePicker>(frm, "dtpArrival").Value = DateTime.Today.AddDays(-2);
+            Screens.Find<DateTimePicker>(frm, "dtpLastUnitCleared").Value = DateTime.Today.AddDays(-2);
+            Type(frm, "mtbSuppresionApparatusCount", "1");
+            Type(frm, "mtbSuppressionPersonnelCount", "1");
+            Type(frm, "mtbPropertyLosses", "500");
+            Type(frm, "mtbContentsLosses", "0");
+            Pick(frm, "cbPropertyUse", "419 ");
+            Pick(frm, "cbAuthOICSignature", "101 Ann Adams");
+            Pick(frm, "cbAuthMemberSignature", "101 Ann Adams");
+            // A building fire asks for the fire and structure fire modules; they are left out here.
+            Screens.Find<TabControl>(frm, "tabControl1").TabPages.Remove(Screens.Find<TabPage>(frm, "tpFire"));
+            Screens.Find<TabControl>(frm, "tabControl1").TabPages.Remove(Screens.Find<TabPage>(frm, "tpStructureFire"));
+            Type(frm, "mtbEMSNumPatients", "0");
+            List<string> messages = Answering(() => ClickTool(frm, "tsbSave"));
+            Assert.Empty(messages);
+
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Calls WHERE CallID = @p0 AND CallIncidentNumber = 2402 AND ArrivalTime = 1410 AND Address = 'Elm'", iCallID));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasic WHERE CallID = @p0 AND IncidentType = '111' AND PrimaryAction = 11 AND HOUR(LastUnitClearedDateTime) = 14 AND PropertyLoss = 500", iCallID));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasicCont WHERE CallID = @p0 AND PropertyUse = '419'", iCallID));
+            // The firefighter who was on no apparatus keeps the role, SCBA and bottles he had.
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM CallHistory WHERE CallID = @p0 AND FFID = @p1 AND ApparatusID = -1 AND RoleID = 3 AND SCBA = 1 AND Bottles = 2", iCallID, iBob));
+            // The list, read again, shows it as an incident.
+            Wait(300);
+            string sTree = TreeText(Screens.Find<TreeView>(frm, "tvCalls").Nodes);
+            Assert.Contains("#2402 ", sTree);
+            Assert.DoesNotContain("[quick call]", sTree);
+            frm.Close();
+        }
+
+        [Fact]
+        public void EditEnteredCalls_DeleteAndSaveFollowThePermissions()
+        {
+            int iCallID = InsertQuickCall(2403);
+
+            Form frm = OpenEditEnteredCalls(false, false, true, false);
+            PickCall(frm, 2403);
+            ToolStrip ts = Screens.Find<ToolStrip>(frm, "toolStrip1");
+            Assert.False(ts.Items["tsbDelete"].Enabled);
+            // Quick calls may not be edited by this user: the call is only shown.
+            Assert.False(ts.Items["tsbSave"].Enabled);
+            frm.Close();
+
+            frm = OpenEditEnteredCalls(true, true, true, true);
+            PickCall(frm, 2403);
+            ts = Screens.Find<ToolStrip>(frm, "toolStrip1");
+            Assert.False(ts.Items["tsbSave"].Enabled);
+            Assert.True(ts.Items["tsbDelete"].Enabled);
+            List<string> messages = Answering(() => ts.Items["tsbDelete"].PerformClick(), DialogResult.Yes);
+            Assert.Single(messages);
+            Wait(300);
+            Assert.Equal(0L, Count("SELECT COUNT(*) FROM Calls WHERE CallID = @p0", iCallID));
+            Assert.Equal(0L, Count("SELECT COUNT(*) FROM CallHistory WHERE CallID = @p0", iCallID));
+            Assert.DoesNotContain("#2403 ", TreeText(Screens.Find<TreeView>(frm, "tvCalls").Nodes));
             frm.Close();
         }
     }
