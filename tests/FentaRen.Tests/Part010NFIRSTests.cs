@@ -288,5 +288,36 @@ namespace FentaRen.Tests
             Assert.DoesNotContain("#2403 ", TreeText(Screens.Find<TreeView>(frm, "tvCalls").Nodes));
             frm.Close();
         }
+            /// <summary>
+        /// Fire Recovery USA: the incident's NFIRS modules written as an XML file in the working
+        /// folder and sent to the blob store the setting names (Azurite on loopback here).
+        /// </summary>
+        [Fact]
+        public void FireRecoveryUSA_WritesTheIncidentFileAndUploadsIt()
+        {
+            db.Execute("INSERT INTO AppSettings (SettingName, SettingValue) VALUES ('FireRecoveryUSAStorage', 'UseDevelopmentStorage=true')");
+            var container = Microsoft.WindowsAzure.Storage.CloudStorageAccount.DevelopmentStorageAccount.CreateCloudBlobClient().GetContainerReference("incidents");
+            container.CreateIfNotExists();
+            DateTime dtAlarm = DateTime.Today.AddDays(-3).AddHours(9);
+            int iCallID = Insert("INSERT INTO Calls (CallDate, CallTime, CallTypeID, CallIncidentNumber, IncidentTypeID, StationAssignmentID, Address, PrimaryAction, " +
+                "SecondaryAction, OtherAction1, OtherAction2, MutualAid, PreparedBy, OfficerInChargeID, BillingPartyID, LocationID, BoxOrAlarm, ExportedToNFIRS) " +
+                "VALUES (@p0, 900, @p1, 2404, @p2, @p3, 'Oak', -1, -1, -1, -1, 5, -1, -1, -1, -1, '', 0)", dtAlarm.Date, iFire, i611, iStation);
+            db.Execute("INSERT INTO NFIRSBasic (CallID, IncidentDate, IncidentNumber, Exposure, IncidentType, MutualAid, AlarmDateTime, StreetName, PrimaryAction) " +
+                "VALUES (@p0, @p1, 2404, 0, '611', 'N', @p2, 'Oak', 93)", iCallID, dtAlarm.Date, dtAlarm);
+
+            Form frm = OpenEditEnteredCalls(true, true, true, false);
+            PickCall(frm, 2404);
+            List<string> messages = Answering(() => ClickTool(frm, "tsbFireRecoveryUSA"), DialogResult.Yes, DialogResult.OK);
+            Assert.Equal(2, messages.Count);
+            Assert.Contains("successfully sent", messages[1]);
+
+            string sFile = string.Format("12345_{0}_2404_0.xml", dtAlarm.ToString("yyyyMMdd"));
+            string sXml = File.ReadAllText(Path.Combine(db.CWD, sFile));
+            Assert.Contains("<iIncidentNumber>2404</iIncidentNumber>", sXml);
+            Assert.Contains("<sNFIRSIncidentType>611</sNFIRSIncidentType>", sXml);
+            Assert.Contains("<sStreet>Oak</sStreet>", sXml);
+            Assert.True(container.GetBlockBlobReference(sFile).Exists());
+            frm.Close();
+        }
     }
 }
