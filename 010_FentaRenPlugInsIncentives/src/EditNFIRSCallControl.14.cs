@@ -628,11 +628,14 @@ namespace FentaRen.PlugIns.Incentives
 
 				File.Move(sTempFile, sPdfFileName.ToString());
 
-				// The path is quoted so that spaces in m_sCWD survive as one argument.
-				ProcessStartInfo startInfo = new ProcessStartInfo(sAdobeExe, '\"' + sPdfFileName.ToString() + '\"');
+				// The path is quoted so that spaces in m_sCWD survive as one argument. Without Acrobat
+				// the PDF opens in the program the system opens PDF files with; a viewer that cannot
+				// start is logged.
+				ProcessStartInfo startInfo = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, '\"' + sPdfFileName.ToString() + '\"') : new ProcessStartInfo(sPdfFileName.ToString());
 				Process process = new Process();
 				process.StartInfo = startInfo;
-				process.Start();
+				try { process.Start(); }
+				catch (Exception ex) { FentaRen.Logging.LogFile.WriteLog(m_sCWD, ex.ToString()); }
 			}
 			catch (DocumentException de)
 			{
@@ -663,10 +666,12 @@ namespace FentaRen.PlugIns.Incentives
 		private void tsbPrint_Click(object sender, EventArgs e)
 		{
 			// CreateIncidentPDF's returned path is quoted for the same reason as above.
-			ProcessStartInfo startInfo = new ProcessStartInfo(sAdobeExe, '\"' + CreateIncidentPDF() + '\"');
+			string sPdfFile = CreateIncidentPDF();
+			ProcessStartInfo startInfo = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, '\"' + sPdfFile + '\"') : new ProcessStartInfo(sPdfFile);
 			Process process = new Process();
 			process.StartInfo = startInfo;
-			process.Start();
+			try { process.Start(); }
+			catch (Exception ex) { FentaRen.Logging.LogFile.WriteLog(m_sCWD, ex.ToString()); }
 		}
 
 		/// <summary>

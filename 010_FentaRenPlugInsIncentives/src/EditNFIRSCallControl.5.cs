@@ -740,11 +740,13 @@ namespace FentaRen.PlugIns.Incentives
                 }
                 File.Move(sTempFile, sbOutputFile.ToString());
                 // The path is quoted so the viewer gets it as one argument even when it contains
-                // spaces.
-                ProcessStartInfo info = new ProcessStartInfo(sAdobeExe, "\"" + sbOutputFile.ToString() + "\"");
+                // spaces. Without Acrobat the PDF opens in the program the system opens PDF files
+                // with; a viewer that cannot start is logged.
+                ProcessStartInfo info = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + sbOutputFile.ToString() + "\"") : new ProcessStartInfo(sbOutputFile.ToString());
                 Process process = new Process();
                 process.StartInfo = info;
-                process.Start();
+                try { process.Start(); }
+                catch (System.Exception ex) { FentaRen.Logging.LogFile.WriteLog(m_sCWD, ex.ToString()); }
             }
             catch (DocumentException de)
             {

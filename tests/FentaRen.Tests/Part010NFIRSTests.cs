@@ -22,7 +22,7 @@ namespace FentaRen.Tests
             this.db = db;
             db.Execute("DELETE FROM Calls; DELETE FROM CallHistory; DELETE FROM CallTypes; DELETE FROM Firefighters; DELETE FROM Ranks; DELETE FROM Apparatus; " +
                 "DELETE FROM NFIRSSettings; DELETE FROM NFIRS_Codes; DELETE FROM Actions; DELETE FROM Audit; DELETE FROM AppSettings; DELETE FROM NFIRSBasic; " +
-                "DELETE FROM NFIRSBasicCont; DELETE FROM NFIRSApparatus; DELETE FROM NFIRSPersonnel; DELETE FROM NFIRSFire; DELETE FROM NFIRSPersonInvolved");
+                "DELETE FROM NFIRSBasicCont; DELETE FROM NFIRSApparatus; DELETE FROM NFIRSPersonnel; DELETE FROM NFIRSFire; DELETE FROM NFIRSPersonInvolved; DELETE FROM Audit");
             iStation = Insert("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 1')");
             int iChief = Insert("INSERT INTO Ranks (RankName, DisplayOrder, IsOfficer) VALUES ('Chief', 1, 1)");
             iAnn = Insert("INSERT INTO Firefighters (FFID, FirstName, LastName, MI, Suffix, FFRankID, IsActive, StationAssignment) VALUES ('101', 'Ann', 'Adams', '', '', @p0, 1, @p1)", iChief, iStation);
@@ -317,6 +317,119 @@ namespace FentaRen.Tests
             Assert.Contains("<sNFIRSIncidentType>611</sNFIRSIncidentType>", sXml);
             Assert.Contains("<sStreet>Oak</sStreet>", sXml);
             Assert.True(container.GetBlockBlobReference(sFile).Exists());
+            frm.Close();
+        }
+            /// <summary>
+        /// The apparatus and personnel modules come from the call's attendees; saving the call
+        /// again, as read back, keeps its ID and writes each module once.
+        /// </summary>
+        [Fact]
+        public void SavingAnIncidentAgain_KeepsItsCallAndWritesTheApparatusModuleOnce()
+        {
+            int iAction93 = Convert.ToInt32(db.Scalar("SELECT ID FROM Actions WHERE ActionNumber = 93"));
+            int iCallID = Insert("INSERT INTO Calls (CallDate, CallTime, InServiceDate, InServiceTime, CallTypeID, CallIncidentNumber, IncidentTypeID, StationAssignmentID, " +
+                "Address, PrimaryAction, SecondaryAction, OtherAction1, OtherAction2, MutualAid, PreparedBy, OfficerInChargeID, BillingPartyID, LocationID, BoxOrAlarm, ExportedToNFIRS) " +
+                "VALUES (@p0, 800, @p0, 830, @p1, 2405, @p2, @p3, 'Pine', @p4, -1, -1, -1, 5, @p5, @p5, -1, -1, '', 0)", DateTime.Today.AddDays(-1), iFire, i611, iStation, iAction93, iAnn);
+            db.Execute("INSERT INTO CallHistory (CallID, FFID, ApparatusID, Hours, RoleID, ApparatusHours, SCBA, Bottles) VALUES (@p0, @p1, @p2, 0.5, -1, 0.5, 0, 0)", iCallID, iAnn, iEngine);
+
+            Form frm = OpenEditEnteredCalls(true, true, true, false);
+            for (int iSave = 0; iSave < 2; iSave++)
+            {
+                PickCall(frm, 2405);
+                Wait(1200);
+                Assert.StartsWith("93 ", Screens.Find<ComboBox>(frm, "cbPrimaryAction").Text);
+                if (iSave == 0)
+                {
+                    Pick(frm, "cbAidGiven", "N ");
+                    Type(frm, "mtbLastUnitHour", "08");
+                    Type(frm, "mtbLastUnitMinute", "20");
+                    Screens.Find<DateTimePicker>(frm, "dtpLastUnitCleared").Value = DateTime.Today.AddDays(-1);
+                    Screens.Find<CheckBox>(frm, "cbApparatusModuleUsed").Checked = true;
+                    Pick(frm, "cbAuthOICSignature", "101 Ann Adams");
+                    Pick(frm, "cbAuthMemberSignature", "102 Bob Brown");
+                }
+                Assert.Equal(1, Screens.Find<DataGridView>(frm, "dgvApparatusApparatus").Rows.Count);
+                List<string> messages = Answering(() => ClickTool(frm, "tsbSave"));
+                Assert.Empty(messages);
+                Wait(300);
+            }
+
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Calls WHERE CallIncidentNumber = 2405"));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Calls WHERE CallID = @p0 AND PrimaryAction = @p1", iCallID, iAction93));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasic WHERE CallID = @p0 AND PrimaryAction = 93 AND ResourceFormUsed = 1", iCallID));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasicCont WHERE CallID = @p0", iCallID));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSApparatus WHERE CallID = @p0 AND ApparatusSequenceNumber = 1 AND ApparatusID = 'E1' " +
+                "AND NumberOfPeople = 1 AND ActionsTaken = '93;' AND HOUR(DispatchDateTime) = 8", iCallID));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSPersonnel WHERE CallID = @p0 AND ApparatusSequenceNumber = 1 AND PersonnelID = '101' AND LastName = 'Adams' " +
+                "AND Rank = 'Chief' AND ActionsTaken = '93;'", iCallID));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM CallHistory WHERE CallID = @p0 AND FFID = @p1 AND ApparatusID = @p2", iCallID, iAnn, iEngine));
+            frm.Close();
+        }
+
+        /// <summary>
+        /// An exposure (exposure number above 0) is saved only when its main incident, the same
+        /// number on the same day with exposure 0, was saved first.
+        /// </summary>
+        [Fact]
+        public void Exposure_NeedsTheMainIncidentOfTheSameDay()
+        {
+            Insert("INSERT INTO NFIRS_Codes (Code, Description) VALUES ('118', 'Trash or rubbish fire, contained')");
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            EnterCancelledCall(frm, "2406");
+            Pick(frm, "cbIncidentTypes", "118 ");
+            Wait(1200);
+            Pick(frm, "cbPrimaryAction", "11 ");
+            Screens.Find<DateTimePicker>(frm, "dtpArrival").Value = DateTime.Today.AddDays(-1);
+            Type(frm, "mtbArrivalHour", "10");
+            Type(frm, "mtbArrivalMinute", "10");
+            Type(frm, "mtbPropertyLosses", "100");
+            Type(frm, "mtbContentsLosses", "0");
+            Pick(frm, "cbPropertyUse", "419 ");
+            Pick(frm, "cbDetector", "3 ");
+            Type(frm, "mtbEMSNumPatients", "0");
+            Type(frm, "mtbExposure", "1");
+            Pick(frm, "cbAreaOfOrigin", "24 ");
+            Pick(frm, "cbItemFirstIgnited", "76 ");
+            Pick(frm, "cbTypeFirstIgnited", "31 ");
+            Pick(frm, "cbHeatSource", "12 ");
+
+            List<string> messages = Answering(() => ClickTool(frm, "tsbSave"), DialogResult.OK);
+            Assert.Single(messages);
+            Assert.Contains("exposure of 0 must exist", messages[0]);
+            Assert.Equal(0L, Count("SELECT COUNT(*) FROM Calls WHERE CallIncidentNumber = 2406"));
+
+            // The main incident of the day before does not count.
+            db.Execute("INSERT INTO NFIRSBasic (CallID, IncidentDate, IncidentNumber, Exposure) VALUES (-5, @p0, 2406, 0)", DateTime.Today.AddDays(-2).AddHours(23));
+            Assert.Single(Answering(() => ClickTool(frm, "tsbSave"), DialogResult.OK));
+            db.Execute("INSERT INTO NFIRSBasic (CallID, IncidentDate, IncidentNumber, Exposure) VALUES (-6, @p0, 2406, 0)", DateTime.Today.AddDays(-1).AddHours(23));
+            Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasic b JOIN Calls c ON c.CallID = b.CallID WHERE b.IncidentNumber = 2406 AND b.Exposure = 1"));
+            // An exposure is reported as caused by the main fire.
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSFire f JOIN NFIRSBasic b ON b.CallID = f.CallID WHERE b.IncidentNumber = 2406 AND f.ExposureReport = 1 " +
+                "AND f.CauseOfIgnition = '0' AND f.FactorsContributingToIgnition = '71;'"));
+            frm.Close();
+        }
+
+        /// <summary>
+        /// Print NFIRS reads the saved modules back into the NFIRS-1 report.
+        /// </summary>
+        [Fact]
+        public void PrintNFIRS_WritesTheReportOfTheSavedIncident()
+        {
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            EnterCancelledCall(frm, "2407");
+            Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
+            frm.Close();
+
+            frm = OpenEditEnteredCalls(true, true, true, false);
+            PickCall(frm, 2407);
+            foreach (string sOld in Directory.GetFiles(db.CWD, "Report_*.PDF"))
+                File.Delete(sOld);
+            List<string> messages = Answering(() => ClickTool(frm, "tsbPrintNFIRS"));
+            Assert.Empty(messages);
+            string[] reports = Directory.GetFiles(db.CWD, "Report_*.PDF");
+            Assert.Single(reports);
+            Assert.True(new FileInfo(reports[0]).Length > 1000);
             frm.Close();
         }
     }
