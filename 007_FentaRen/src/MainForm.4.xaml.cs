@@ -10,9 +10,6 @@ using SharpUpdate;
 
 #region plugins
 using FentaRen.PlugIns.Incentives;
-using FentaRen.PlugIns.Inventory;
-using FentaRen.PlugIns.HoseTesting;
-using FentaRen.PlugIns.HydrantTesting;
 #endregion
 
 namespace FentaRen

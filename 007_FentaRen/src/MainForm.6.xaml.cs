@@ -15,7 +15,6 @@ using FentaRen.Logging;
 using WinForms = System.Windows.Forms;
 using SharpUpdate;
 using MySql.Data.MySqlClient;
-using ThumbnailListViewer;
 using Odyssey.UI;
 
 namespace FentaRen

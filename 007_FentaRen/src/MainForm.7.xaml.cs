@@ -4,15 +4,13 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Threading;
-using FentaRen.Classes;
 using System.Net.Mail;
 using Odyssey.Controls;
-using AppSettings;
-using Logging;
+using FentaRen.AppSettings;
+using FentaRen.Logging;
 using MySql.Data.MySqlClient;
 using System.Windows.Media.Animation;
 using SharpUpdate;
-using Extensions;
 
 namespace FentaRen
 {

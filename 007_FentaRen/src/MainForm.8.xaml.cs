@@ -2,21 +2,9 @@ using System.Net.NetworkInformation;
 using System.Windows;
 using System.Windows.Controls;
 using FentaRen.PlugIns.ApparatusChecks;
-using FentaRen.PlugIns.Training;
-using FentaRen.PlugIns.ExpirationDateTracking;
 using FentaRen.PlugIns.Incentives;
-using FentaRen.PlugIns.Inventory;
-using FentaRen.PlugIns.HoseTesting;
-using FentaRen.PlugIns.HydrantTesting;
-using FentaRen.PlugIns.PrePlanning;
-using FentaRen.PlugIns.Extinguishers;
-using FentaRen.PlugIns.FireInspections;
-using FentaRen.PlugIns.Ropes;
-using FentaRen.PlugIns.SCBAs;
-using FentaRen.PlugIns.Ladders;
 using FentaRen.PlugIns.PPE;
-using FentaRen.PlugIns.Logging;
-using FentaRen.PlugIns.Subscriptions;
+using FentaRen.Logging;
 using System.Windows.Controls.Primitives;
 using MySql.Data.MySqlClient;
 using Odyssey;
@@ -24,7 +12,6 @@ using Odyssey.Controls;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SharpUpdate;
-using FentaRen.Classes;
 
 namespace FentaRen
 {
