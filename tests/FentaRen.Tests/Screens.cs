@@ -19,6 +19,11 @@ namespace FentaRen.Tests
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
+            // MainForm makes the form the child of its host; hosted the same way here, the form's
+            // handle is made, so its Load runs and its controls count as visible.
+            Form host = new Form { Width = 1024, Height = 768 };
+            host.Controls.Add(frm);
+            host.Show();
             frm.Show();
             Application.DoEvents();
             return frm;
