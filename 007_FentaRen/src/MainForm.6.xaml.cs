@@ -15,7 +15,6 @@ using FentaRen.Logging;
 using WinForms = System.Windows.Forms;
 using SharpUpdate;
 using MySql.Data.MySqlClient;
-using Odyssey.UI;
 
 namespace FentaRen
 {
@@ -311,6 +310,7 @@ namespace FentaRen
 
         private void lblCheckForUpdate_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
+            new SharpUpdater(this).DoUpdate();
         }
     }
 }

@@ -157,17 +157,13 @@ namespace FentaRen
             get { return System.Reflection.Assembly.GetExecutingAssembly(); }
         }
 
-        public System.Drawing.Icon ApplicationIcon
-        {
-            get { return null; }
-        }
-
         /// <summary>
-        /// The update description, on this machine: update.xml in the program's folder.
+        /// The update description named by the UpdateXmlLocation setting: a file in the program's
+        /// folder, or a full path.
         /// </summary>
         public Uri UpdateXmlLocation
         {
-            get { return new Uri(Path.Combine(sFSDir, "update.xml")); }
+            get { return new Uri(Path.Combine(sFSDir, myAppSettings.UpdateXmlLocation)); }
         }
 
         public Forms.Form Context
