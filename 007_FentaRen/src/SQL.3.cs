@@ -183,8 +183,10 @@ namespace FentaRen
                 string sSchemaDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema");
                 if (Directory.Exists(sSchemaDir))
                 {
-                    string[] sSchemaFiles = Directory.GetFiles(sSchemaDir, "*.sql");
-                    Array.Sort(sSchemaFiles);
+                    // The main program's tables first, then the plug-ins' in name order.
+                    string sMainSchema = Path.Combine(sSchemaDir, "FentaRen.sql");
+                    List<string> sSchemaFiles = new List<string>(Directory.GetFiles(sSchemaDir, "*.sql"));
+                    sSchemaFiles.Sort((a, b) => a == sMainSchema ? -1 : b == sMainSchema ? 1 : string.CompareOrdinal(a, b));
                     foreach (string sFile in sSchemaFiles)
                     {
                         new MySqlScript(m_MySQLconn, File.ReadAllText(sFile)).Execute();
