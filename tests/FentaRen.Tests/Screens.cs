@@ -19,11 +19,6 @@ namespace FentaRen.Tests
             frm.TopLevel = false;
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
-            // MainForm makes the form the child of its host; hosted the same way here, the form's
-            // handle is made, so its Load runs and its controls count as visible.
-            Form host = new Form { Width = 1024, Height = 768 };
-            host.Controls.Add(frm);
-            host.Show();
             frm.Show();
             // MainForm shows the screen inside windowsFormsHost1. Under Mono a form with no parent
             // never creates its handle, so its Load never runs: a plain form stands in for the host.
