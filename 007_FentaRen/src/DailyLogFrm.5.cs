@@ -1,13 +1,11 @@
 #region Using Directives
 
 using System.Windows.Forms;
-using AppSettings;
+using FentaRen.AppSettings;
 using MySql.Data.MySqlClient;
-using FentaRen.AddScreen;
 using Odyssey;
 using NetSpell.SpellChecker.Dictionary;
-using Logger;
-using FentaRen.PrintPreviewReport;
+using FentaRen.Logging;
 
 #endregion
 

@@ -2,8 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Training;
-using ApparatusChecks;
+using FentaRen.PlugIns.ApparatusChecks;
 using FentaRen.Logging;
 
 namespace FentaRen

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using FentaRen.Logging;
-using PresPanel;
 using FentaRen.PlugIns.ApparatusChecks;
 
 namespace FentaRen

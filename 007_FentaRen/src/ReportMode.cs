@@ -1,5 +1,4 @@
 using Odyssey;
-using Odyssey.Exceptions;
 using System.Security.Cryptography;
 using System.Windows;
 
