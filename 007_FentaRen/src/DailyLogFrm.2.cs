@@ -60,7 +60,7 @@ namespace FentaRen
                 float[] fWeatherWidths = new float[4] { 25.0f, 25.0f, 25.0f, 25.0f };		// percent
                 tblWeather.SetWidths(fWeatherWidths);
 
-                Font fontBold = FontFactory.GetFont("Helvetica", 8, Font.BOLD, new BaseColor(0, 0, 0));
+                Font fontBold = FontFactory.GetFont("Helvetica", 8, iTextSharp.text.Font.BOLD, new BaseColor(0, 0, 0));
                 Font font = FontFactory.GetFont("Helvetica", 8);
 
                 // Row 1
@@ -396,7 +396,7 @@ namespace FentaRen
             personnel.DefaultCell.BorderWidth = 0f;
             float[] fPersonnelWidths = new float[2] { 20.0f, 80.0f };		// percent
             personnel.SetWidths(fPersonnelWidths);
-            Font bold = FontFactory.GetFont("Helvetica", 8, Font.BOLD, new BaseColor(0, 0, 0));
+            Font bold = FontFactory.GetFont("Helvetica", 8, iTextSharp.text.Font.BOLD, new BaseColor(0, 0, 0));
             Font font = FontFactory.GetFont("Helvetica", 8);
 
             List<string> listLabelsUsed = new List<string>();

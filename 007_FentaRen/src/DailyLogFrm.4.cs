@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using FentaRen.AppSettings;
 using System.IO;
 using iTextSharp.text;
+using FentaRen.PlugIns.ApparatusChecks;
 
 namespace FentaRen
 {

@@ -441,7 +441,7 @@ namespace FentaRen
                     dgvStaffing.Rows[index].Cells["StaffingTime"].Value = myStaffing.dtStaffingDate.ToString("HH:mm");
                     // Under MySQL the date is written in ISO form, for example "2015-03-04".
                     // Otherwise it uses the short date format of the current culture.
-                    dgvStaffing.Rows[index].Cells["StaffingDate"].Value = bIsMySQL ? dtpStaffingDate.Value.ToString("yyyy-MM-dd") : dtpStaffingDate.Value.ToShortDateString();
+                    dgvStaffing.Rows[index].Cells["StaffingDate"].Value = bIsMySQL ? myStaffing.dtStaffingDate.ToString("yyyy-MM-dd") : myStaffing.dtStaffingDate.ToShortDateString();
                 }
 
                 lbPassOnLog.Items.Clear();
