@@ -501,6 +501,7 @@ namespace FentaRen
 
         private void EnableSaveButton()
         {
+            tsbSave.Enabled = true;
         }
 
         private void tbRank_TextChanged(object sender, System.EventArgs e)
