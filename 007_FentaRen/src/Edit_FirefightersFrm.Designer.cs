@@ -263,6 +263,7 @@ namespace FentaRen
             // splitContainer1
             // 
             this.splitContainer1.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer1.Size = new System.Drawing.Size(1100, 650);
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.TabIndex = 0;
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;

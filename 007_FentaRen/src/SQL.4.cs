@@ -700,11 +700,11 @@ namespace FentaRen
         /// <summary>A member's certifications with their numbers, issue and expiration dates.</summary>
         public bool GetUserCertifications(ref List<Certification> listCertifications, int iFFID)
         {
-            foreach (DataRow dr in GetRows(string.Format("SELECT Certifications.ID, Certifications.GroupID, Certifications.Description, UserCertifications.CertDate, UserCertifications.CertNumber, " +
-                "UserCertifications.CertExpire FROM UserCertifications INNER JOIN Certifications ON UserCertifications.CertificationID = Certifications.ID WHERE UserCertifications.FFID = {0} " +
+            foreach (DataRow dr in GetRows(string.Format("SELECT Certifications.CertificationID, Certifications.GroupID, Certifications.Description, UserCertifications.CertDate, UserCertifications.CertNumber, " +
+                "UserCertifications.CertExpire FROM UserCertifications INNER JOIN Certifications ON UserCertifications.CertificationID = Certifications.CertificationID WHERE UserCertifications.FFID = {0} " +
                 "ORDER BY Certifications.Description", iFFID)))
             {
-                listCertifications.Add(new Certification(Convert.ToInt32(dr["ID"]), GetInt(dr, "GroupID"), dr["Description"].ToString(),
+                listCertifications.Add(new Certification(Convert.ToInt32(dr["CertificationID"]), GetInt(dr, "GroupID"), dr["Description"].ToString(),
                     dr["CertDate"].ToString(), dr["CertNumber"].ToString(), dr["CertExpire"].ToString()));
             }
             return true;
