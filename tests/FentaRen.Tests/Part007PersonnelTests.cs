@@ -65,10 +65,12 @@ namespace FentaRen.Tests
             Form frm = Screens.Open("FentaRen.exe", "FentaRen.DailyLogFrm", db.Connection, db.CWD, false);
 
             Find<TextBox>(frm, "tbShift").Text = "B";
-            Find<DateTimePicker>(frm, "dtpDate").Value = new DateTime(2024, 3, 4);
+            Find<DateTimePicker>(frm, "dtpDate").Value = DateTime.Today;
             Find<TextBox>(frm, "mtbTempHigh").Text = "12";
             Find<CheckBox>(frm, "cbNegHigh").Checked = true;
             Find<TreeView>(frm, "tvAttendees").Nodes.Add("701 Ann Hale");
+            TabControl tabs = Find<TabControl>(frm, "tabControl1");
+            tabs.SelectedTab = tabs.TabPages["tpActivities"];
             Find<TextBox>(frm, "mtbActivityHour").Text = "09";
             Find<RichTextBox>(frm, "rtbDescription").Text = "Hose drill";
             Find<ListBox>(frm, "lbPersonnel").Items.Add("Ann Hale");
