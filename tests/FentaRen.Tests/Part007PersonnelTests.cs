@@ -53,7 +53,7 @@ namespace FentaRen.Tests
             db.Execute("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 7')");
             db.Execute("INSERT INTO Firefighters (FFID, FirstName, LastName, FFRankID, InService) VALUES ('701', 'Ann', 'Hale', @p0, '2010-05-01'), ('702', 'Bo', 'Reyes', @p0, '2018-02-01')", iRank);
             int iFFID = Convert.ToInt32(db.Scalar("SELECT FirefighterID FROM Firefighters WHERE FFID = '701'"));
-            db.Execute("INSERT INTO Passwords (FirefighterID, Password) SELECT FirefighterID, '' FROM Firefighters WHERE FFID IN ('701', '702')");
+            db.Execute("INSERT INTO Passwords (FirefighterID, Password) SELECT f.FirefighterID, '' FROM Firefighters f LEFT JOIN Passwords p ON p.FirefighterID = f.FirefighterID WHERE p.ID IS NULL");
             db.Execute("INSERT INTO Apparatus (Apparatus_Name, Description) VALUES ('Engine 7', 'Pumper')");
             return iFFID;
         }
