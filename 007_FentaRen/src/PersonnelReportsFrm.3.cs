@@ -266,12 +266,17 @@ namespace FentaRen
             cbIncludeImmunizations.Visible = cbIncludeMedicalPreplan.Visible = cbIncludePersonalInventory.Visible = cbIncludeUniformSizes.Visible = false;
             cbIncludeCallDetail.Visible = cbIncludeApparatusChecks.Visible = cbIncludeDailyActivities.Visible = cbIncludeMaintenance.Visible = cbIncludeTraining.Visible = false;
 
-            lblSortBy.Visible = cbSortBy.Visible = cbAnniversaryMatrix.Visible = dtServiceEnd.Visible = mode == ReportMode.LENGTHOFSERVICE;
-            tblblStartDate.Visible = dtStartDate.Visible = tblblEndDate.Visible = dtEndDate.Visible = bDates;
-            groupBox2.Visible = dgvPersonalInventory.Visible = mode == ReportMode.PERSONALINVENTORY;
-            gbFilters.Visible = mode == ReportMode.IDCARDS;
-            tbAuditItem.Visible = tbAuditDescription.Visible = tblblAuditItem.Visible = tblblAuditDescription.Visible = mode == ReportMode.AUDIT;
-            clbModules.Visible = btnAllModules.Visible = btnNoneModules.Visible = mode == ReportMode.AUDIT;
+            lblSortBy.Visible = cbSortBy.Visible = cbAnniversaryMatrix.Visible = lblEndDate.Visible = dtServiceEnd.Visible = mode == ReportMode.LENGTHOFSERVICE;
+            dtStartDate.Visible = dtEndDate.Visible = bDates;
+            tblblStartDate.Visible = tblblEndDate.Visible = mode == ReportMode.ACTIVITY;
+            tblblAuditDateFrom.Visible = tblblAuditDateTo.Visible = gbFilters.Visible = btnAllModules.Visible = btnNoneModules.Visible = mode == ReportMode.AUDIT;
+            panel2.Visible = mode == ReportMode.PERSONALINVENTORY;
+            foreach (Control ctl in new Control[] { nudFFImageSize, nudFontSize, nudHorizontalSpaceBetweenLabels, nudLeft, nudLogoSize, nudSpaceBetweenLogoAndFFImage,
+                nudTextHeight, nudTop, nudVerticalSpaceBetweenLabels, tblblFFImageSize, tblblFontSize, tblblHorizontalSpaceBetweenLabels, tblblLeft, tblblLogoSize,
+                tblblSpaceBetweenLogoAndFFImage, tblblTextHeight, tblblTop, tblblVerticalSpaceBetweenLabels, cbNumPerPage, tblblNumPerPage })
+            {
+                ctl.Visible = mode == ReportMode.IDCARDS;
+            }
             dtStartDate.Value = DateTime.Now;
             dtEndDate.Value = DateTime.Now;
             dtServiceEnd.Value = DateTime.Now;
