@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AppSettings;
+using FentaRen.AppSettings;
 
 namespace FentaRen.PlugIns.SCBAs
 {

@@ -1,0 +1,37 @@
+namespace FentaRen.PlugIns.SCBAs
+{
+    /// <summary>
+    /// Object to store an SCBA file's caption and file ID.
+    /// </summary>
+    internal class SCBAFileCaption
+    {
+        private int iID = -1;
+        private int iFileID = -1;
+        private string sCaption = string.Empty;
+
+        public SCBAFileCaption(int iID, int iFileID, string sCaption)
+        {
+            this.iID = iID;
+            this.iFileID = iFileID;
+            this.sCaption = sCaption;
+        }
+
+        public int ID
+        {
+            get { return iID; }
+            set { iID = value; }
+        }
+
+        public int FileID
+        {
+            get { return iFileID; }
+            set { iFileID = value; }
+        }
+
+        public string Caption
+        {
+            get { return sCaption; }
+            set { sCaption = value; }
+        }
+    }
+}
