@@ -230,7 +230,7 @@ namespace FentaRen.PlugIns.SCBAs
 
             foreach (SCBAInspectionQuestion SCBAQuestion in m_listSCBAIQuestions)
             {
-                if (SCBAQuestion.SCBAType == m_sSCBAType)
+                if (SCBAQuestion.SCBAType == cbType.Text)
                 {
                     MultipleInspectionQuestionAnswer answer = new MultipleInspectionQuestionAnswer(SCBAQuestion.ID, GetAnswer(SCBAQuestion.ID, false));
                     listAnswers.Add(answer);

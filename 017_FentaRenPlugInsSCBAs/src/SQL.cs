@@ -1137,5 +1137,221 @@ namespace FentaRen.PlugIns.SCBAs
 
             return;
         }
+
+        /// <summary>
+        /// Adds one SCBA. Dates left at DateTime.MinValue and a station assignment of -1 are
+        /// stored as NULL, the way GetSCBAs reads them back.
+        /// </summary>
+        public bool InsertSCBA(SCBA mySCBA)
+        {
+            return ExecuteParameterSQL("INSERT INTO SCBAs (SCBANumber, SCBAType, Manufacturer, SerialNumber, Location, PurchaseDate, ManufactureDate, EndOfServiceDate, StationAssignmentID, Cost) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)", SCBAValues(mySCBA));
+        }
+
+        public bool UpdateSCBA(SCBA mySCBA)
+        {
+            List<object> values = new List<object>(SCBAValues(mySCBA));
+            values.Add(mySCBA.SCBAID);
+            return ExecuteParameterSQL("UPDATE SCBAs SET SCBANumber = @p0, SCBAType = @p1, Manufacturer = @p2, SerialNumber = @p3, Location = @p4, PurchaseDate = @p5, " +
+                "ManufactureDate = @p6, EndOfServiceDate = @p7, StationAssignmentID = @p8, Cost = @p9 WHERE ID = @p10", values.ToArray());
+        }
+
+        /// <summary>
+        /// Removes the SCBA with its inspections and their answers.
+        /// </summary>
+        public bool DeleteSCBA(int iSCBAID)
+        {
+            return ExecuteParameterSQL("DELETE FROM SCBAAnswers WHERE SCBAInspectionID IN (SELECT ID FROM SCBAInspections WHERE SCBAID = @p0)", iSCBAID) &&
+                ExecuteParameterSQL("DELETE FROM SCBAInspections WHERE SCBAID = @p0", iSCBAID) &&
+                ExecuteParameterSQL("DELETE FROM SCBAs WHERE ID = @p0", iSCBAID);
+        }
+
+        /// <summary>
+        /// Adds one inspection with all its check flags and an answer row for each template
+        /// question. The new inspection's ID is taken with GetLastSCBAInspectionID. Returns -1 if
+        /// the inspection could not be added.
+        /// </summary>
+        public int InsertSCBAInspection(SCBAInspection si, List<MultipleInspectionQuestionAnswer> listAnswers)
+        {
+            if (!ExecuteParameterSQL("INSERT INTO SCBAInspections (SCBAID, InspectionDate, ReInspectionDate, InspectedBy, Comments, CylinderDamage, PassedHydrostaticTest, Guages, " +
+                "CylinderFull, Straps, Backpack, Hoses, Batteries, PackGuages, PackDamage, MaskDamage, MaskFit, Vibralert, PASSAlarm, FacePiece, CheckCylinder, CheckHydroDate, " +
+                "FlowTest, VoiceAmp, FillDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24)",
+                si.SCBAID, si.InspectionDate, DateOrNull(si.ReInspectionDate), si.InspectedBy, si.Comments, si.CylinderDamage, si.HydrostaticTest, si.Guages,
+                si.CylinderFull, si.Straps, si.Backpack, si.Hoses, si.Batteries, si.PackGuages, si.PackDamage, si.MaskDamage, si.MaskFit, si.Vibralert, si.PASSAlarm, si.FacePiece,
+                si.CheckCylinder, si.CheckHydroDate, si.FlowTest, si.VoiceAmp, DateOrNull(si.FillDate)))
+            {
+                return -1;
+            }
+
+            int iInspectionID = GetLastSCBAInspectionID();
+            foreach (MultipleInspectionQuestionAnswer answer in listAnswers)
+            {
+                ExecuteParameterSQL("INSERT INTO SCBAAnswers (SCBAInspectionID, SCBAQuestionID, Answer) VALUES (@p0, @p1, @p2)", iInspectionID, answer.QuestionID, answer.Answer);
+            }
+            return iInspectionID;
+        }
+
+        public bool InsertSCBAQuestion(SCBAInspectionQuestion scbaQuestion)
+        {
+            return ExecuteParameterSQL("INSERT INTO SCBAQuestions (SCBAQuestion, SCBAQuestionType, SCBAType) VALUES (@p0, @p1, @p2)",
+                scbaQuestion.Question, scbaQuestion.Type, scbaQuestion.SCBAType);
+        }
+
+        public bool UpdateSCBAQuestion(SCBAInspectionQuestion scbaQuestion)
+        {
+            return ExecuteParameterSQL("UPDATE SCBAQuestions SET SCBAQuestion = @p0, SCBAQuestionType = @p1, SCBAType = @p2 WHERE ID = @p3",
+                scbaQuestion.Question, scbaQuestion.Type, scbaQuestion.SCBAType, scbaQuestion.ID);
+        }
+
+        public bool DeleteSCBAQuestion(int iID)
+        {
+            return ExecuteParameterSQL("DELETE FROM SCBAQuestions WHERE ID = @p0", iID);
+        }
+
+        public bool InsertSCBAFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("INSERT INTO SCBAFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption);
+        }
+
+        public bool UpdateSCBAFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("UPDATE SCBAFileCaptions SET Caption = @p0 WHERE FileID = @p1", sCaption, iFileID);
+        }
+
+        public bool DeleteSCBAFileCaption(int iFileID)
+        {
+            return ExecuteParameterSQL("DELETE FROM SCBAFileCaptions WHERE FileID = @p0", iFileID);
+        }
+
+        /// <summary>
+        /// The ID of the expiration item (ExpirationDateTracking's Products) named sItemName, or -1
+        /// when there is none.
+        /// </summary>
+        public int GetExpirationDateID(string sItemName)
+        {
+            int iID = -1;
+
+            try
+            {
+                CheckConnection();
+                DataSet ds = new DataSet("Products");
+                if (bIsSQLServer)
+                {
+                    using (SqlDataAdapter sqladapter = new SqlDataAdapter("SELECT ID FROM Products WHERE ItemName = @p0", m_dbSQLconn))
+                    {
+                        sqladapter.SelectCommand.Parameters.AddWithValue("@p0", sItemName);
+                        sqladapter.Fill(ds, "Products");
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlDataAdapter mysqladapter = new MySqlDataAdapter("SELECT ID FROM Products WHERE ItemName = @p0", m_MySQLconn))
+                    {
+                        mysqladapter.SelectCommand.Parameters.AddWithValue("@p0", sItemName);
+                        mysqladapter.Fill(ds, "Products");
+                    }
+                }
+                else
+                {
+                    using (OleDbDataAdapter oleadapter = new OleDbDataAdapter("SELECT ID FROM Products WHERE ItemName = ?", m_dbconn))
+                    {
+                        oleadapter.SelectCommand.Parameters.AddWithValue("@p0", sItemName);
+                        oleadapter.Fill(ds, "Products");
+                    }
+                }
+
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    iID = Convert.ToInt32(dr["ID"]);
+                }
+                ds.Dispose();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+
+            return iID;
+        }
+
+        /// <summary>
+        /// Adds an expiration item (ExpirationDateTracking's Products) with no days of notice and no
+        /// notification group.
+        /// </summary>
+        public bool InsertExpirationDate(string sItemName, string sDescription, string sLocation, DateTime dtExpirationDate)
+        {
+            return ExecuteParameterSQL("INSERT INTO Products (ItemName, Description, Location, ExpirationDate, DaysNotice, NotificationGroupID) VALUES (@p0, @p1, @p2, @p3, 0, -1)",
+                sItemName, sDescription, sLocation, dtExpirationDate);
+        }
+
+        public bool UpdateExpirationDate(int iID, DateTime dtExpirationDate)
+        {
+            return ExecuteParameterSQL("UPDATE Products SET ExpirationDate = @p0 WHERE ID = @p1", dtExpirationDate, iID);
+        }
+
+        private object[] SCBAValues(SCBA s)
+        {
+            return new object[] { s.SCBANumber, s.SCBAType, s.Manufacturer, s.SerialNumber, s.Location, DateOrNull(s.PurchaseDate), DateOrNull(s.ManufactureDate),
+                DateOrNull(s.EndOfServiceDate), s.StationAssignmentID == -1 ? (object)DBNull.Value : s.StationAssignmentID, s.Cost };
+        }
+
+        private object DateOrNull(DateTime dt)
+        {
+            return dt == DateTime.MinValue ? (object)DBNull.Value : dt;
+        }
+
+        /// <summary>
+        /// Runs one write with its values as parameters @p0, @p1, … in the order given. OleDb
+        /// binds by position, so there the markers become ?. Returns false, after a message box,
+        /// if the statement throws.
+        /// </summary>
+        private bool ExecuteParameterSQL(string sSQL, params object[] values)
+        {
+            bool bSuccess = true;
+
+            try
+            {
+                CheckConnection();
+                if (bIsSQLServer)
+                {
+                    using (SqlCommand sqlcmd = new SqlCommand(sSQL, m_dbSQLconn))
+                    {
+                        sqlcmd.CommandType = CommandType.Text;
+                        sqlcmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            sqlcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        sqlcmd.ExecuteNonQuery();
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlCommand mySQLcmd = new MySqlCommand(sSQL, m_MySQLconn))
+                    {
+                        mySQLcmd.CommandTimeout = 600;
+                        for (int i = 0; i < values.Length; i++)
+                            mySQLcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        mySQLcmd.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    using (OleDbCommand oledbCmd = new OleDbCommand(System.Text.RegularExpressions.Regex.Replace(sSQL, @"@p\d+", "?"), m_dbconn))
+                    {
+                        oledbCmd.CommandType = CommandType.Text;
+                        oledbCmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            oledbCmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        oledbCmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                bSuccess = false;
+            }
+
+            return bSuccess;
+        }
     }
 }
