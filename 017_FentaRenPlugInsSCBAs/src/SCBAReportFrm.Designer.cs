@@ -1,0 +1,158 @@
+namespace FentaRen.PlugIns.SCBAs
+{
+    partial class SCBAReportFrm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lblReport = new System.Windows.Forms.Label();
+            this.cbReport = new System.Windows.Forms.ComboBox();
+            this.lblType = new System.Windows.Forms.Label();
+            this.cbType = new System.Windows.Forms.ComboBox();
+            this.lblDays = new System.Windows.Forms.Label();
+            this.nudDays = new System.Windows.Forms.NumericUpDown();
+            this.lblAllDays = new System.Windows.Forms.Label();
+            this.btnGo = new System.Windows.Forms.Button();
+            this.lblPDF = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDays)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblReport
+            // 
+            this.lblReport.Location = new System.Drawing.Point(20, 23);
+            this.lblReport.Size = new System.Drawing.Size(120, 20);
+            this.lblReport.Text = "Report";
+            this.lblReport.Name = "lblReport";
+            // 
+            // cbReport
+            // 
+            this.cbReport.Location = new System.Drawing.Point(145, 20);
+            this.cbReport.Size = new System.Drawing.Size(250, 21);
+            this.cbReport.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbReport.Items.AddRange(new object[] {
+            "SCBAs",
+            "Inspections"});
+            this.cbReport.Name = "cbReport";
+            // 
+            // lblType
+            // 
+            this.lblType.Location = new System.Drawing.Point(20, 53);
+            this.lblType.Size = new System.Drawing.Size(120, 20);
+            this.lblType.Text = "SCBA Type";
+            this.lblType.Name = "lblType";
+            // 
+            // cbType
+            // 
+            this.cbType.Location = new System.Drawing.Point(145, 50);
+            this.cbType.Size = new System.Drawing.Size(250, 21);
+            this.cbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbType.Items.AddRange(new object[] {
+            "All",
+            "Air Cylinder",
+            "Air Pack",
+            "Mask"});
+            this.cbType.Name = "cbType";
+            // 
+            // lblDays
+            // 
+            this.lblDays.Location = new System.Drawing.Point(20, 83);
+            this.lblDays.Size = new System.Drawing.Size(120, 20);
+            this.lblDays.Text = "Inspections of Days";
+            this.lblDays.Name = "lblDays";
+            // 
+            // nudDays
+            // 
+            this.nudDays.Location = new System.Drawing.Point(145, 80);
+            this.nudDays.Size = new System.Drawing.Size(80, 20);
+            this.nudDays.Maximum = new decimal(new int[] {
+            36500,
+            0,
+            0,
+            0});
+            this.nudDays.Value = new decimal(new int[] {
+            365,
+            0,
+            0,
+            0});
+            this.nudDays.Name = "nudDays";
+            // 
+            // lblAllDays
+            // 
+            this.lblAllDays.Location = new System.Drawing.Point(235, 83);
+            this.lblAllDays.Size = new System.Drawing.Size(160, 20);
+            this.lblAllDays.Text = "(0 = all inspections)";
+            this.lblAllDays.Name = "lblAllDays";
+            // 
+            // btnGo
+            // 
+            this.btnGo.Location = new System.Drawing.Point(145, 115);
+            this.btnGo.Size = new System.Drawing.Size(100, 25);
+            this.btnGo.Text = "Create Report";
+            this.btnGo.Name = "btnGo";
+            this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
+            // 
+            // lblPDF
+            // 
+            this.lblPDF.AutoSize = true;
+            this.lblPDF.Location = new System.Drawing.Point(20, 155);
+            this.lblPDF.Name = "lblPDF";
+            // 
+            // SCBAReportFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(640, 200);
+            this.Text = "SCBA Reports";
+            this.Load += new System.EventHandler(this.SCBAReportFrm_Load);
+            this.Controls.Add(this.lblPDF);
+            this.Controls.Add(this.btnGo);
+            this.Controls.Add(this.lblAllDays);
+            this.Controls.Add(this.nudDays);
+            this.Controls.Add(this.lblDays);
+            this.Controls.Add(this.cbType);
+            this.Controls.Add(this.lblType);
+            this.Controls.Add(this.cbReport);
+            this.Controls.Add(this.lblReport);
+            this.Name = "SCBAReportFrm";
+            ((System.ComponentModel.ISupportInitialize)(this.nudDays)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblReport;
+        private System.Windows.Forms.ComboBox cbReport;
+        private System.Windows.Forms.Label lblType;
+        private System.Windows.Forms.ComboBox cbType;
+        private System.Windows.Forms.Label lblDays;
+        private System.Windows.Forms.NumericUpDown nudDays;
+        private System.Windows.Forms.Label lblAllDays;
+        private System.Windows.Forms.Button btnGo;
+        private System.Windows.Forms.Label lblPDF;
+    }
+}
