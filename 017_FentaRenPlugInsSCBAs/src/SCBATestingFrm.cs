@@ -373,11 +373,13 @@ namespace FentaRen.PlugIns.SCBAs
 
                 // The dialog gives the fill date as a SQL literal: NULL, or the date in quotes.
                 DateTime dtFillDate = dlg.sFillDate == "NULL" ? DateTime.MinValue : Convert.ToDateTime(dlg.sFillDate.Trim('\''));
+                DateTime dtInspectedDate = dlg.dtInspectedDate;
+                DateTime dtReInspectDate = dlg.dtReInspectDate;
                 foreach (int iSCBAID in dlg.listSCBAIDs)
                 {
                     SCBA s = listSCBAs.Find(x => x.SCBAID == iSCBAID);
                     SCBAInspection myInspection = new SCBAInspection(-1, s.SCBAID, s.SCBAType, s.SCBANumber, s.PurchaseDate, s.ManufactureDate, s.EndOfServiceDate, s.Manufacturer,
-                        s.SerialNumber, s.Location, s.StationAssignmentID, s.Cost, dlg.dtInspectedDate.Date, dlg.dtReInspectDate.Date, dlg.sInspectedBy, dlg.sComments,
+                        s.SerialNumber, s.Location, s.StationAssignmentID, s.Cost, dtInspectedDate.Date, dtReInspectDate.Date, dlg.sInspectedBy, dlg.sComments,
                         dlg.bCylinderDamage, dlg.bPassedHydrostaticTest, dlg.bGuages, dlg.bCylinderFull, dlg.bStraps, dlg.bBackPack, dlg.bHoses, dlg.bBatteries,
                         dlg.bPackGuages, dlg.bPackDamage, dlg.bVibralert, dlg.bPASSAlarm, dlg.bFacePiece, dlg.bCheckCylinder, dlg.bCheckHydroDate, dlg.bMaskDamage,
                         dlg.bMaskFit, dlg.bFlowTest, dlg.bVoiceAmp, dtFillDate);
