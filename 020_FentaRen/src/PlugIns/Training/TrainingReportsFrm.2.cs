@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Linq;
-using static FentaRen.Routines.Routines;
 
 namespace FentaRen.PlugIns.Training
 {
