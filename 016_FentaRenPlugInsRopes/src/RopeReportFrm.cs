@@ -686,12 +686,15 @@ namespace FentaRen.PlugIns.Ropes
                     File.Move(sTemp, sbPDF.ToString());
 
                     // Setup a new process to bring up the specified file
-                    ProcessStartInfo startInfo = new ProcessStartInfo(sAdobeExe, "\"" + sbPDF.ToString() + "\"");
+                    ProcessStartInfo startInfo = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + sbPDF.ToString() + "\"") : new ProcessStartInfo(sbPDF.ToString());
                     // sAdobeExe is the reader path read from the registry at load. The PDF path is
-                    // quoted so that spaces in it stay within one argument.
+                    // quoted so that spaces in it stay within one argument. Without Acrobat the PDF
+                    // opens in the program the system opens PDF files with; a viewer that cannot
+                    // start is logged.
                     Process application = new Process();
                     application.StartInfo = startInfo;
-                    application.Start();
+                    try { application.Start(); }
+                    catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                 }
                 catch (DocumentException de)
                 {
@@ -1249,10 +1252,11 @@ namespace FentaRen.PlugIns.Ropes
                     File.Move(sTemp, sbPDF.ToString());
 
                     // Setup a new process to bring up the specified file
-                    ProcessStartInfo startInfo = new ProcessStartInfo(sAdobeExe, "\"" + sbPDF.ToString() + "\"");
+                    ProcessStartInfo startInfo = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + sbPDF.ToString() + "\"") : new ProcessStartInfo(sbPDF.ToString());
                     Process application = new Process();
                     application.StartInfo = startInfo;
-                    application.Start();
+                    try { application.Start(); }
+                    catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                 }
                 catch (DocumentException de)
                 {

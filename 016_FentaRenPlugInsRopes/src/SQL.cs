@@ -1244,5 +1244,182 @@ namespace FentaRen.PlugIns.Ropes
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// Adds one rope. Dates left at DateTime.MinValue and a station assignment of -1 are stored
+        /// as NULL, the way GetRopes reads them back.
+        /// </summary>
+        public bool InsertRope(Rope myRope)
+        {
+            return ExecuteParameterSQL("INSERT INTO Ropes (RopeName, StationAssignmentID, PurchaseDate, InServiceDate, Manufacturer, ManufactureDate, EndOfServiceDate, RopeType, " +
+                "Diameter, RopeColor, Construction, Comments, Cost, RopeLength, RopeLocation) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14)",
+                RopeValues(myRope)) != -1;
+        }
+
+        public bool UpdateRope(Rope myRope)
+        {
+            List<object> values = new List<object>(RopeValues(myRope));
+            values.Add(myRope.RopeID);
+            return ExecuteParameterSQL("UPDATE Ropes SET RopeName = @p0, StationAssignmentID = @p1, PurchaseDate = @p2, InServiceDate = @p3, Manufacturer = @p4, ManufactureDate = @p5, " +
+                "EndOfServiceDate = @p6, RopeType = @p7, Diameter = @p8, RopeColor = @p9, Construction = @p10, Comments = @p11, Cost = @p12, RopeLength = @p13, RopeLocation = @p14 " +
+                "WHERE ID = @p15", values.ToArray()) != -1;
+        }
+
+        /// <summary>
+        /// Removes the rope with its inspections and their answers, its actions and its uses.
+        /// </summary>
+        public bool DeleteRope(int iRopeID)
+        {
+            return ExecuteParameterSQL("DELETE FROM RopeAnswers WHERE RopeInspectionID IN (SELECT ID FROM RopeInspections WHERE RopeID = @p0)", iRopeID) != -1 &&
+                ExecuteParameterSQL("DELETE FROM RopeInspections WHERE RopeID = @p0", iRopeID) != -1 &&
+                ExecuteParameterSQL("DELETE FROM RopeActions WHERE RopeID = @p0", iRopeID) != -1 &&
+                ExecuteParameterSQL("DELETE FROM RopeUses WHERE RopeID = @p0", iRopeID) != -1 &&
+                ExecuteParameterSQL("DELETE FROM Ropes WHERE ID = @p0", iRopeID) != -1;
+        }
+
+        /// <summary>
+        /// Adds one inspection and an answer row for each question answered, keyed by question ID.
+        /// The new inspection's ID is taken with GetLastRopeInspectionID. Returns -1 if the
+        /// inspection could not be added.
+        /// </summary>
+        public int InsertRopeInspection(RopeInspection myInspection, Dictionary<int, string> dictAnswers)
+        {
+            if (ExecuteParameterSQL("INSERT INTO RopeInspections (RopeID, InspectionDate, InspectedBy, Comments) VALUES (@p0, @p1, @p2, @p3)",
+                myInspection.RopeID, myInspection.InspectionDate, myInspection.InspectedBy, myInspection.Comments) == -1)
+            {
+                return -1;
+            }
+
+            int iInspectionID = GetLastRopeInspectionID();
+            foreach (KeyValuePair<int, string> answer in dictAnswers)
+            {
+                ExecuteParameterSQL("INSERT INTO RopeAnswers (RopeInspectionID, RopeQuestionID, Answer) VALUES (@p0, @p1, @p2)", iInspectionID, answer.Key, answer.Value);
+            }
+            return iInspectionID;
+        }
+
+        public bool InsertRopeAction(RopeAction myAction)
+        {
+            return ExecuteParameterSQL("INSERT INTO RopeActions (RopeID, RopeActionDate, ActionPerformed, Reason, WhoPerformed, Description) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                myAction.RopeID, DateOrNull(myAction.RopeActionDate), myAction.ActionPerformed, myAction.Reason, myAction.WhoPerformed, myAction.Description) != -1;
+        }
+
+        public bool InsertRopeUse(RopeUse myUse)
+        {
+            return ExecuteParameterSQL("INSERT INTO RopeUses (RopeID, RopeUseDate, Conditions, Weather, ApproxLoad, UnusualCircumstances, ShockLoads, Abrasions, Abuse, Description) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)", myUse.RopeID, DateOrNull(myUse.RopeUseDate), myUse.Conditions, myUse.Weather, myUse.ApproxLoad,
+                myUse.UnusualCircumstances, myUse.ShockLoads, myUse.Abrasions, myUse.Abuse, myUse.Description) != -1;
+        }
+
+        public bool InsertRopeQuestion(RopeInspectionQuestion riQuestion)
+        {
+            return ExecuteParameterSQL("INSERT INTO RopeQuestions (RopeQuestion, RopeQuestionType, RopeType) VALUES (@p0, @p1, @p2)",
+                riQuestion.Question, riQuestion.Type, riQuestion.RopeType) != -1;
+        }
+
+        public bool UpdateRopeQuestion(RopeInspectionQuestion riQuestion)
+        {
+            return ExecuteParameterSQL("UPDATE RopeQuestions SET RopeQuestion = @p0, RopeQuestionType = @p1, RopeType = @p2 WHERE ID = @p3",
+                riQuestion.Question, riQuestion.Type, riQuestion.RopeType, riQuestion.ID) != -1;
+        }
+
+        public bool DeleteRopeQuestion(int iID)
+        {
+            return ExecuteParameterSQL("DELETE FROM RopeQuestions WHERE ID = @p0", iID) != -1;
+        }
+
+        public bool InsertRopeFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("INSERT INTO RopeFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption) != -1;
+        }
+
+        public bool UpdateRopeFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("UPDATE RopeFileCaptions SET Caption = @p0 WHERE FileID = @p1", sCaption, iFileID) != -1;
+        }
+
+        public bool DeleteRopeFileCaption(int iFileID)
+        {
+            return ExecuteParameterSQL("DELETE FROM RopeFileCaptions WHERE FileID = @p0", iFileID) != -1;
+        }
+
+        /// <summary>
+        /// Sets the date of the expiration items (ExpirationDateTracking's Products) of that name,
+        /// and adds one, with no days of notice and no notification group, when there is none.
+        /// </summary>
+        public bool SaveExpirationDate(string sItemName, string sDescription, string sLocation, DateTime dtExpirationDate)
+        {
+            int iRows = ExecuteParameterSQL("UPDATE Products SET ExpirationDate = @p0 WHERE ItemName = @p1", dtExpirationDate, sItemName);
+            if (iRows == 0)
+                iRows = ExecuteParameterSQL("INSERT INTO Products (ItemName, Description, Location, ExpirationDate, DaysNotice, NotificationGroupID) VALUES (@p0, @p1, @p2, @p3, 0, -1)",
+                    sItemName, sDescription, sLocation, dtExpirationDate);
+            return iRows != -1;
+        }
+
+        private object[] RopeValues(Rope r)
+        {
+            return new object[] { r.RopeName, r.StationAssignmentID == -1 ? (object)DBNull.Value : r.StationAssignmentID, DateOrNull(r.PurchaseDate), DateOrNull(r.InServiceDate),
+                r.Manufacturer, DateOrNull(r.ManufactureDate), DateOrNull(r.EndOfServiceDate), r.RopeType, r.Diameter, r.Color, r.Construction, r.Comments, r.Cost,
+                r.Length, r.Location };
+        }
+
+        private object DateOrNull(DateTime dt)
+        {
+            return dt == DateTime.MinValue ? (object)DBNull.Value : dt;
+        }
+
+        /// <summary>
+        /// Runs one write with its values as parameters @p0, @p1, … in the order given, and returns
+        /// the number of rows it touched. OleDb binds by position, so there the markers become ?.
+        /// Returns -1, after a message box, if the statement throws.
+        /// </summary>
+        private int ExecuteParameterSQL(string sSQL, params object[] values)
+        {
+            int iRows = -1;
+
+            try
+            {
+                CheckConnection();
+                if (bIsSQLServer)
+                {
+                    using (SqlCommand sqlcmd = new SqlCommand(sSQL, m_dbSQLconn))
+                    {
+                        sqlcmd.CommandType = CommandType.Text;
+                        sqlcmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            sqlcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        iRows = sqlcmd.ExecuteNonQuery();
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySql.Data.MySqlClient.MySqlCommand mySQLcmd = new MySql.Data.MySqlClient.MySqlCommand(sSQL, m_MySQLconn))
+                    {
+                        mySQLcmd.CommandTimeout = 600;
+                        for (int i = 0; i < values.Length; i++)
+                            mySQLcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        iRows = mySQLcmd.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    using (OleDbCommand oledbCmd = new OleDbCommand(System.Text.RegularExpressions.Regex.Replace(sSQL, @"@p\d+", "?"), m_dbconn))
+                    {
+                        oledbCmd.CommandType = CommandType.Text;
+                        oledbCmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            oledbCmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        iRows = oledbCmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                iRows = -1;
+            }
+
+            return iRows;
+        }
     }
 }
