@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using MySql.Data.MySqlClient;
+using FentaRen.PlugIns.PPE;
 
 namespace FentaRen.PlugIns.Inventory
 {

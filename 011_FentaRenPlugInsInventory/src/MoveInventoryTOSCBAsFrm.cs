@@ -1,4 +1,5 @@
-using Logging;
+using FentaRen.Logging;
+using FentaRen.PlugIns.PPE;
 using System;
 using System.Data.OleDb;
 using System.Linq;

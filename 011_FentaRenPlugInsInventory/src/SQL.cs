@@ -1,4 +1,5 @@
 using FentaRen.AppSettings;
+using FentaRen.PlugIns.PPE;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
