@@ -728,6 +728,87 @@ namespace FentaRen.PlugIns.Inventory
             return rtn;
         }
         /// <summary>
+        /// Adds one inventory row. A cost of 0, a DateTime.MinValue purchase date and -1 for the
+        /// alert threshold or notification group are stored as NULL, the values GetInventory reads
+        /// back as "not set".
+        /// </summary>
+        public bool InsertInventoryItem(InventoryItem myII)
+        {
+            return ExecuteParameterSQL("INSERT INTO Inventory (Item, Code, SerialNumber, ItemSize, Quantity, Location, Description, Cost, PurchaseDate, AlertThreshold, NotificationGroupID) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", InventoryValues(myII));
+        }
+
+        public bool UpdateInventoryItem(InventoryItem myII)
+        {
+            List<object> values = new List<object>(InventoryValues(myII));
+            values.Add(myII.ID);
+            return ExecuteParameterSQL("UPDATE Inventory SET Item = @p0, Code = @p1, SerialNumber = @p2, ItemSize = @p3, Quantity = @p4, Location = @p5, Description = @p6, " +
+                "Cost = @p7, PurchaseDate = @p8, AlertThreshold = @p9, NotificationGroupID = @p10 WHERE ID = @p11", values.ToArray());
+        }
+
+        private object[] InventoryValues(InventoryItem myII)
+        {
+            return new object[] { myII.Item, myII.Code, myII.SerialNumber, myII.Size, myII.Quantity, myII.Location, myII.Description,
+                myII.Cost == 0 ? (object)DBNull.Value : myII.Cost,
+                myII.PurchaseDate == DateTime.MinValue ? (object)DBNull.Value : myII.PurchaseDate,
+                myII.AlertThreshold == -1 ? (object)DBNull.Value : myII.AlertThreshold,
+                myII.NotificationGroupID == -1 ? (object)DBNull.Value : myII.NotificationGroupID };
+        }
+
+        /// <summary>
+        /// Runs a statement with its values as parameters @p0, @p1, ... (positional ? for OleDb).
+        /// Shows the error and returns false if it fails.
+        /// </summary>
+        private bool ExecuteParameterSQL(string sSQL, params object[] values)
+        {
+            bool bSuccess = true;
+
+            try
+            {
+                CheckConnection();
+                if (bIsSQLServer)
+                {
+                    using (SqlCommand sqlcmd = new SqlCommand(sSQL, m_dbSQLconn))
+                    {
+                        sqlcmd.CommandType = CommandType.Text;
+                        sqlcmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            sqlcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        sqlcmd.ExecuteNonQuery();
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlCommand mySQLcmd = new MySqlCommand(sSQL, m_MySQLconn))
+                    {
+                        mySQLcmd.CommandTimeout = 600;
+                        for (int i = 0; i < values.Length; i++)
+                            mySQLcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        mySQLcmd.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    using (OleDbCommand oledbCmd = new OleDbCommand(System.Text.RegularExpressions.Regex.Replace(sSQL, @"@p\d+", "?"), m_dbconn))
+                    {
+                        oledbCmd.CommandType = CommandType.Text;
+                        oledbCmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            oledbCmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        oledbCmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                bSuccess = false;
+            }
+
+            return bSuccess;
+        }
+
+        /// <summary>
         /// Loads personnel joined to their rank and, when one exists, their password. The inner
         /// join to Ranks leaves out any firefighter whose FFRankID has no matching rank. The left
         /// join means a missing password reads as "". iPersonnelOrderBy 0 sorts by last and first
