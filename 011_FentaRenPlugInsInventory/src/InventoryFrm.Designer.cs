@@ -137,7 +137,7 @@ namespace FentaRen.PlugIns.Inventory
             this.lvInventory.Dock = System.Windows.Forms.DockStyle.Top;
             this.lvInventory.FullRowSelect = true;
             this.lvInventory.HideSelection = false;
-            this.lvInventory.Size = new System.Drawing.Size(1000, 330);
+            this.lvInventory.Size = new System.Drawing.Size(1000, 280);
             this.lvInventory.UseCompatibleStateImageBehavior = false;
             this.lvInventory.View = System.Windows.Forms.View.Details;
             this.lvInventory.Name = "lvInventory";

@@ -278,7 +278,7 @@ namespace FentaRen.PlugIns.Inventory
                 frm = new MoveInventoryTOApparatusFrm(m_MySQLconn, myII, m_iLoggedInFirefighterID);
             else
                 frm = new MoveInventoryTOApparatusFrm(m_dbconn, myII, m_iLoggedInFirefighterID);
-            frm.ShowDialog(this);
+            frm.ShowDialog();
             LoadInventory();
         }
 
@@ -297,7 +297,7 @@ namespace FentaRen.PlugIns.Inventory
                 frm = new MoveInventoryTOPPEFrm(m_MySQLconn, myII, m_iLoggedInFirefighterID, listPPETypes);
             else
                 frm = new MoveInventoryTOPPEFrm(m_dbconn, myII, m_iLoggedInFirefighterID, listPPETypes);
-            frm.ShowDialog(this);
+            frm.ShowDialog();
             LoadInventory();
         }
 
@@ -314,7 +314,7 @@ namespace FentaRen.PlugIns.Inventory
                 frm = new MoveInventoryTOSCBAsFrm(m_MySQLconn, myII, m_iLoggedInFirefighterID);
             else
                 frm = new MoveInventoryTOSCBAsFrm(m_dbconn, myII, m_iLoggedInFirefighterID);
-            frm.ShowDialog(this);
+            frm.ShowDialog();
             LoadInventory();
         }
     }

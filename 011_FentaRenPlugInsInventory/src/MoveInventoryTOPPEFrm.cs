@@ -223,14 +223,16 @@ namespace FentaRen.PlugIns.Inventory
       // 
       private string GetText(string sText, int iLength)
       {
-         // Truncates to iLength, then doubles single quotes, so 50 characters with one quote
-         // returns 51. sText must not be null, and empty text gives empty.
+         // Truncates to iLength, then doubles single quotes (and on MySQL backslashes), so 50
+         // characters with one quote returns 51. sText must not be null, and empty text gives empty.
          string sRtnText = string.Empty;
          if (sText.Length > 0)
             if (sText.Length >= iLength)
                sRtnText = sText.Substring(0, iLength);
             else
                sRtnText = sText;
+         if (bIsMySQL)
+            sRtnText = sRtnText.Replace("\\", "\\\\");
          sRtnText = sRtnText.Replace("'", "''");
 
          return sRtnText;

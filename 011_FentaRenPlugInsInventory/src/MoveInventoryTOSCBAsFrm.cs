@@ -203,8 +203,9 @@ namespace FentaRen.PlugIns.Inventory
       // 
       private string GetText(string sText, int iLength)
       {
-         // Cuts the text to iLength characters, then doubles single quotes for a SQL literal, e.g.
-         // "O'Neil" becomes "O''Neil". Because quoting happens after the cut, the result can be
+         // Cuts the text to iLength characters, then doubles single quotes (and on MySQL
+         // backslashes) for a SQL literal, e.g. "O'Neil" becomes "O''Neil". Because quoting
+         // happens after the cut, the result can be
          // longer than iLength. sText must not be null, and empty text gives empty.
          string sRtnText = string.Empty;
          if (sText.Length > 0)
@@ -212,6 +213,8 @@ namespace FentaRen.PlugIns.Inventory
                sRtnText = sText.Substring(0, iLength);
             else
                sRtnText = sText;
+         if (bIsMySQL)
+            sRtnText = sRtnText.Replace("\\", "\\\\");
          sRtnText = sRtnText.Replace("'", "''");
 
          return sRtnText;
