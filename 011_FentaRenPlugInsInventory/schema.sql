@@ -58,28 +58,8 @@ ALTER TABLE Apparatus
   ADD COLUMN IF NOT EXISTS PumpSerial VARCHAR(50) DEFAULT '',
   ADD COLUMN IF NOT EXISTS PumpType VARCHAR(50) DEFAULT '';
 
--- Where the moves write that no landed schema defines yet: PPE's and SCBAs' items, as
--- those plug-ins define them, so the tables agree whichever schema runs first.
-CREATE TABLE IF NOT EXISTS PPE (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  PPEName VARCHAR(128),
-  PPEType VARCHAR(100),
-  PPESize VARCHAR(50),
-  SerialNumber VARCHAR(50),
-  ModelOrDesign VARCHAR(100),
-  Manufacturer VARCHAR(100),
-  Location VARCHAR(128),
-  StationAssignmentID INT NULL,
-  FFIDIssuedTo INT NULL,
-  IssueDate DATETIME NULL,
-  IssueCondition VARCHAR(100),
-  PurchaseDate DATETIME NULL,
-  ManufactureDate DATETIME NULL,
-  EndOfServiceDate DATETIME NULL,
-  Cost DOUBLE NULL
-);
-
--- The columns SCBAs' own SQL reads (GetSCBAs).
+-- Where the move to SCBAs writes, which no landed schema defines yet: the columns SCBAs' own
+-- SQL reads (GetSCBAs), so the table agrees whichever schema runs first.
 CREATE TABLE IF NOT EXISTS SCBAs (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   SCBANumber VARCHAR(128),
