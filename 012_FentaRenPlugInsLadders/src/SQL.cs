@@ -813,6 +813,132 @@ namespace FentaRen.PlugIns.Ladders
                 throw exp;
             }
         }
+
+        /// <summary>
+        /// Adds one ladder. Dates left at DateTime.MinValue and a station assignment of -1 are
+        /// stored as NULL, the way GetLadders reads them back.
+        /// </summary>
+        public bool InsertLadder(Ladder myLadder)
+        {
+            return ExecuteParameterSQL("INSERT INTO Ladders (LadderName, Type, Length, StationAssignment, Location, Manufacturer, ManufactureDate, PurchaseDate, SerialNumber, " +
+                "EndOfServiceDate, Cost) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", LadderValues(myLadder));
+        }
+
+        public bool UpdateLadder(Ladder myLadder)
+        {
+            List<object> values = new List<object>(LadderValues(myLadder));
+            values.Add(myLadder.LadderID);
+            return ExecuteParameterSQL("UPDATE Ladders SET LadderName = @p0, Type = @p1, Length = @p2, StationAssignment = @p3, Location = @p4, Manufacturer = @p5, " +
+                "ManufactureDate = @p6, PurchaseDate = @p7, SerialNumber = @p8, EndOfServiceDate = @p9, Cost = @p10 WHERE ID = @p11", values.ToArray());
+        }
+
+        /// <summary>
+        /// Removes the ladder with its inspections.
+        /// </summary>
+        public bool DeleteLadder(int iLadderID)
+        {
+            return ExecuteParameterSQL("DELETE FROM LadderInspections WHERE LadderID = @p0", iLadderID) &&
+                ExecuteParameterSQL("DELETE FROM Ladders WHERE ID = @p0", iLadderID);
+        }
+
+        /// <summary>
+        /// Adds one inspection with its checklist flags; the ladder's own details that it carries
+        /// come from Ladders when it is read back.
+        /// </summary>
+        public bool InsertLadderInspection(LadderInspection li)
+        {
+            return ExecuteParameterSQL("INSERT INTO LadderInspections (LadderID, InspectionDate, InspectedBy, Comments, HeatSensors, RungsSnug, BoltsRivets, Welds, Beams, ButtSpurs, " +
+                "Halyard, RoofHooks, RungsWear, NoCorrosion, SlideAreas, NoLossOfGloss, Pawls, WireRope, Labels, Clean, DiagonalBrace, HingeAssembly) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21)",
+                li.LadderID, li.InspectionDate, li.InspectedBy, li.Comments, li.bHeatSensors, li.bRungsSnug, li.bBoltsRivets, li.bWelds, li.bBeams,
+                li.bButtSpurs, li.bHalyard, li.bRoofHooks, li.bRungsWear, li.bNoCorrosion, li.bSlideAreas, li.bNoLossOfGloss, li.bPawls, li.bWireRope,
+                li.bLabels, li.bClean, li.bDiagonalBrace, li.bHingeAssembly);
+        }
+
+        public bool InsertLadderType(string sLadderType)
+        {
+            return ExecuteParameterSQL("INSERT INTO LadderTypes (LadderType) VALUES (@p0)", sLadderType);
+        }
+
+        public bool InsertLadderFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("INSERT INTO LadderFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption);
+        }
+
+        public bool UpdateLadderFileCaption(int iFileID, string sCaption)
+        {
+            return ExecuteParameterSQL("UPDATE LadderFileCaptions SET Caption = @p0 WHERE FileID = @p1", sCaption, iFileID);
+        }
+
+        public bool DeleteLadderFileCaption(int iFileID)
+        {
+            return ExecuteParameterSQL("DELETE FROM LadderFileCaptions WHERE FileID = @p0", iFileID);
+        }
+
+        private object[] LadderValues(Ladder l)
+        {
+            return new object[] { l.LadderName, l.LadderTypeID, l.Length, l.StationAssignment == -1 ? (object)DBNull.Value : l.StationAssignment, l.Location,
+                l.Manufacturer, DateOrNull(l.ManufactureDate), DateOrNull(l.PurchaseDate), l.SerialNumber, DateOrNull(l.EndOfServiceDate), l.Cost };
+        }
+
+        private object DateOrNull(DateTime dt)
+        {
+            return dt == DateTime.MinValue ? (object)DBNull.Value : dt;
+        }
+
+        /// <summary>
+        /// Runs one write with its values as parameters @p0, @p1, … in the order given. OleDb
+        /// binds by position, so there the markers become ?. Returns false, after a message box,
+        /// if the statement throws.
+        /// </summary>
+        private bool ExecuteParameterSQL(string sSQL, params object[] values)
+        {
+            bool bSuccess = true;
+
+            try
+            {
+                CheckConnection();
+                if (bIsSQLServer)
+                {
+                    using (SqlCommand sqlcmd = new SqlCommand(sSQL, m_dbSQLconn))
+                    {
+                        sqlcmd.CommandType = CommandType.Text;
+                        sqlcmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            sqlcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        sqlcmd.ExecuteNonQuery();
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlCommand mySQLcmd = new MySqlCommand(sSQL, m_MySQLconn))
+                    {
+                        mySQLcmd.CommandTimeout = 600;
+                        for (int i = 0; i < values.Length; i++)
+                            mySQLcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        mySQLcmd.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    using (OleDbCommand oledbCmd = new OleDbCommand(System.Text.RegularExpressions.Regex.Replace(sSQL, @"@p\d+", "?"), m_dbconn))
+                    {
+                        oledbCmd.CommandType = CommandType.Text;
+                        oledbCmd.CommandTimeout = 30;
+                        for (int i = 0; i < values.Length; i++)
+                            oledbCmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                        oledbCmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                bSuccess = false;
+            }
+
+            return bSuccess;
+        }
         #endregion
     }
 }
