@@ -1,0 +1,26 @@
+-- Subscriptions.dll: the payments made on locations' subscriptions (MySQL branch). The
+-- locations themselves are PrePlanning's Locations table (SubscriptionMember, Email, Owner...).
+
+CREATE TABLE IF NOT EXISTS PaymentHistory (
+  ID INT NOT NULL AUTO_INCREMENT,
+  LocationID INT NOT NULL,
+  DatePaid DATETIME NOT NULL,
+  Amount DOUBLE NOT NULL,
+  Note TEXT NULL,
+  PaymentType INT NULL,
+  CheckNumber INT NULL,
+  ReceivedBy VARCHAR(255) NULL,
+  Category VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+-- The main program's audit trail, which DeletePaymentHistory writes to (007's schema holds it
+-- once that lands).
+CREATE TABLE IF NOT EXISTS Audit (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  TimeStamp DATETIME,
+  Item VARCHAR(255),
+  Description TEXT,
+  FSSModule VARCHAR(100),
+  UserID INT
+);
