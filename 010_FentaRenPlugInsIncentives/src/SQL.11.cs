@@ -177,16 +177,7 @@ namespace FentaRen.PlugIns.Incentives
         /// </summary>
         public int CheckForCallInvoices(int iInvoiceLineItemID)
         {
-            int iReturnValue = -1;
-            try
-            {
-                iReturnValue = GetTable("SELECT ID FROM CallInvoiceLineItems WHERE InvoiceLineItemID = @p0", "CallInvoiceLineItems", iInvoiceLineItemID).Rows.Count > 0 ? 1 : 0;
-            }
-            catch (Exception objException)
-            {
-                MessageBox.Show(objException.Message);
-            }
-            return iReturnValue;
+            return CheckForRows("SELECT ID FROM CallInvoiceLineItems WHERE InvoiceLineItemID = @p0", "CallInvoiceLineItems", iInvoiceLineItemID);
         }
     
         private string m_sError = string.Empty;
@@ -485,6 +476,73 @@ namespace FentaRen.PlugIns.Incentives
             {
                 MessageBox.Show(objException.Message);
             }
+        }
+        /// <summary>
+        /// 1 when some query row is found, 0 when none is, -1 (with the message shown) on an error.
+        /// </summary>
+        private int CheckForRows(string sSQL, string sTable, params object[] values)
+        {
+            int iReturnValue = -1;
+            try
+            {
+                iReturnValue = GetTable(sSQL, sTable, values).Rows.Count > 0 ? 1 : 0;
+            }
+            catch (Exception objException)
+            {
+                MessageBox.Show(objException.Message);
+            }
+            return iReturnValue;
+        }
+
+        /// <summary>
+        /// Inserts the role when iRoleID is -1, otherwise renames it.
+        /// </summary>
+        public bool SaveRole(int iRoleID, string sRole)
+        {
+            return iRoleID == -1 ? ExecuteWithValues("INSERT INTO Roles (Role) VALUES (@p0)", sRole)
+                : ExecuteWithValues("UPDATE Roles SET Role = @p0 WHERE ID = @p1", sRole, iRoleID);
+        }
+
+        public bool DeleteRole(int iRoleID)
+        {
+            return ExecuteWithValues("DELETE FROM Roles WHERE ID = @p0", iRoleID);
+        }
+
+        /// <summary>
+        /// 1 when some attendee of a call had the role, 0 when none had, -1 on an error.
+        /// </summary>
+        public int CheckForCallsWithThisRole(int iRoleID)
+        {
+            return CheckForRows("SELECT CallHistoryID FROM CallHistory WHERE RoleID = @p0", "CallHistory", iRoleID);
+        }
+
+        /// <summary>
+        /// Inserts the call type when its m_iCallTypeID is -1, otherwise updates it.
+        /// </summary>
+        public bool SaveCallType(CallType ct)
+        {
+            object[] values = { ct.m_sType, ct.m_iPoints, ct.m_bIncludeInManHoursReport, ct.m_iLOSAPType, ct.m_iMaxPoints, ct.m_iIncidentRateType,
+                ct.m_dIncidentFlatRate, ct.m_dIncidentPerHourRate, ct.m_bIncidentRoundQuarter, ct.m_bIncidentRoundHour, ct.m_bIncidentRoundHalf,
+                ct.m_bNonEmergency, ct.m_bPreferredOverPersonnel, ct.m_iCallTypeID };
+            return ct.m_iCallTypeID == -1
+                ? ExecuteWithValues("INSERT INTO CallTypes (Type, Points, IncludeInManHoursReport, LOSAPType, MaxPoints, IncidentRateType, IncidentFlatRate, IncidentPerHourRate, " +
+                    "IncidentRoundQuarter, IncidentRoundHour, IncidentRoundHalf, NonEmergency, PreferredOverPersonnel) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)", values)
+                : ExecuteWithValues("UPDATE CallTypes SET Type = @p0, Points = @p1, IncludeInManHoursReport = @p2, LOSAPType = @p3, MaxPoints = @p4, IncidentRateType = @p5, " +
+                    "IncidentFlatRate = @p6, IncidentPerHourRate = @p7, IncidentRoundQuarter = @p8, IncidentRoundHour = @p9, IncidentRoundHalf = @p10, NonEmergency = @p11, " +
+                    "PreferredOverPersonnel = @p12 WHERE CallTypeID = @p13", values);
+        }
+
+        public bool DeleteCallType(int iCallTypeID)
+        {
+            return ExecuteWithValues("DELETE FROM CallTypes WHERE CallTypeID = @p0", iCallTypeID);
+        }
+
+        /// <summary>
+        /// 1 when some call has the type, 0 when none has, -1 on an error.
+        /// </summary>
+        public int CheckForCallsWithThisCallType(int iCallTypeID)
+        {
+            return CheckForRows("SELECT CallID FROM Calls WHERE CallTypeID = @p0", "Calls", iCallTypeID);
         }
     }
 }

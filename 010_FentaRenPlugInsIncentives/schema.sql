@@ -1,0 +1,591 @@
+-- Incentives.dll (MySQL branch): calls and their attendees, call types, roles, incentives, invoicing,
+-- the quick call's EMS, vehicle, law enforcement and other details, and the NFIRS tables its SQL reads.
+
+-- Calls, its attendees and the call types are read by the main program too.
+CREATE TABLE IF NOT EXISTS Calls (
+  CallID INT NOT NULL AUTO_INCREMENT,
+  CallDate DATETIME NULL,
+  CallTime INT NULL,
+  EnRouteDate DATETIME NULL,
+  EnRouteTime INT NULL,
+  ArrivalDate DATETIME NULL,
+  ArrivalTime INT NULL,
+  InServiceDate DATETIME NULL,
+  InServiceTime INT NULL,
+  InQuartersDate DATETIME NULL,
+  InQuartersTime INT NULL,
+  CallTypeID INT NULL,
+  CallIncidentNumber INT NULL,
+  IncidentTypeID INT NULL,
+  Description TEXT NULL,
+  LocationID INT NULL,
+  StationAssignmentID INT NULL,
+  StreetNumber VARCHAR(255) NULL,
+  StreetPrefix VARCHAR(255) NULL,
+  Address VARCHAR(255) NULL,
+  StreetType VARCHAR(255) NULL,
+  StreetSuffix VARCHAR(255) NULL,
+  Apt VARCHAR(255) NULL,
+  City VARCHAR(255) NULL,
+  State VARCHAR(255) NULL,
+  Zip VARCHAR(255) NULL,
+  County VARCHAR(255) NULL,
+  Latitude DOUBLE NULL,
+  Longitude DOUBLE NULL,
+  PrimaryAction INT NULL,
+  SecondaryAction INT NULL,
+  OtherAction1 INT NULL,
+  OtherAction2 INT NULL,
+  MutualAid INT NULL,
+  PreparedDate DATETIME NULL,
+  PreparedBy INT NULL,
+  OfficerInChargeID INT NULL,
+  BillingPartyID INT NULL,
+  BoxOrAlarm VARCHAR(255) NULL,
+  LegalDescription TEXT NULL,
+  NumMutualAidDepartments INT NULL,
+  NumMutualAidApparatus INT NULL,
+  NumMutualAidPersonnel INT NULL,
+  ExportedToNFIRS TINYINT(1) NULL,
+  PRIMARY KEY (CallID)
+);
+
+CREATE TABLE IF NOT EXISTS CallHistory (
+  CallHistoryID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  FFID INT NULL,
+  ApparatusID INT NULL,
+  Hours DOUBLE NULL,
+  RoleID INT NULL,
+  ApparatusHours DOUBLE NULL,
+  SCBA TINYINT(1) NULL,
+  Bottles INT NULL,
+  PRIMARY KEY (CallHistoryID)
+);
+
+CREATE TABLE IF NOT EXISTS CallTypes (
+  CallTypeID INT NOT NULL AUTO_INCREMENT,
+  Type VARCHAR(255) NULL,
+  Points INT NULL,
+  IncludeInManHoursReport TINYINT(1) NULL,
+  LOSAPType INT NULL,
+  MaxPoints INT NULL,
+  IncidentRateType INT NULL,
+  IncidentFlatRate DOUBLE NULL,
+  IncidentPerHourRate DOUBLE NULL,
+  IncidentRoundQuarter TINYINT(1) NULL,
+  IncidentRoundHour TINYINT(1) NULL,
+  IncidentRoundHalf TINYINT(1) NULL,
+  NonEmergency TINYINT(1) NULL,
+  PreferredOverPersonnel TINYINT(1) NULL,
+  PRIMARY KEY (CallTypeID)
+);
+
+CREATE TABLE IF NOT EXISTS Roles (
+  ID INT NOT NULL AUTO_INCREMENT,
+  Role VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS Incentives (
+  ID INT NOT NULL AUTO_INCREMENT,
+  IncentiveName VARCHAR(255) NULL,
+  IncentiveLevel INT NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS InvoiceLineItems (
+  ID INT NOT NULL AUTO_INCREMENT,
+  Description VARCHAR(255) NULL,
+  LineItemAmount DOUBLE NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS CallInvoiceLineItems (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  InvoiceLineItemID INT NULL,
+  InvoiceItemQuantity INT NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS BillingParties (
+  ID INT NOT NULL AUTO_INCREMENT,
+  BPName VARCHAR(255) NULL,
+  BPAddress VARCHAR(255) NULL,
+  BPCity VARCHAR(255) NULL,
+  BPState VARCHAR(255) NULL,
+  BPZip VARCHAR(255) NULL,
+  BPPhone VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS OtherCallInfo (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  OwnerName VARCHAR(255) NULL,
+  OwnerAddress VARCHAR(255) NULL,
+  OwnerCity VARCHAR(255) NULL,
+  OwnerZip VARCHAR(255) NULL,
+  OwnerPhone VARCHAR(255) NULL,
+  OccName VARCHAR(255) NULL,
+  OccAddress VARCHAR(255) NULL,
+  OccCity VARCHAR(255) NULL,
+  OccZip VARCHAR(255) NULL,
+  OccPhone VARCHAR(255) NULL,
+  OccFireNum VARCHAR(255) NULL,
+  OccupancyType INT NULL,
+  WhoCalled VARCHAR(255) NULL,
+  EstimatedLoss VARCHAR(255) NULL,
+  InsuranceCo VARCHAR(255) NULL,
+  Agent VARCHAR(255) NULL,
+  NumHoseLines VARCHAR(255) NULL,
+  SmokeDetectorPresent TINYINT(1) NULL,
+  SmokeDetectorSounded TINYINT(1) NULL,
+  CODetectorPresent TINYINT(1) NULL,
+  CODetectorSounded TINYINT(1) NULL,
+  WoodsAcres INT NULL,
+  FieldAcres INT NULL,
+  LotAcres INT NULL,
+  SwampAcres INT NULL,
+  OtherAcres INT NULL,
+  TotalAcres INT NULL,
+  GallonsUsed INT NULL,
+  EMSResponded TINYINT(1) NULL,
+  UtilitiesResponded TINYINT(1) NULL,
+  FoamUsed INT NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS VehicleCallInfo (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  MobilePropertyType VARCHAR(255) NULL,
+  MobilePropertyMake VARCHAR(255) NULL,
+  MobilePropertyModel VARCHAR(255) NULL,
+  MobilePropertyYear INT NULL,
+  LicensePlateNumber VARCHAR(255) NULL,
+  IssuedByState VARCHAR(255) NULL,
+  VIN VARCHAR(255) NULL,
+  InsuranceCompany VARCHAR(255) NULL,
+  InsurancePolicyHolderName VARCHAR(255) NULL,
+  InsurancePolicyNumber VARCHAR(255) NULL,
+  DOTNumber VARCHAR(255) NULL,
+  TruckingCompany VARCHAR(255) NULL,
+  TruckingCompanyAddress VARCHAR(255) NULL,
+  DriversName VARCHAR(255) NULL,
+  OwnersName VARCHAR(255) NULL,
+  DriversLicenseNumber VARCHAR(255) NULL,
+  DriversLicenseState VARCHAR(255) NULL,
+  DriversAddress VARCHAR(255) NULL,
+  SuppliesUsed VARCHAR(255) NULL,
+  ServicesProvided VARCHAR(255) NULL,
+  AssessedOrTreated TINYINT(1) NULL,
+  Transported TINYINT(1) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS LawEnforcementCallInfo (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  Agency VARCHAR(255) NULL,
+  IncidentNumber VARCHAR(255) NULL,
+  OIC VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS EMSCallInfo (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  PatientNumber INT NULL,
+  PatientName VARCHAR(255) NULL,
+  PatientAddress VARCHAR(255) NULL,
+  PatientCity VARCHAR(255) NULL,
+  PatientState VARCHAR(255) NULL,
+  PatientZip VARCHAR(255) NULL,
+  PatientPhone VARCHAR(255) NULL,
+  Sex INT NULL,
+  DOB DATETIME NULL,
+  Transported TINYINT(1) NULL,
+  Destination VARCHAR(255) NULL,
+  Treatment TEXT NULL,
+  Allergies TEXT NULL,
+  Medications TEXT NULL,
+  History TEXT NULL,
+  Equipment TEXT NULL,
+  Comments TEXT NULL,
+  HealthCareNumber VARCHAR(255) NULL,
+  NextOfKin VARCHAR(255) NULL,
+  NOKRelationship VARCHAR(255) NULL,
+  NOKAddressPhone VARCHAR(255) NULL,
+  PrimaryInsurance VARCHAR(255) NULL,
+  SecondaryInsurance VARCHAR(255) NULL,
+  EnRouteHospital DATETIME NULL,
+  ArriveHospital DATETIME NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS VitalSigns (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  PatientNumber INT NULL,
+  VSHour INT NULL,
+  VSMinute INT NULL,
+  Pulse VARCHAR(255) NULL,
+  BP VARCHAR(255) NULL,
+  Respiratory VARCHAR(255) NULL,
+  AVPU VARCHAR(255) NULL,
+  Skin VARCHAR(255) NULL,
+  Pupils VARCHAR(255) NULL,
+  SpO2 VARCHAR(255) NULL,
+  Glucose VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+-- The NFIRS lists: incident types (US and Canadian), actions taken.
+CREATE TABLE IF NOT EXISTS Actions (
+  ID INT NOT NULL AUTO_INCREMENT,
+  ActionNumber INT NULL,
+  ActionDescription VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NFIRS_Codes (
+  ID INT NOT NULL AUTO_INCREMENT,
+  Code VARCHAR(255) NULL,
+  Description VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS Canadian_Codes (
+  ID INT NOT NULL AUTO_INCREMENT,
+  Code VARCHAR(255) NULL,
+  Description VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+-- The department as NFIRS knows it, and the NFIRS modules of a call.
+CREATE TABLE IF NOT EXISTS NFIRSStationInfo (
+  ID INT NOT NULL AUTO_INCREMENT,
+  FDID VARCHAR(255) NULL,
+  FDState VARCHAR(255) NULL,
+  FDName VARCHAR(255) NULL,
+  StreetNumber VARCHAR(255) NULL,
+  StreetPrefix VARCHAR(255) NULL,
+  StreetName VARCHAR(255) NULL,
+  StreetType VARCHAR(255) NULL,
+  StreetSuffix VARCHAR(255) NULL,
+  City VARCHAR(255) NULL,
+  Zip VARCHAR(255) NULL,
+  Phone VARCHAR(255) NULL,
+  Fax VARCHAR(255) NULL,
+  Email VARCHAR(255) NULL,
+  CountyCode VARCHAR(255) NULL,
+  County VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NFIRSBasic (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  FDIDReceivingAid VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NFIRSCivilianCasualties (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  CasualtyNumber INT NULL,
+  FirstName VARCHAR(255) NULL,
+  MI VARCHAR(255) NULL,
+  LastName VARCHAR(255) NULL,
+  Suffix VARCHAR(255) NULL,
+  Age INT NULL,
+  IsMale TINYINT(1) NULL,
+  Race VARCHAR(255) NULL,
+  Ethnicity VARCHAR(255) NULL,
+  Affiliation VARCHAR(255) NULL,
+  InjuryDateTime DATETIME NULL,
+  Severity VARCHAR(255) NULL,
+  CauseOfInjury VARCHAR(255) NULL,
+  HumanFactors VARCHAR(255) NULL,
+  OtherFactors VARCHAR(255) NULL,
+  ActivityWhenInjured VARCHAR(255) NULL,
+  PrimaryApparentSymptom VARCHAR(255) NULL,
+  PrimaryAreaOfBodyInjured VARCHAR(255) NULL,
+  GeneralLocationAtTimeOfInjury VARCHAR(255) NULL,
+  SpecificLocationAtTimeOfInjury VARCHAR(255) NULL,
+  LocationAtTimeOfIncident VARCHAR(255) NULL,
+  StoryAtStartOfIncident INT NULL,
+  StoryStartBelowGrade TINYINT(1) NULL,
+  StoryWhereInjuryOccurred INT NULL,
+  StoryInjuredBelowGrade TINYINT(1) NULL,
+  Transported TINYINT(1) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NFIRSFFCasualty (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  FireServiceCasualtyNumber INT NULL,
+  FirstName VARCHAR(255) NULL,
+  MI VARCHAR(255) NULL,
+  LastName VARCHAR(255) NULL,
+  Suffix VARCHAR(255) NULL,
+  IDNumber VARCHAR(255) NULL,
+  Gender VARCHAR(255) NULL,
+  Age INT NULL,
+  InjuryDateTime DATETIME NULL,
+  NumberOfResponses INT NULL,
+  UsualAssignment VARCHAR(255) NULL,
+  PhysicalCondition VARCHAR(255) NULL,
+  Severity VARCHAR(255) NULL,
+  TakenTo VARCHAR(255) NULL,
+  ActivityAtTimeOfInjury VARCHAR(255) NULL,
+  PrimarySymptom VARCHAR(255) NULL,
+  PrimaryBodyPart VARCHAR(255) NULL,
+  CauseOfInjury VARCHAR(255) NULL,
+  FactorContributingToInjury VARCHAR(255) NULL,
+  ObjectInvolved VARCHAR(255) NULL,
+  WhereInjuryOccurred VARCHAR(255) NULL,
+  InjuryRelationshipToStructure VARCHAR(255) NULL,
+  StoryOfInjury INT NULL,
+  BelowGrade TINYINT(1) NULL,
+  SpecificLocation VARCHAR(255) NULL,
+  VehicleType VARCHAR(255) NULL,
+  EquipmentInvolved TINYINT(1) NULL,
+  FireServiceType VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NFIRSFFCasualtyEquipment (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  FireServiceCasualtyNumber INT NULL,
+  EquipmentFailureSequenceNumber INT NULL,
+  Item VARCHAR(255) NULL,
+  Problem VARCHAR(255) NULL,
+  Manufacturer VARCHAR(255) NULL,
+  Model VARCHAR(255) NULL,
+  SerialNumber VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NFIRSEMS (
+  ID INT NOT NULL AUTO_INCREMENT,
+  CallID INT NULL,
+  SequenceNumber INT NULL,
+  ArrivedDateTime DATETIME NULL,
+  TransferDateTime DATETIME NULL,
+  ProviderImpression VARCHAR(255) NULL,
+  Age INT NULL,
+  Gender VARCHAR(255) NULL,
+  Race VARCHAR(255) NULL,
+  Ethnicity VARCHAR(255) NULL,
+  HumanFactors VARCHAR(255) NULL,
+  OtherFactors VARCHAR(255) NULL,
+  BodySitesOfInjury VARCHAR(255) NULL,
+  InjuryTypes VARCHAR(255) NULL,
+  CauseOfIllness VARCHAR(255) NULL,
+  ProceduresUsed VARCHAR(255) NULL,
+  SafetyEquipmentUsed VARCHAR(255) NULL,
+  PreOrPostArrivalArrest VARCHAR(255) NULL,
+  PreArrivalArrestDescriptors VARCHAR(255) NULL,
+  InitialArrestRhythm VARCHAR(255) NULL,
+  InitialLevelOfCare VARCHAR(255) NULL,
+  HighestLevelOfCare VARCHAR(255) NULL,
+  PatientStatus VARCHAR(255) NULL,
+  PulseOnTransfer VARCHAR(255) NULL,
+  Disposition VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+-- The main program's tables and those of other plug-ins that this SQL reads and writes, with the
+-- columns it uses (the main program's and the other plug-ins' schemas bring the rest).
+CREATE TABLE IF NOT EXISTS Firefighters (
+  FirefighterID INT NOT NULL AUTO_INCREMENT,
+  FFID VARCHAR(255) NULL,
+  FirstName VARCHAR(255) NULL,
+  MI VARCHAR(255) NULL,
+  LastName VARCHAR(255) NULL,
+  Suffix VARCHAR(255) NULL,
+  FFRankID INT NULL,
+  FFEmail VARCHAR(255) NULL,
+  Email2 VARCHAR(255) NULL,
+  IsActive TINYINT(1) NULL,
+  Address VARCHAR(255) NULL,
+  Address2 VARCHAR(255) NULL,
+  City VARCHAR(255) NULL,
+  State VARCHAR(255) NULL,
+  Zip VARCHAR(255) NULL,
+  DOB DATETIME NULL,
+  InService DATETIME NULL,
+  DLExpDate DATETIME NULL,
+  InActiveDate DATETIME NULL,
+  DLNumber VARCHAR(255) NULL,
+  FEMAStudentID VARCHAR(255) NULL,
+  Phone1 VARCHAR(255) NULL,
+  Phone2 VARCHAR(255) NULL,
+  Pager VARCHAR(255) NULL,
+  Carrier VARCHAR(255) NULL,
+  RadioID VARCHAR(255) NULL,
+  StationAssignment INT NULL,
+  FFTag INT NULL,
+  MaritalStatus INT NULL,
+  HourlyRate DOUBLE NULL,
+  TrainingHourlyRate DOUBLE NULL,
+  RateType INT NULL,
+  TrainingRateType INT NULL,
+  CallRateRound INT NULL,
+  TrainingRateRound INT NULL,
+  PRIMARY KEY (FirefighterID)
+);
+
+CREATE TABLE IF NOT EXISTS Ranks (
+  ID INT NOT NULL AUTO_INCREMENT,
+  RankName VARCHAR(255) NULL,
+  DisplayOrder INT NULL,
+  IsOfficer TINYINT(1) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS Passwords (
+  ID INT NOT NULL AUTO_INCREMENT,
+  FirefighterID INT NULL,
+  Password VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS Apparatus (
+  Apparatus_id INT NOT NULL AUTO_INCREMENT,
+  Apparatus_Name VARCHAR(255) NULL,
+  Description VARCHAR(255) NULL,
+  IsTruckCheck TINYINT(1) NULL,
+  FuelLevel TINYINT(1) NULL,
+  Mileage TINYINT(1) NULL,
+  PumpHours TINYINT(1) NULL,
+  EngineHours TINYINT(1) NULL,
+  ServiceDue TINYINT(1) NULL,
+  O2Level TINYINT(1) NULL,
+  InService DATETIME NULL,
+  ApparatusCheckTitle VARCHAR(255) NULL,
+  NFIRSID VARCHAR(255) NULL,
+  StationAssignment INT NULL,
+  ReplacementYear INT NULL,
+  ApparatusUse INT NULL,
+  ApparatusNFIRSType VARCHAR(255) NULL,
+  DoesNotGoOnCalls TINYINT(1) NULL,
+  OutOfService TINYINT(1) NULL,
+  FlatRate DOUBLE NULL,
+  PerHourRate DOUBLE NULL,
+  PRIMARY KEY (Apparatus_id)
+);
+
+CREATE TABLE IF NOT EXISTS NFIRSSettings (
+  ID INT NOT NULL AUTO_INCREMENT,
+  Type VARCHAR(255) NULL,
+  Setting VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS DailyLogs (
+  ID INT NOT NULL AUTO_INCREMENT,
+  LogDate DATETIME NULL,
+  Station VARCHAR(255) NULL,
+  Shift VARCHAR(255) NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS DailyLogActivities (
+  ID INT NOT NULL AUTO_INCREMENT,
+  DailyLogsID INT NULL,
+  ActivityTimeStart DATETIME NULL,
+  ActivityTimeEnd DATETIME NULL,
+  Description TEXT NULL,
+  Amount DOUBLE NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS DailyLogActivitiesPersonnel (
+  ID INT NOT NULL AUTO_INCREMENT,
+  DailyLogsID INT NULL,
+  DailyLogActivitiesID INT NULL,
+  FFID INT NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS Audit (
+  ID INT NOT NULL AUTO_INCREMENT,
+  TimeStamp DATETIME NULL,
+  Item VARCHAR(255) NULL,
+  Description TEXT NULL,
+  FSSModule VARCHAR(255) NULL,
+  UserID INT NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS TrainingEvents (
+  TrainingEventID INT NOT NULL AUTO_INCREMENT,
+  TrainingEventDate DATETIME NULL,
+  TrainingEventTimeStarted VARCHAR(255) NULL,
+  TrainingEventTimeFinished VARCHAR(255) NULL,
+  TrainingEventHours VARCHAR(255) NULL,
+  TrainingEventSubjectID INT NULL,
+  TrainingEventTypeID INT NULL,
+  TrainingEventInstructorID INT NULL,
+  TrainingEventDescription TEXT NULL,
+  HoursPaid DOUBLE NULL,
+  StationAssignmentID INT NULL,
+  PRIMARY KEY (TrainingEventID)
+);
+
+CREATE TABLE IF NOT EXISTS TrainingRecords (
+  ID INT NOT NULL AUTO_INCREMENT,
+  TrainingRecordEventID INT NULL,
+  TrainingRecordFFID INT NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS TrainingTypes (
+  TrainingTypeID INT NOT NULL AUTO_INCREMENT,
+  TrainingTypeName VARCHAR(255) NULL,
+  Points INT NULL,
+  LOSAPType INT NULL,
+  MaxPoints INT NULL,
+  TrainingRateType INT NULL,
+  TrainingFlatRate DOUBLE NULL,
+  TrainingPerHourRate DOUBLE NULL,
+  TrainingRoundQuarter TINYINT(1) NULL,
+  TrainingRoundHour TINYINT(1) NULL,
+  TrainingRoundHalf TINYINT(1) NULL,
+  PRIMARY KEY (TrainingTypeID)
+);
+
+CREATE TABLE IF NOT EXISTS TrainingSubjects (
+  TrainingSubjectID INT NOT NULL AUTO_INCREMENT,
+  Subject VARCHAR(255) NULL,
+  Objective VARCHAR(255) NULL,
+  PRIMARY KEY (TrainingSubjectID)
+);
+
+CREATE TABLE IF NOT EXISTS Instructors (
+  InstructorID INT NOT NULL AUTO_INCREMENT,
+  InstructorName VARCHAR(255) NULL,
+  PRIMARY KEY (InstructorID)
+);
+
+CREATE TABLE IF NOT EXISTS Inventory (
+  ID INT NOT NULL AUTO_INCREMENT,
+  Item VARCHAR(255) NULL,
+  Code VARCHAR(255) NULL,
+  SerialNumber VARCHAR(255) NULL,
+  ItemSize VARCHAR(255) NULL,
+  Quantity INT NULL,
+  Location VARCHAR(255) NULL,
+  Description TEXT NULL,
+  Cost DOUBLE NULL,
+  PurchaseDate DATETIME NULL,
+  AlertThreshold INT NULL,
+  NotificationGroupID INT NULL,
+  PRIMARY KEY (ID)
+);
