@@ -227,6 +227,15 @@ namespace FentaRen.PlugIns.Incentives
         }
 
         /// <summary>
+        /// DateTime.MinValue, the classes' mark of a date not known, is stored as NULL, which the
+        /// readers turn back into DateTime.MinValue.
+        /// </summary>
+        private object DateOrNull(DateTime dt)
+        {
+            return dt == DateTime.MinValue ? (object)DBNull.Value : dt;
+        }
+
+        /// <summary>
         /// The ID the next call gets: one more than the highest CallID, 1 for the first call, -1
         /// (with GetError set) when it cannot be read.
         /// </summary>
@@ -276,12 +285,12 @@ namespace FentaRen.PlugIns.Incentives
                 "PreparedDate, PreparedBy, OfficerInChargeID, BillingPartyID, BoxOrAlarm, LegalDescription, NumMutualAidDepartments, NumMutualAidApparatus, NumMutualAidPersonnel, ExportedToNFIRS) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24, @p25, @p26, " +
                 "@p27, @p28, @p29, @p30, @p31, @p32, @p33, @p34, @p35, @p36, @p37, @p38, @p39, @p40, @p41, @p42, @p43)",
-                call.iCallID, call.dtAlarmDate.Date, call.iAlarmTime, call.dtEnRouteDate.Date, call.iEnRouteTime, call.dtArrivalDate.Date, call.iArrivalTime,
-                call.dtInServiceDate.Date, call.iInServiceTime, call.dtInQuartersDate.Date, call.iInQuartersTime, call.iCallTypeID, call.iCallIncidentNumber,
+                call.iCallID, DateOrNull(call.dtAlarmDate.Date), call.iAlarmTime, DateOrNull(call.dtEnRouteDate.Date), call.iEnRouteTime, DateOrNull(call.dtArrivalDate.Date),
+                call.iArrivalTime, DateOrNull(call.dtInServiceDate.Date), call.iInServiceTime, DateOrNull(call.dtInQuartersDate.Date), call.iInQuartersTime, call.iCallTypeID, call.iCallIncidentNumber,
                 call.iIncidentTypeID, call.sDescription, call.iLocationID, call.iStationAssignmentID, call.sStreetNumber, call.sStreetPrefix, call.sStreetName,
                 call.sStreetType, call.sStreetSuffix, call.sApt, call.sCity, bAustralia ? LimitText(Convert3LetterTo2LetterAustralianState(call.sState), 2) : call.sState,
                 call.sZip, call.sCounty, call.dLatitude, call.dLongitude, call.iPrimaryAction, call.iSecondaryAction, call.iOtherAction1, call.iOtherAction2,
-                call.iMutualAid, call.dtPreparedDate, call.iPreparedBy, call.iOfficerInChargeID, call.iBillingPartyID, call.sAlarmBoxZone, call.sLegalDescription,
+                call.iMutualAid, DateOrNull(call.dtPreparedDate), call.iPreparedBy, call.iOfficerInChargeID, call.iBillingPartyID, call.sAlarmBoxZone, call.sLegalDescription,
                 call.iMutualAidDepartments, call.iMutualAidApparatus, call.iMutualAidPersonnel, false);
         }
 
@@ -334,10 +343,9 @@ namespace FentaRen.PlugIns.Incentives
                 "PrimaryInsurance, SecondaryInsurance, EnRouteHospital, ArriveHospital) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, " +
                 "@p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24, @p25)",
                 iCallID, info.PatientNumber, info.PatientName, info.PatientAddress, info.PatientCity, info.PatientState, info.PatientZip, info.PatientPhone, info.Sex,
-                info.DOB == DateTime.MinValue ? (object)DBNull.Value : info.DOB, info.Transported, info.Destination, info.Treatment, info.Allergies, info.Medications,
+                DateOrNull(info.DOB), info.Transported, info.Destination, info.Treatment, info.Allergies, info.Medications,
                 info.History, info.Equipment, info.Comments, info.HealthCareNumber, info.NextOfKin, info.NOKRelationship, info.NOKAddressPhone, info.PrimaryInsurance,
-                info.SecondaryInsurance, info.EnRouteHospital == DateTime.MinValue ? (object)DBNull.Value : info.EnRouteHospital,
-                info.ArriveHospital == DateTime.MinValue ? (object)DBNull.Value : info.ArriveHospital);
+                info.SecondaryInsurance, DateOrNull(info.EnRouteHospital), DateOrNull(info.ArriveHospital));
             foreach (VitalSign vs in info.listVitalSigns)
             {
                 bRetVal &= ExecuteWithValues("INSERT INTO VitalSigns (CallID, PatientNumber, VSHour, VSMinute, Pulse, BP, Respiratory, AVPU, Skin, Pupils, SpO2, Glucose) " +

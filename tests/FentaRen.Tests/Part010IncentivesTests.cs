@@ -51,10 +51,10 @@ namespace FentaRen.Tests
         }
 
         /// <summary>
-        /// Runs a click, answering in turn each modal window it opens as a user would, and returns
-        /// their texts.
+        /// Runs a click, answering in turn each modal window it opens as a user would (a
+        /// DialogResult, or what to do on that window), and returns their texts.
         /// </summary>
-        private static List<string> Answering(System.Action click, params DialogResult[] answers)
+        private static List<string> Answering(System.Action click, params object[] answers)
         {
             var seen = new List<string>();
             var handled = new HashSet<Form>();
@@ -69,7 +69,11 @@ namespace FentaRen.Tests
                     {
                         handled.Add(f);
                         seen.Add(f.Text);
-                        f.DialogResult = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.Cancel;
+                        object answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.Cancel;
+                        if (answer is DialogResult)
+                            f.DialogResult = (DialogResult)answer;
+                        else
+                            ((Action<Form>)answer)(f);
                         return;
                     }
                 }
@@ -213,6 +217,33 @@ namespace FentaRen.Tests
             Screens.Find<ComboBox>(frm, "cbOfficerInCharge").SelectedIndex = 0;
             Answering(() => Click(frm, "tsbSubmit"), DialogResult.OK);
             Assert.Equal(2L, Count("SELECT COUNT(*) FROM Calls WHERE CallID > 41"));
+        }
+
+        [Fact]
+        public void IncidentFileIsImportedAsCallsWithTheirPersonnel()
+        {
+            db.Execute("UPDATE Apparatus SET NFIRSID = 'E1'; DELETE FROM NFIRSStationInfo; INSERT INTO NFIRSStationInfo (FDID) VALUES ('FD123')");
+            string sFile = db.CWD + "incidents.txt";
+            System.IO.File.WriteAllLines(sFile, new[] { "^", "header",
+                "FD123^IL^20261201^0007^000^1000^N",
+                "FD123^IL^20261201^0007^000^1005^N^111^x^3^202612010800^202612010815^x^202612010930^x^x^x^UU;",
+                "FD123^IL^20261201^0007^000^1010^N^x^x^12^^Main^ST^^^Springfield^IL^62701",
+                "FD123^IL^20261201^0007^000^1800^N^1^E1",
+                "FD123^IL^20261201^0007^000^1810^N^1^1^x^Bob^x^Brown" });
+            Form frm = Screens.Open(Dll, Ns + "EnterNewCallwApparatusFrm", db.Connection, db.CWD, false, "Ann Adams", false);
+
+            Answering(() => Click(frm, "tsbImport"), new Action<Form>(importer =>
+            {
+                Screens.Find<TextBox>(importer, "tbInputFile").Text = sFile;
+                Screens.Find<Button>(importer, "btnImport").Visible = true;
+                Screens.Find<Button>(importer, "btnImport").PerformClick();
+                Screens.Find<Button>(importer, "btnImportFile").PerformClick();
+            }), DialogResult.OK);
+
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Calls WHERE CallIncidentNumber = 7 AND CallTypeID = @p0 AND IncidentTypeID = @p1 AND MutualAid = 2 AND CallTime = 800 " +
+                "AND ArrivalTime = 815 AND StreetNumber = '12' AND Address = 'Main'", iFire, iBuildingFire));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM CallHistory WHERE FFID = @p0 AND ApparatusID = @p1 AND Hours = 1.5", iBob, iEngine));
+            frm.Close();
         }
 
         [Fact]
