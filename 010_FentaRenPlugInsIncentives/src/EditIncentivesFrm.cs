@@ -46,6 +46,13 @@ namespace FentaRen.PlugIns.Incentives
             m_sCWD = sCWD;
             myDB = new SQL(m_dbSQLconn);
         }
+        public EditIncentivesFrm(MySql.Data.MySqlClient.MySqlConnection mySQLconn,
+            string sCWD)
+        {
+            InitializeComponent();
+            m_sCWD = sCWD;
+            myDB = new SQL(mySQLconn);
+        }
         #endregion
 
         private void EditIncentivesFrm_Load(object sender, EventArgs e)

@@ -1413,10 +1413,13 @@ namespace FentaRen.PlugIns.Incentives
 
                 File.Move(sTmpFile, sb.ToString());
 
-                ProcessStartInfo psi = new ProcessStartInfo(this.sAdobeExe, "\"" + sb.ToString() + "\"");
+                // Without Acrobat the PDF opens in the program the system opens PDF files with; a
+                // viewer that cannot start is logged.
+                ProcessStartInfo psi = this.sAdobeExe.Length > 0 ? new ProcessStartInfo(this.sAdobeExe, "\"" + sb.ToString() + "\"") : new ProcessStartInfo(sb.ToString());
                 Process proc = new Process();
                 proc.StartInfo = psi;
-                proc.Start();                
+                try { proc.Start(); }
+                catch (System.Exception ex) { Logging.LogFile.WriteLog(m_sCWD, ex.ToString()); }
             }
             catch (DocumentException de)
             {

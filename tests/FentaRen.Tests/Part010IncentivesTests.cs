@@ -275,6 +275,9 @@ namespace FentaRen.Tests
             Answering(() => Click(edit, "tsbSave"), DialogResult.Yes, DialogResult.OK);
             Assert.Equal("Pump and ladder drill", db.Scalar("SELECT Description FROM Calls WHERE CallID = @p0", iCallID));
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM CallHistory WHERE CallID = @p0 AND FFID = @p1", iCallID, iBob));
+            tvEvents.SelectedNode = FindNode(tvEvents.Nodes, DateTime.Today.ToString("MM/dd/yyyy") + " Drill");
+            Click(edit, "tsbPrint");
+            Assert.NotEmpty(System.IO.Directory.GetFiles(db.CWD, "Report_Non_Emergency_Event*.PDF"));
 
             tvEvents.SelectedNode = FindNode(tvEvents.Nodes, DateTime.Today.ToString("MM/dd/yyyy") + " Drill");
             Answering(() => Click(edit, "tsbDelete"), DialogResult.Yes);
