@@ -174,7 +174,7 @@ namespace FentaRen
             clbModules.Items.Add("Personnel");
             AddModule(m_bApparatusChecksInstalled, "Apparatus");
             AddModule(m_bTrainingInstalled, "Training");
-            AddModule(m_bIncentivesInstalled, "Incentives");
+            AddModule(m_bIncentivesInstalled, "Incident Reporting");
             AddModule(m_bHydrantTestingInstalled, "Hydrants");
             AddModule(m_bHoseTestingInstalled, "Hoses");
             AddModule(m_bExpirationDateTrackingInstalled, "Expiration Dates");
