@@ -113,7 +113,6 @@ namespace FentaRen
             {
                 cbStation.Items.Add(sa.sAssignment);
             }
-            tpDAR.Enabled = bExtraDAR;
             PopulateTree();
         }
 
@@ -181,7 +180,6 @@ namespace FentaRen
             {
                 log = new DailyLog();
                 log.dtLogDate = DateTime.Now;
-                log.sStation = GetDefaultStation();
             }
             PopulateEditBoxes(log);
             if (bNew)
@@ -191,18 +189,6 @@ namespace FentaRen
             }
             tsbDelete.Enabled = !bNew && m_bCanDeleteDailyLogs;
             tsbSave.Enabled = false;
-        }
-
-        private string GetDefaultStation()
-        {
-            foreach (StationAssignment sa in listStationAssignments)
-            {
-                if (sa.bDefaultStation)
-                {
-                    return sa.sAssignment;
-                }
-            }
-            return string.Empty;
         }
 
         private void ClearControls()
