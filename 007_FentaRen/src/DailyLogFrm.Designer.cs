@@ -371,6 +371,7 @@ namespace FentaRen
             this.tpLog.TabIndex = 8;
             this.tpLog.Text = "Daily Log";
             this.tpLog.Padding = new System.Windows.Forms.Padding(3);
+            this.tpLog.AutoScroll = true;
             // 
             // lbldtpDate
             // 
@@ -868,6 +869,7 @@ namespace FentaRen
             this.tpAttendees.Name = "tpAttendees";
             this.tpAttendees.TabIndex = 60;
             this.tpAttendees.Text = "Personnel and Apparatus";
+            this.tpAttendees.AutoScroll = true;
             // 
             // lblAttendees
             // 
@@ -970,6 +972,7 @@ namespace FentaRen
             this.tpActivities.Name = "tpActivities";
             this.tpActivities.TabIndex = 69;
             this.tpActivities.Text = "Activities";
+            this.tpActivities.AutoScroll = true;
             // 
             // lblActivityStart
             // 
@@ -1129,7 +1132,7 @@ namespace FentaRen
             // btnAddActivity
             // 
             this.tpActivities.Controls.Add(this.btnAddActivity);
-            this.btnAddActivity.Location = new System.Drawing.Point(765, 118);
+            this.btnAddActivity.Location = new System.Drawing.Point(275, 88);
             this.btnAddActivity.Size = new System.Drawing.Size(75, 23);
             this.btnAddActivity.Name = "btnAddActivity";
             this.btnAddActivity.TabIndex = 86;
@@ -1198,6 +1201,7 @@ namespace FentaRen
             this.tpDAR.Name = "tpDAR";
             this.tpDAR.TabIndex = 88;
             this.tpDAR.Text = "Daily Activity Report";
+            this.tpDAR.AutoScroll = true;
             // 
             // gbEmergencyResponses
             // 
