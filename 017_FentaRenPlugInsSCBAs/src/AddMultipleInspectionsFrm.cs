@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AppSettings;
+using FentaRen.AppSettings;
 
 namespace FentaRen.PlugIns.SCBAs
 {
@@ -230,7 +230,7 @@ namespace FentaRen.PlugIns.SCBAs
 
             foreach (SCBAInspectionQuestion SCBAQuestion in m_listSCBAIQuestions)
             {
-                if (SCBAQuestion.SCBAType == m_sSCBAType)
+                if (SCBAQuestion.SCBAType == cbType.Text)
                 {
                     MultipleInspectionQuestionAnswer answer = new MultipleInspectionQuestionAnswer(SCBAQuestion.ID, GetAnswer(SCBAQuestion.ID, false));
                     listAnswers.Add(answer);
