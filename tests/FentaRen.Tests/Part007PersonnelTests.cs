@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,22 +14,41 @@ namespace FentaRen.Tests
     /// once the user has said Yes.
     /// </summary>
     [Collection("Database")]
-    public class Part007PersonnelTests
+    public class Part007PersonnelTests : IDisposable
     {
         private readonly Database db;
+        private readonly List<string> listTablesMade = new List<string>();
 
         public Part007PersonnelTests(Database db)
         {
             this.db = db;
-            // Tables of other modules that the personnel screens read, should no schema hold them.
-            db.Execute("CREATE TABLE IF NOT EXISTS Apparatus (Apparatus_id INT AUTO_INCREMENT PRIMARY KEY, Apparatus_Name VARCHAR(50), Description VARCHAR(255))");
-            db.Execute("CREATE TABLE IF NOT EXISTS Calls (CallID INT AUTO_INCREMENT PRIMARY KEY, CallDate DATETIME, CallTypeID INT)");
-            db.Execute("CREATE TABLE IF NOT EXISTS CallTypes (CallTypeID INT AUTO_INCREMENT PRIMARY KEY, Type VARCHAR(50), NonEmergency TINYINT(1))");
-            db.Execute("CREATE TABLE IF NOT EXISTS CallHistory (ID INT AUTO_INCREMENT PRIMARY KEY, CallID INT, FFID INT, Hours DOUBLE)");
-            db.Execute("CREATE TABLE IF NOT EXISTS TrainingEvents (TrainingEventID INT AUTO_INCREMENT PRIMARY KEY, TrainingEventDate DATETIME)");
-            db.Execute("CREATE TABLE IF NOT EXISTS TrainingRecords (ID INT AUTO_INCREMENT PRIMARY KEY, TrainingRecordEventID INT, TrainingRecordFFID INT)");
-            db.Execute("CREATE TABLE IF NOT EXISTS Completed_TruckChecks (ID INT AUTO_INCREMENT PRIMARY KEY, TimeStamp DATETIME, Apparatus VARCHAR(50), Participants VARCHAR(255))");
-            db.Execute("CREATE TABLE IF NOT EXISTS MaintenanceRecords (ID INT AUTO_INCREMENT PRIMARY KEY, DateCompleted DATETIME)");
+            // Tables of other modules that the personnel screens read, made only for this test
+            // when no schema holds them, and dropped after it.
+            MakeTable("Apparatus", "Apparatus_id INT AUTO_INCREMENT PRIMARY KEY, Apparatus_Name VARCHAR(50), Description VARCHAR(255)");
+            MakeTable("Calls", "CallID INT AUTO_INCREMENT PRIMARY KEY, CallDate DATETIME, CallTypeID INT");
+            MakeTable("CallTypes", "CallTypeID INT AUTO_INCREMENT PRIMARY KEY, Type VARCHAR(50), NonEmergency TINYINT(1)");
+            MakeTable("CallHistory", "ID INT AUTO_INCREMENT PRIMARY KEY, CallID INT, FFID INT, Hours DOUBLE");
+            MakeTable("TrainingEvents", "TrainingEventID INT AUTO_INCREMENT PRIMARY KEY, TrainingEventDate DATETIME");
+            MakeTable("TrainingRecords", "ID INT AUTO_INCREMENT PRIMARY KEY, TrainingRecordEventID INT, TrainingRecordFFID INT");
+            MakeTable("Completed_TruckChecks", "ID INT AUTO_INCREMENT PRIMARY KEY, TimeStamp DATETIME, Apparatus VARCHAR(50), Participants VARCHAR(255)");
+            MakeTable("MaintenanceRecords", "ID INT AUTO_INCREMENT PRIMARY KEY, DateCompleted DATETIME");
+        }
+
+        private void MakeTable(string sTable, string sColumns)
+        {
+            if (Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", sTable)) == 0)
+            {
+                db.Execute("CREATE TABLE " + sTable + " (" + sColumns + ")");
+                listTablesMade.Add(sTable);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (string sTable in listTablesMade)
+            {
+                db.Execute("DROP TABLE " + sTable);
+            }
         }
 
         private static object Call(object target, string sMethod, params object[] args)
