@@ -10,18 +10,3 @@ CREATE TABLE IF NOT EXISTS Products (
   NotificationGroupID INT NOT NULL DEFAULT -1
 );
 
--- The groups an item's notice goes to (Notifications.GroupID names one).
-CREATE TABLE IF NOT EXISTS NotificationGroup (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  NotificationGroupName VARCHAR(255),
-  EmailText TEXT
-);
-
-CREATE TABLE IF NOT EXISTS Audit (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  TimeStamp DATETIME,
-  Item VARCHAR(255),
-  Description VARCHAR(255),
-  FSSModule VARCHAR(50),
-  UserID INT
-);

@@ -76,18 +76,3 @@ CREATE TABLE IF NOT EXISTS HoseFileCaptions (
   Caption TEXT
 );
 
--- Main-program tables (007_FentaRen/schema.sql) that this plug-in's SQL reads and writes.
-CREATE TABLE IF NOT EXISTS NFIRSSettings (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  Type VARCHAR(100),
-  Setting VARCHAR(255)
-);
-
-CREATE TABLE IF NOT EXISTS Audit (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  TimeStamp DATETIME,
-  Item VARCHAR(255),
-  Description TEXT,
-  FSSModule VARCHAR(100),
-  UserID INT
-);

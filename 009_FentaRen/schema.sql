@@ -62,9 +62,3 @@ CREATE TABLE IF NOT EXISTS HydrantFileCaptions (
   Caption TEXT
 );
 
--- Main-program table (007_FentaRen/schema.sql) that this plug-in's SQL reads.
-CREATE TABLE IF NOT EXISTS NFIRSSettings (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  Type VARCHAR(100),
-  Setting VARCHAR(255)
-);

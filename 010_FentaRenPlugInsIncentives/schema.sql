@@ -1,86 +1,6 @@
 -- Incentives.dll (MySQL branch): calls and their attendees, call types, roles, incentives, invoicing,
 -- the quick call's EMS, vehicle, law enforcement and other details, and the NFIRS tables its SQL reads.
 
--- Calls, its attendees and the call types are read by the main program too.
-CREATE TABLE IF NOT EXISTS Calls (
-  CallID INT NOT NULL AUTO_INCREMENT,
-  CallDate DATETIME NULL,
-  CallTime INT NULL,
-  EnRouteDate DATETIME NULL,
-  EnRouteTime INT NULL,
-  ArrivalDate DATETIME NULL,
-  ArrivalTime INT NULL,
-  InServiceDate DATETIME NULL,
-  InServiceTime INT NULL,
-  InQuartersDate DATETIME NULL,
-  InQuartersTime INT NULL,
-  CallTypeID INT NULL,
-  CallIncidentNumber INT NULL,
-  IncidentTypeID INT NULL,
-  Description TEXT NULL,
-  LocationID INT NULL,
-  StationAssignmentID INT NULL,
-  StreetNumber VARCHAR(255) NULL,
-  StreetPrefix VARCHAR(255) NULL,
-  Address VARCHAR(255) NULL,
-  StreetType VARCHAR(255) NULL,
-  StreetSuffix VARCHAR(255) NULL,
-  Apt VARCHAR(255) NULL,
-  City VARCHAR(255) NULL,
-  State VARCHAR(255) NULL,
-  Zip VARCHAR(255) NULL,
-  County VARCHAR(255) NULL,
-  Latitude DOUBLE NULL,
-  Longitude DOUBLE NULL,
-  PrimaryAction INT NULL,
-  SecondaryAction INT NULL,
-  OtherAction1 INT NULL,
-  OtherAction2 INT NULL,
-  MutualAid INT NULL,
-  PreparedDate DATETIME NULL,
-  PreparedBy INT NULL,
-  OfficerInChargeID INT NULL,
-  BillingPartyID INT NULL,
-  BoxOrAlarm VARCHAR(255) NULL,
-  LegalDescription TEXT NULL,
-  NumMutualAidDepartments INT NULL,
-  NumMutualAidApparatus INT NULL,
-  NumMutualAidPersonnel INT NULL,
-  ExportedToNFIRS TINYINT(1) NULL,
-  PRIMARY KEY (CallID)
-);
-
-CREATE TABLE IF NOT EXISTS CallHistory (
-  CallHistoryID INT NOT NULL AUTO_INCREMENT,
-  CallID INT NULL,
-  FFID INT NULL,
-  ApparatusID INT NULL,
-  Hours DOUBLE NULL,
-  RoleID INT NULL,
-  ApparatusHours DOUBLE NULL,
-  SCBA TINYINT(1) NULL,
-  Bottles INT NULL,
-  PRIMARY KEY (CallHistoryID)
-);
-
-CREATE TABLE IF NOT EXISTS CallTypes (
-  CallTypeID INT NOT NULL AUTO_INCREMENT,
-  Type VARCHAR(255) NULL,
-  Points INT NULL,
-  IncludeInManHoursReport TINYINT(1) NULL,
-  LOSAPType INT NULL,
-  MaxPoints INT NULL,
-  IncidentRateType INT NULL,
-  IncidentFlatRate DOUBLE NULL,
-  IncidentPerHourRate DOUBLE NULL,
-  IncidentRoundQuarter TINYINT(1) NULL,
-  IncidentRoundHour TINYINT(1) NULL,
-  IncidentRoundHalf TINYINT(1) NULL,
-  NonEmergency TINYINT(1) NULL,
-  PreferredOverPersonnel TINYINT(1) NULL,
-  PRIMARY KEY (CallTypeID)
-);
-
 CREATE TABLE IF NOT EXISTS Roles (
   ID INT NOT NULL AUTO_INCREMENT,
   Role VARCHAR(255) NULL,
@@ -289,6 +209,57 @@ CREATE TABLE IF NOT EXISTS NFIRSBasic (
   ID INT NOT NULL AUTO_INCREMENT,
   CallID INT NULL,
   FDIDReceivingAid VARCHAR(255) NULL,
+  IncidentDate DATETIME NULL,
+  Station VARCHAR(50) NULL,
+  IncidentNumber INT NULL,
+  Exposure INT NULL,
+  LocationID INT NULL,
+  AddressOnWildland TINYINT(1) NULL,
+  LocationType INT NULL,
+  CensusTract VARCHAR(10) NULL,
+  StreetNumber VARCHAR(20) NULL,
+  StreetPrefix VARCHAR(10) NULL,
+  StreetName VARCHAR(60) NULL,
+  StreetType VARCHAR(10) NULL,
+  StreetSuffix VARCHAR(10) NULL,
+  Apt VARCHAR(20) NULL,
+  CrossStreetDirections VARCHAR(60) NULL,
+  City VARCHAR(60) NULL,
+  State VARCHAR(10) NULL,
+  Zip VARCHAR(10) NULL,
+  IncidentType VARCHAR(10) NULL,
+  MutualAid VARCHAR(5) NULL,
+  AidState VARCHAR(10) NULL,
+  AidTheirIncidentNumber VARCHAR(10) NULL,
+  AlarmDateTime DATETIME NULL,
+  EnRouteDateTime DATETIME NULL,
+  ArrivalDateTime DATETIME NULL,
+  ControlledDateTime DATETIME NULL,
+  LastUnitClearedDateTime DATETIME NULL,
+  InServiceDateTime DATETIME NULL,
+  Shift VARCHAR(5) NULL,
+  Alarms VARCHAR(5) NULL,
+  District VARCHAR(10) NULL,
+  AlarmType VARCHAR(10) NULL,
+  PrimaryAction INT NULL,
+  SecondaryAction INT NULL,
+  OtherAction INT NULL,
+  ResourceFormUsed TINYINT(1) NULL,
+  ResouceCountIncludesAid TINYINT(1) NULL,
+  SuppressionApparatus INT NULL,
+  SuppressionPersonnel INT NULL,
+  EMSApparatus INT NULL,
+  EMSPersonnel INT NULL,
+  OtherApparatus INT NULL,
+  OtherPersonnel INT NULL,
+  PropertyLoss INT NULL,
+  PropertyLossNone TINYINT(1) NULL,
+  ContentsLoss INT NULL,
+  ContentsLossNone TINYINT(1) NULL,
+  PropertyValue INT NULL,
+  PropertyValueNone TINYINT(1) NULL,
+  ContentsValue INT NULL,
+  ContentsValueNone TINYINT(1) NULL,
   PRIMARY KEY (ID)
 );
 
@@ -321,6 +292,7 @@ CREATE TABLE IF NOT EXISTS NFIRSCivilianCasualties (
   StoryWhereInjuryOccurred INT NULL,
   StoryInjuredBelowGrade TINYINT(1) NULL,
   Transported TINYINT(1) NULL,
+  Remarks TEXT NULL,
   PRIMARY KEY (ID)
 );
 
@@ -355,6 +327,7 @@ CREATE TABLE IF NOT EXISTS NFIRSFFCasualty (
   VehicleType VARCHAR(255) NULL,
   EquipmentInvolved TINYINT(1) NULL,
   FireServiceType VARCHAR(255) NULL,
+  Remarks TEXT NULL,
   PRIMARY KEY (ID)
 );
 
@@ -399,285 +372,6 @@ CREATE TABLE IF NOT EXISTS NFIRSEMS (
   Disposition VARCHAR(255) NULL,
   PRIMARY KEY (ID)
 );
-
--- The main program's tables and those of other plug-ins that this SQL reads and writes, with the
--- columns it uses (the main program's and the other plug-ins' schemas bring the rest).
-CREATE TABLE IF NOT EXISTS Firefighters (
-  FirefighterID INT NOT NULL AUTO_INCREMENT,
-  FFID VARCHAR(255) NULL,
-  FirstName VARCHAR(255) NULL,
-  MI VARCHAR(255) NULL,
-  LastName VARCHAR(255) NULL,
-  Suffix VARCHAR(255) NULL,
-  FFRankID INT NULL,
-  FFEmail VARCHAR(255) NULL,
-  Email2 VARCHAR(255) NULL,
-  IsActive TINYINT(1) NULL,
-  Address VARCHAR(255) NULL,
-  Address2 VARCHAR(255) NULL,
-  City VARCHAR(255) NULL,
-  State VARCHAR(255) NULL,
-  Zip VARCHAR(255) NULL,
-  DOB DATETIME NULL,
-  InService DATETIME NULL,
-  DLExpDate DATETIME NULL,
-  InActiveDate DATETIME NULL,
-  DLNumber VARCHAR(255) NULL,
-  FEMAStudentID VARCHAR(255) NULL,
-  Phone1 VARCHAR(255) NULL,
-  Phone2 VARCHAR(255) NULL,
-  Pager VARCHAR(255) NULL,
-  Carrier VARCHAR(255) NULL,
-  RadioID VARCHAR(255) NULL,
-  StationAssignment INT NULL,
-  FFTag INT NULL,
-  MaritalStatus INT NULL,
-  HourlyRate DOUBLE NULL,
-  TrainingHourlyRate DOUBLE NULL,
-  RateType INT NULL,
-  TrainingRateType INT NULL,
-  CallRateRound INT NULL,
-  TrainingRateRound INT NULL,
-  PRIMARY KEY (FirefighterID)
-);
-
-CREATE TABLE IF NOT EXISTS Ranks (
-  ID INT NOT NULL AUTO_INCREMENT,
-  RankName VARCHAR(255) NULL,
-  DisplayOrder INT NULL,
-  IsOfficer TINYINT(1) NULL,
-  PRIMARY KEY (ID)
-);
-
--- Another part's schema may have made these two tables first, without every column that this
--- SQL reads: the columns are added where they are missing.
-ALTER TABLE Firefighters
-  ADD COLUMN IF NOT EXISTS Email2 VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS Address VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS Address2 VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS City VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS State VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS Zip VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS DOB DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS InService DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS DLExpDate DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS InActiveDate DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS DLNumber VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS FEMAStudentID VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS Phone1 VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS Phone2 VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS Pager VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS Carrier VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS RadioID VARCHAR(255) NULL,
-  ADD COLUMN IF NOT EXISTS FFTag INT NULL,
-  ADD COLUMN IF NOT EXISTS MaritalStatus INT NULL,
-  ADD COLUMN IF NOT EXISTS HourlyRate DOUBLE NULL,
-  ADD COLUMN IF NOT EXISTS RateType INT NULL,
-  ADD COLUMN IF NOT EXISTS CallRateRound INT NULL,
-  ADD COLUMN IF NOT EXISTS TrainingHourlyRate DOUBLE NULL,
-  ADD COLUMN IF NOT EXISTS TrainingRateType INT NULL,
-  ADD COLUMN IF NOT EXISTS TrainingRateRound INT NULL;
-ALTER TABLE Ranks ADD COLUMN IF NOT EXISTS IsOfficer TINYINT(1) NULL;
-
-CREATE TABLE IF NOT EXISTS Passwords (
-  ID INT NOT NULL AUTO_INCREMENT,
-  FirefighterID INT NULL,
-  Password VARCHAR(255) NULL,
-  PRIMARY KEY (ID)
-);
-
-CREATE TABLE IF NOT EXISTS Apparatus (
-  Apparatus_id INT NOT NULL AUTO_INCREMENT,
-  Apparatus_Name VARCHAR(255) NULL,
-  Description VARCHAR(255) NULL,
-  IsTruckCheck TINYINT(1) NULL,
-  FuelLevel TINYINT(1) NULL,
-  Mileage TINYINT(1) NULL,
-  PumpHours TINYINT(1) NULL,
-  EngineHours TINYINT(1) NULL,
-  ServiceDue TINYINT(1) NULL,
-  O2Level TINYINT(1) NULL,
-  InService DATETIME NULL,
-  ApparatusCheckTitle VARCHAR(255) NULL,
-  NFIRSID VARCHAR(255) NULL,
-  StationAssignment INT NULL,
-  ReplacementYear INT NULL,
-  ApparatusUse INT NULL,
-  ApparatusNFIRSType VARCHAR(255) NULL,
-  DoesNotGoOnCalls TINYINT(1) NULL,
-  OutOfService TINYINT(1) NULL,
-  FlatRate DOUBLE NULL,
-  PerHourRate DOUBLE NULL,
-  PRIMARY KEY (Apparatus_id)
-);
-
-CREATE TABLE IF NOT EXISTS NFIRSSettings (
-  ID INT NOT NULL AUTO_INCREMENT,
-  Type VARCHAR(255) NULL,
-  Setting VARCHAR(255) NULL,
-  PRIMARY KEY (ID)
-);
-
-CREATE TABLE IF NOT EXISTS DailyLogs (
-  ID INT NOT NULL AUTO_INCREMENT,
-  LogDate DATETIME NULL,
-  Station VARCHAR(255) NULL,
-  Shift VARCHAR(255) NULL,
-  PRIMARY KEY (ID)
-);
-
-CREATE TABLE IF NOT EXISTS DailyLogActivities (
-  ID INT NOT NULL AUTO_INCREMENT,
-  DailyLogsID INT NULL,
-  ActivityTimeStart DATETIME NULL,
-  ActivityTimeEnd DATETIME NULL,
-  Description TEXT NULL,
-  Amount DOUBLE NULL,
-  PRIMARY KEY (ID)
-);
-
-CREATE TABLE IF NOT EXISTS DailyLogActivitiesPersonnel (
-  ID INT NOT NULL AUTO_INCREMENT,
-  DailyLogsID INT NULL,
-  DailyLogActivitiesID INT NULL,
-  FFID INT NULL,
-  PRIMARY KEY (ID)
-);
-
-CREATE TABLE IF NOT EXISTS Audit (
-  ID INT NOT NULL AUTO_INCREMENT,
-  TimeStamp DATETIME NULL,
-  Item VARCHAR(255) NULL,
-  Description TEXT NULL,
-  FSSModule VARCHAR(255) NULL,
-  UserID INT NULL,
-  PRIMARY KEY (ID)
-);
-
-CREATE TABLE IF NOT EXISTS TrainingEvents (
-  TrainingEventID INT NOT NULL AUTO_INCREMENT,
-  TrainingEventDate DATETIME NULL,
-  TrainingEventTimeStarted VARCHAR(255) NULL,
-  TrainingEventTimeFinished VARCHAR(255) NULL,
-  TrainingEventHours VARCHAR(255) NULL,
-  TrainingEventSubjectID INT NULL,
-  TrainingEventTypeID INT NULL,
-  TrainingEventInstructorID INT NULL,
-  TrainingEventDescription TEXT NULL,
-  HoursPaid DOUBLE NULL,
-  StationAssignmentID INT NULL,
-  PRIMARY KEY (TrainingEventID)
-);
-
-CREATE TABLE IF NOT EXISTS TrainingRecords (
-  ID INT NOT NULL AUTO_INCREMENT,
-  TrainingRecordEventID INT NULL,
-  TrainingRecordFFID INT NULL,
-  PRIMARY KEY (ID)
-);
-
-CREATE TABLE IF NOT EXISTS TrainingTypes (
-  TrainingTypeID INT NOT NULL AUTO_INCREMENT,
-  TrainingTypeName VARCHAR(255) NULL,
-  Points INT NULL,
-  LOSAPType INT NULL,
-  MaxPoints INT NULL,
-  TrainingRateType INT NULL,
-  TrainingFlatRate DOUBLE NULL,
-  TrainingPerHourRate DOUBLE NULL,
-  TrainingRoundQuarter TINYINT(1) NULL,
-  TrainingRoundHour TINYINT(1) NULL,
-  TrainingRoundHalf TINYINT(1) NULL,
-  PRIMARY KEY (TrainingTypeID)
-);
-
-CREATE TABLE IF NOT EXISTS TrainingSubjects (
-  TrainingSubjectID INT NOT NULL AUTO_INCREMENT,
-  Subject VARCHAR(255) NULL,
-  Objective VARCHAR(255) NULL,
-  PRIMARY KEY (TrainingSubjectID)
-);
-
-CREATE TABLE IF NOT EXISTS Instructors (
-  InstructorID INT NOT NULL AUTO_INCREMENT,
-  InstructorName VARCHAR(255) NULL,
-  PRIMARY KEY (InstructorID)
-);
-
-CREATE TABLE IF NOT EXISTS Inventory (
-  ID INT NOT NULL AUTO_INCREMENT,
-  Item VARCHAR(255) NULL,
-  Code VARCHAR(255) NULL,
-  SerialNumber VARCHAR(255) NULL,
-  ItemSize VARCHAR(255) NULL,
-  Quantity INT NULL,
-  Location VARCHAR(255) NULL,
-  Description TEXT NULL,
-  Cost DOUBLE NULL,
-  PurchaseDate DATETIME NULL,
-  AlertThreshold INT NULL,
-  NotificationGroupID INT NULL,
-  PRIMARY KEY (ID)
-);
-
--- NFIRS incident editor
--- The NFIRS modules of a call as the incident editor (EditNFIRSCallControl) saves and prints them,
--- each row keyed by CallID; the tables above that hold part of them get the columns it adds.
-ALTER TABLE NFIRSBasic
-  ADD COLUMN IF NOT EXISTS IncidentDate DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS Station VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS IncidentNumber INT NULL,
-  ADD COLUMN IF NOT EXISTS Exposure INT NULL,
-  ADD COLUMN IF NOT EXISTS LocationID INT NULL,
-  ADD COLUMN IF NOT EXISTS AddressOnWildland TINYINT(1) NULL,
-  ADD COLUMN IF NOT EXISTS LocationType INT NULL,
-  ADD COLUMN IF NOT EXISTS CensusTract VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS StreetNumber VARCHAR(20) NULL,
-  ADD COLUMN IF NOT EXISTS StreetPrefix VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS StreetName VARCHAR(60) NULL,
-  ADD COLUMN IF NOT EXISTS StreetType VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS StreetSuffix VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS Apt VARCHAR(20) NULL,
-  ADD COLUMN IF NOT EXISTS CrossStreetDirections VARCHAR(60) NULL,
-  ADD COLUMN IF NOT EXISTS City VARCHAR(60) NULL,
-  ADD COLUMN IF NOT EXISTS State VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS Zip VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS IncidentType VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS MutualAid VARCHAR(5) NULL,
-  ADD COLUMN IF NOT EXISTS AidState VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS AidTheirIncidentNumber VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS AlarmDateTime DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS EnRouteDateTime DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS ArrivalDateTime DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS ControlledDateTime DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS LastUnitClearedDateTime DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS InServiceDateTime DATETIME NULL,
-  ADD COLUMN IF NOT EXISTS Shift VARCHAR(5) NULL,
-  ADD COLUMN IF NOT EXISTS Alarms VARCHAR(5) NULL,
-  ADD COLUMN IF NOT EXISTS District VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS AlarmType VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS PrimaryAction INT NULL,
-  ADD COLUMN IF NOT EXISTS SecondaryAction INT NULL,
-  ADD COLUMN IF NOT EXISTS OtherAction INT NULL,
-  ADD COLUMN IF NOT EXISTS ResourceFormUsed TINYINT(1) NULL,
-  ADD COLUMN IF NOT EXISTS ResouceCountIncludesAid TINYINT(1) NULL,
-  ADD COLUMN IF NOT EXISTS SuppressionApparatus INT NULL,
-  ADD COLUMN IF NOT EXISTS SuppressionPersonnel INT NULL,
-  ADD COLUMN IF NOT EXISTS EMSApparatus INT NULL,
-  ADD COLUMN IF NOT EXISTS EMSPersonnel INT NULL,
-  ADD COLUMN IF NOT EXISTS OtherApparatus INT NULL,
-  ADD COLUMN IF NOT EXISTS OtherPersonnel INT NULL,
-  ADD COLUMN IF NOT EXISTS PropertyLoss INT NULL,
-  ADD COLUMN IF NOT EXISTS PropertyLossNone TINYINT(1) NULL,
-  ADD COLUMN IF NOT EXISTS ContentsLoss INT NULL,
-  ADD COLUMN IF NOT EXISTS ContentsLossNone TINYINT(1) NULL,
-  ADD COLUMN IF NOT EXISTS PropertyValue INT NULL,
-  ADD COLUMN IF NOT EXISTS PropertyValueNone TINYINT(1) NULL,
-  ADD COLUMN IF NOT EXISTS ContentsValue INT NULL,
-  ADD COLUMN IF NOT EXISTS ContentsValueNone TINYINT(1) NULL;
-
-ALTER TABLE NFIRSCivilianCasualties ADD COLUMN IF NOT EXISTS Remarks TEXT NULL;
-ALTER TABLE NFIRSFFCasualty ADD COLUMN IF NOT EXISTS Remarks TEXT NULL;
 
 CREATE TABLE IF NOT EXISTS NFIRSBasicCont (
   ID INT NOT NULL AUTO_INCREMENT,

@@ -54,9 +54,3 @@ CREATE TABLE IF NOT EXISTS LadderFileCaptions (
   Caption TEXT
 );
 
--- Main-program table (007_FentaRen/schema.sql) that GetStationAssignments reads.
-CREATE TABLE IF NOT EXISTS NFIRSSettings (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  Type VARCHAR(100),
-  Setting VARCHAR(255)
-);

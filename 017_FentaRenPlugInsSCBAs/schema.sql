@@ -1,20 +1,3 @@
--- SCBAs (air cylinders, air packs and masks), their inspections with the answers to the
--- template's questions, and the captions of the SCBA files. SCBAs is also written by
--- Inventory's move to SCBAs, whose schema defines it the same way.
-CREATE TABLE IF NOT EXISTS SCBAs (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  SCBANumber VARCHAR(128),
-  SCBAType VARCHAR(50),
-  Manufacturer VARCHAR(100) DEFAULT '',
-  SerialNumber VARCHAR(50),
-  Location VARCHAR(128),
-  PurchaseDate DATETIME NULL,
-  ManufactureDate DATETIME NULL,
-  EndOfServiceDate DATETIME NULL,
-  StationAssignmentID INT NULL,
-  Cost DOUBLE NULL
-);
-
 CREATE TABLE IF NOT EXISTS SCBAInspections (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   SCBAID INT NOT NULL,
@@ -64,18 +47,3 @@ CREATE TABLE IF NOT EXISTS SCBAFileCaptions (
   Caption TEXT
 );
 
--- Main-program tables (007_FentaRen/schema.sql) that this plug-in's SQL reads and writes.
-CREATE TABLE IF NOT EXISTS NFIRSSettings (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  Type VARCHAR(100),
-  Setting VARCHAR(255)
-);
-
-CREATE TABLE IF NOT EXISTS Audit (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  TimeStamp DATETIME,
-  Item VARCHAR(255),
-  Description TEXT,
-  FSSModule VARCHAR(100),
-  UserID INT
-);

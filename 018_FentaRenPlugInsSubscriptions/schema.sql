@@ -14,13 +14,3 @@ CREATE TABLE IF NOT EXISTS PaymentHistory (
   PRIMARY KEY (ID)
 );
 
--- The main program's audit trail, which DeletePaymentHistory writes to (007's schema holds it
--- once that lands).
-CREATE TABLE IF NOT EXISTS Audit (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  TimeStamp DATETIME,
-  Item VARCHAR(255),
-  Description TEXT,
-  FSSModule VARCHAR(100),
-  UserID INT
-);

@@ -281,7 +281,7 @@ namespace FentaRen.Tests
                 Insert("INSERT INTO HoseInspections (HoseID, InspectionDate, HoseTestPressureID, HoseTestTimeID, HoseConditionID, InspectedBy) VALUES (@p0, @p1, 1, 1, 1, @p2)",
                     iHose, DateTime.Today.AddDays(-iDaysAgo).AddHours(10), iDaysAgo.ToString());
 
-            SQL myDB = new SQL(db.Connection);
+            FentaRen.PlugIns.HoseTesting.SQL myDB = new FentaRen.PlugIns.HoseTesting.SQL(db.Connection);
             List<Hose> listRecent = new List<Hose>();
             Assert.True(myDB.GetHoses(ref listRecent, "SELECT Hoses.* FROM Hoses", 30));
             Assert.Equal(new[] { "3", "20" }, listRecent[0].listInspections.ConvertAll(x => x.InspectedBy).ToArray());

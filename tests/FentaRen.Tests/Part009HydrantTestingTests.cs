@@ -241,7 +241,7 @@ namespace FentaRen.Tests
                 Insert("INSERT INTO HydrantInspections (HydrantID, InspectionDateTime, InspectedBy) VALUES (@p0, @p1, @p2)",
                     iHydrant, DateTime.Today.AddDays(-iDaysAgo).AddHours(10), iDaysAgo.ToString());
 
-            SQL myDB = new SQL(db.Connection);
+            FentaRen.PlugIns.HydrantTesting.SQL myDB = new FentaRen.PlugIns.HydrantTesting.SQL(db.Connection);
             List<Hydrant> listRecent = new List<Hydrant>();
             Assert.True(myDB.GetHydrants(ref listRecent, "SELECT * FROM Hydrants", 30));
             Assert.Equal(new[] { "3", "20" }, listRecent[0].listInspections.ConvertAll(x => x.InspectedBy).ToArray());

@@ -153,7 +153,7 @@ namespace FentaRen.Tests
             Assert.Equal("Call History Records Added", seen[0]);
             int iCallID = Convert.ToInt32(db.Scalar("SELECT CallID FROM Calls"));
             CallRecord call = null;
-            Assert.True(new SQL(db.Connection).GetCall(ref call, iCallID, false));
+            Assert.True(new FentaRen.PlugIns.Incentives.SQL(db.Connection).GetCall(ref call, iCallID, false));
             Assert.Equal(iFire, call.m_iCallTypeID);
             Assert.Equal(iChief, call.m_iOfficerInChargeID);
             Assert.Equal(800, call.m_iAlarmTime);
