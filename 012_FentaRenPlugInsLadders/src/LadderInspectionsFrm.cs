@@ -269,7 +269,13 @@ namespace FentaRen.PlugIns.Ladders
 
                 bool bSaved = m_iLadderID == -1 ? myDB.InsertLadder(myLadder) : myDB.UpdateLadder(myLadder);
                 if (bSaved)
+                {
+                    // With expiration date tracking installed, a ladder's end of service date is
+                    // its expiration date there, under the name "Type Name".
+                    if (m_bExpirationDateTrackingInstalled && myLadder.EndOfServiceDate != DateTime.MinValue)
+                        myDB.SaveExpirationDate((cbType.Text.Trim() + " " + myLadder.LadderName).Trim(), "Ladder end of service", myLadder.Location, myLadder.EndOfServiceDate);
                     LoadLadders();
+                }
             }
             catch (Exception ex)
             {

@@ -821,7 +821,7 @@ namespace FentaRen.PlugIns.Ladders
         public bool InsertLadder(Ladder myLadder)
         {
             return ExecuteParameterSQL("INSERT INTO Ladders (LadderName, Type, Length, StationAssignment, Location, Manufacturer, ManufactureDate, PurchaseDate, SerialNumber, " +
-                "EndOfServiceDate, Cost) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", LadderValues(myLadder));
+                "EndOfServiceDate, Cost) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", LadderValues(myLadder)) != -1;
         }
 
         public bool UpdateLadder(Ladder myLadder)
@@ -829,7 +829,7 @@ namespace FentaRen.PlugIns.Ladders
             List<object> values = new List<object>(LadderValues(myLadder));
             values.Add(myLadder.LadderID);
             return ExecuteParameterSQL("UPDATE Ladders SET LadderName = @p0, Type = @p1, Length = @p2, StationAssignment = @p3, Location = @p4, Manufacturer = @p5, " +
-                "ManufactureDate = @p6, PurchaseDate = @p7, SerialNumber = @p8, EndOfServiceDate = @p9, Cost = @p10 WHERE ID = @p11", values.ToArray());
+                "ManufactureDate = @p6, PurchaseDate = @p7, SerialNumber = @p8, EndOfServiceDate = @p9, Cost = @p10 WHERE ID = @p11", values.ToArray()) != -1;
         }
 
         /// <summary>
@@ -837,8 +837,8 @@ namespace FentaRen.PlugIns.Ladders
         /// </summary>
         public bool DeleteLadder(int iLadderID)
         {
-            return ExecuteParameterSQL("DELETE FROM LadderInspections WHERE LadderID = @p0", iLadderID) &&
-                ExecuteParameterSQL("DELETE FROM Ladders WHERE ID = @p0", iLadderID);
+            return ExecuteParameterSQL("DELETE FROM LadderInspections WHERE LadderID = @p0", iLadderID) != -1 &&
+                ExecuteParameterSQL("DELETE FROM Ladders WHERE ID = @p0", iLadderID) != -1;
         }
 
         /// <summary>
@@ -852,27 +852,40 @@ namespace FentaRen.PlugIns.Ladders
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21)",
                 li.LadderID, li.InspectionDate, li.InspectedBy, li.Comments, li.bHeatSensors, li.bRungsSnug, li.bBoltsRivets, li.bWelds, li.bBeams,
                 li.bButtSpurs, li.bHalyard, li.bRoofHooks, li.bRungsWear, li.bNoCorrosion, li.bSlideAreas, li.bNoLossOfGloss, li.bPawls, li.bWireRope,
-                li.bLabels, li.bClean, li.bDiagonalBrace, li.bHingeAssembly);
+                li.bLabels, li.bClean, li.bDiagonalBrace, li.bHingeAssembly) != -1;
         }
 
         public bool InsertLadderType(string sLadderType)
         {
-            return ExecuteParameterSQL("INSERT INTO LadderTypes (LadderType) VALUES (@p0)", sLadderType);
+            return ExecuteParameterSQL("INSERT INTO LadderTypes (LadderType) VALUES (@p0)", sLadderType) != -1;
         }
 
         public bool InsertLadderFileCaption(int iFileID, string sCaption)
         {
-            return ExecuteParameterSQL("INSERT INTO LadderFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption);
+            return ExecuteParameterSQL("INSERT INTO LadderFileCaptions (FileID, Caption) VALUES (@p0, @p1)", iFileID, sCaption) != -1;
         }
 
         public bool UpdateLadderFileCaption(int iFileID, string sCaption)
         {
-            return ExecuteParameterSQL("UPDATE LadderFileCaptions SET Caption = @p0 WHERE FileID = @p1", sCaption, iFileID);
+            return ExecuteParameterSQL("UPDATE LadderFileCaptions SET Caption = @p0 WHERE FileID = @p1", sCaption, iFileID) != -1;
         }
 
         public bool DeleteLadderFileCaption(int iFileID)
         {
-            return ExecuteParameterSQL("DELETE FROM LadderFileCaptions WHERE FileID = @p0", iFileID);
+            return ExecuteParameterSQL("DELETE FROM LadderFileCaptions WHERE FileID = @p0", iFileID) != -1;
+        }
+
+        /// <summary>
+        /// Sets the date of the expiration items (ExpirationDateTracking's Products) of that name,
+        /// and adds one, with no days of notice and no notification group, when there is none.
+        /// </summary>
+        public bool SaveExpirationDate(string sItemName, string sDescription, string sLocation, DateTime dtExpirationDate)
+        {
+            int iRows = ExecuteParameterSQL("UPDATE Products SET ExpirationDate = @p0 WHERE ItemName = @p1", dtExpirationDate, sItemName);
+            if (iRows == 0)
+                iRows = ExecuteParameterSQL("INSERT INTO Products (ItemName, Description, Location, ExpirationDate, DaysNotice, NotificationGroupID) VALUES (@p0, @p1, @p2, @p3, 0, -1)",
+                    sItemName, sDescription, sLocation, dtExpirationDate);
+            return iRows != -1;
         }
 
         private object[] LadderValues(Ladder l)
@@ -888,12 +901,12 @@ namespace FentaRen.PlugIns.Ladders
 
         /// <summary>
         /// Runs one write with its values as parameters @p0, @p1, … in the order given. OleDb
-        /// binds by position, so there the markers become ?. Returns false, after a message box,
-        /// if the statement throws.
+        /// binds by position, so there the markers become ?. Returns the number of rows it
+        /// touched, or -1, after a message box, if the statement throws.
         /// </summary>
-        private bool ExecuteParameterSQL(string sSQL, params object[] values)
+        private int ExecuteParameterSQL(string sSQL, params object[] values)
         {
-            bool bSuccess = true;
+            int iRows = -1;
 
             try
             {
@@ -906,7 +919,7 @@ namespace FentaRen.PlugIns.Ladders
                         sqlcmd.CommandTimeout = 30;
                         for (int i = 0; i < values.Length; i++)
                             sqlcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                        sqlcmd.ExecuteNonQuery();
+                        iRows = sqlcmd.ExecuteNonQuery();
                     }
                 }
                 else if (bIsMySQL)
@@ -916,7 +929,7 @@ namespace FentaRen.PlugIns.Ladders
                         mySQLcmd.CommandTimeout = 600;
                         for (int i = 0; i < values.Length; i++)
                             mySQLcmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                        mySQLcmd.ExecuteNonQuery();
+                        iRows = mySQLcmd.ExecuteNonQuery();
                     }
                 }
                 else
@@ -927,17 +940,16 @@ namespace FentaRen.PlugIns.Ladders
                         oledbCmd.CommandTimeout = 30;
                         for (int i = 0; i < values.Length; i++)
                             oledbCmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                        oledbCmd.ExecuteNonQuery();
+                        iRows = oledbCmd.ExecuteNonQuery();
                     }
                 }
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
-                bSuccess = false;
             }
 
-            return bSuccess;
+            return iRows;
         }
         #endregion
     }

@@ -19,9 +19,9 @@ namespace FentaRen.Tests
             db.Execute("DELETE FROM Ladders; DELETE FROM LadderInspections; DELETE FROM LadderTypes; DELETE FROM LadderFileCaptions; DELETE FROM NFIRSSettings");
         }
 
-        private Form OpenLadders()
+        private Form OpenLadders(bool bExpirationDateTrackingInstalled = false)
         {
-            return Screens.Open(Dll, Ns + "LadderInspectionsFrm", db.Connection, db.CWD, false);
+            return Screens.Open(Dll, Ns + "LadderInspectionsFrm", db.Connection, db.CWD, bExpirationDateTrackingInstalled);
         }
 
         private static void Click(Form frm, string sButton)
@@ -154,6 +154,30 @@ namespace FentaRen.Tests
             frm.Close();
             Assert.Equal("L-B", db.Scalar("SELECT LadderName FROM Ladders"));
             Assert.Equal(db.Scalar("SELECT ID FROM Ladders"), db.Scalar("SELECT LadderID FROM LadderInspections"));
+        }
+
+        [Fact]
+        public void EndOfServiceDateIsKeptAsTheExpirationDateWithExpirationDateTracking()
+        {
+            db.Execute("DELETE FROM Products");
+            db.Execute("INSERT INTO LadderTypes (LadderType) VALUES ('Roof')");
+            db.Execute("INSERT INTO Ladders (LadderName, Type, Length) SELECT 'R-16', ID, 16 FROM LadderTypes");
+            bool[] abInstalled = { false, true, true };
+            for (int i = 0; i < abInstalled.Length; i++)
+            {
+                Form frm = OpenLadders(abInstalled[i]);
+                Select(frm, "lvLadders", 0);
+                DateTimePicker dtpEndOfServiceDate = Screens.Find<DateTimePicker>(frm, "dtpEndOfServiceDate");
+                dtpEndOfServiceDate.Value = new DateTime(2031, 1, i + 1);
+                dtpEndOfServiceDate.Checked = true;
+                Click(frm, "tsbSave");
+                frm.Close();
+                if (i == 0)
+                    Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            }
+
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            Assert.Equal(new DateTime(2031, 1, 3), db.Scalar("SELECT ExpirationDate FROM Products WHERE ItemName = 'Roof R-16'"));
         }
     }
 }
