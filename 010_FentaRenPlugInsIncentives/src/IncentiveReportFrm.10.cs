@@ -14,7 +14,6 @@ using iTextSharp.text.pdf;
 using MySql.Data.MySqlClient;
 
 using FentaRen.Logging;
-using FentaRen.Data;
 
 using FentaRen.AppSettings;
 

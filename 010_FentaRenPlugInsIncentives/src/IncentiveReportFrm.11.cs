@@ -4,13 +4,10 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using FentaRen.RadioLogging;
 using System.Drawing.Printing;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
 using System.Runtime.InteropServices;
-using FentaRen.FireGroundDB;
-using FentaRen.CommonUI;
 using FentaRen.AppSettings;
 
 namespace FentaRen.PlugIns.Incentives

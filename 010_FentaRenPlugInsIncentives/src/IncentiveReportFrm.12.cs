@@ -7,7 +7,7 @@ using Microsoft.Win32;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using MySql.Data.MySqlClient;
-using AppSettings;
+using FentaRen.AppSettings;
 using System.Net.Mail;
 using NetSpell.SpellChecker;
 using NetSpell.SpellChecker.Dictionary;

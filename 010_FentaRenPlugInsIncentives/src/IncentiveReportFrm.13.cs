@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using System.Net.Mail;
 
 
-using AppSettings;
-using Emailsender;
+using FentaRen.AppSettings;
+using FentaRen.Emailsender;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.xml;

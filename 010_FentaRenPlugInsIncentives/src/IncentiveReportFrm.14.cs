@@ -10,8 +10,6 @@ using iTextSharp.text.pdf;
 
 using NetSpell.SpellChecker;
 
-using FentaRen.CommonCode;
-using FentaRen.PlugIns.CommonVariables;
 
 namespace FentaRen.PlugIns.Incentives
 {

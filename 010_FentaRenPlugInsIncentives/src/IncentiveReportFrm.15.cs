@@ -9,7 +9,7 @@ using NetSpell.SpellChecker.Forms;
 using System.Resources;
 using System.Data;
 using System.Windows.Forms.VisualStyles;
-using AppSettings;
+using FentaRen.AppSettings;
 
 namespace FentaRen.PlugIns.Incentives
 {

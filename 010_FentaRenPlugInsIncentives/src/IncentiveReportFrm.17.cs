@@ -11,12 +11,8 @@ using iTextSharp;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.util;
-using AppManager;
 
-using FentaRen.PlugIns.NFIRS;
 
-using StationInformation;
-using UserInformation;
 using System;
 using System.Data;
 using System.Drawing;
@@ -39,7 +35,6 @@ using System.util;
 
 using System.Xml.Schema;
 
-using ThumbnailControls;
 using System.Net.Mail;
 
 

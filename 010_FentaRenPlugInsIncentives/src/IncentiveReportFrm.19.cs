@@ -751,7 +751,7 @@ namespace FentaRen.PlugIns.Incentives
             lnklblPointBoroPointsReport.TabIndex = 123;
             lnklblPointBoroPointsReport.TabStop = true;
             lnklblPointBoroPointsReport.Text = "Hour Points Report";
-            lnklblPointBoroPointsReport.LinkClicked += lnklblPointBoroPointsReport_LinkClicked;
+            lnklblPointBoroPointsReport.LinkClicked += lnklblSeltaRaPointsReport_LinkClicked;
             // 
             // lnklblSCBAUseReport
             // 

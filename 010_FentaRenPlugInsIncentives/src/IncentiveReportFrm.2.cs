@@ -4,9 +4,6 @@ using System.Windows.Forms;
 
 using System.Text;
 
-using FentaRen.FileUtilities;
-using FentaRen.Utilities;
-using FentaRen.DatabaseClasses;
 using FentaRen.AppSettings;
 
 namespace FentaRen.PlugIns.Incentives

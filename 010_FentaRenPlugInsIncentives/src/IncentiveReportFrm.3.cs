@@ -9,9 +9,10 @@ using MySql.Data.MySqlClient;
 // My stuff
 using FentaRen;
 using System.Diagnostics;
-using AppSettings;
-using Emailsender;
+using FentaRen.AppSettings;
+using FentaRen.Emailsender;
 using FentaRen.Logging;
+using FentaRen.PlugIns.PrePlanning;
 using System.Text;
 using System.IO;
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
+using FentaRen.PlugIns.PrePlanning;
 namespace FentaRen.PlugIns.Incentives
 {
 	public partial class IncentiveReportFrm : System.Windows.Forms.Form

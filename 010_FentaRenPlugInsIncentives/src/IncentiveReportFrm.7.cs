@@ -11,7 +11,6 @@ using iTextSharp;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Resources;
-using FentaRen.Common;
 
 
 namespace FentaRen.PlugIns.Incentives

@@ -6,7 +6,6 @@ using iTextSharp.text.pdf;
 using iTextSharp.text;
 
 using FentaRen.AppSettings;
-using FentaRen.ThumbnailList;
 
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;

@@ -1,6 +1,3 @@
-using FentaRen.Controllers;
-using FentaRen.FireDepartmentDB;
-using FentaRen.Interfaces;
 using FentaRen.PlugIns;
 using FentaRen.PlugIns.Incentives;
 using iTextSharp.text;

@@ -99,7 +99,7 @@ namespace FentaRen.PlugIns.Incentives
         private System.Windows.Forms.ComboBox cbAlarmBoxZone;
         private System.Windows.Forms.TextBox tblblapparatus;
         private System.Windows.Forms.ComboBox cbApparatus;
-        private System.Windows.Forms.LinkLabel lnklblSeltaRaPointsReport;
+        private System.Windows.Forms.LinkLabel lnklblPointBoroPointsReport;
         private System.Windows.Forms.LinkLabel lnklblSCBAUseReport;
         private System.Windows.Forms.TextBox tblblCallType;
         private System.Windows.Forms.ComboBox cbIncidentType;
@@ -335,7 +335,7 @@ namespace FentaRen.PlugIns.Incentives
 
             if (!(myDB.IsCustomForSeltaRa()))
             {
-                lnklblSeltaRaPointsReport.Visible = false;
+                lnklblPointBoroPointsReport.Visible = false;
             }
 
             if (!myAppSettings.UseNFIRS)

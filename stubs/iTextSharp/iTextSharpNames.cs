@@ -45,3 +45,16 @@ namespace iTextSharp.text.pdf
         }
     }
 }
+
+namespace iTextSharp.text.pdf
+{
+    /// <summary>
+    /// iTextSharp's CMYKColor, which the package spells CmykColor.
+    /// </summary>
+    public class CMYKColor : CmykColor
+    {
+        public CMYKColor(float fCyan, float fMagenta, float fYellow, float fBlack) : base(fCyan, fMagenta, fYellow, fBlack)
+        {
+        }
+    }
+}
