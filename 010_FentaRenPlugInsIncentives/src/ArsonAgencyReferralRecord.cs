@@ -2,9 +2,10 @@ namespace FentaRen.PlugIns.Incentives
 {
     /// <summary>
     /// The agency an arson was referred to (block B of the arson module); bAgency is false when
-    /// it was referred to none.
+    /// it was referred to none. For the NFIRS file it carries the incident key of NFIRSRecord and
+    /// builds its line as the other arson records do.
     /// </summary>
-    public class ArsonAgencyReferralRecord
+    public class ArsonAgencyReferralRecord : NFIRSRecord
     {
         public bool bAgency;
         public string sAgencyName = string.Empty;
@@ -22,5 +23,18 @@ namespace FentaRen.PlugIns.Incentives
         public string sAgencyORI = string.Empty;
         public string sAgencyFID = string.Empty;
         public string sAgencyFDID = string.Empty;
+        public string TransactionType = string.Empty;
+        public string Output = string.Empty;
+
+        /// <summary>
+        /// Builds the arson agency referral record (1910) that follows the arson record.
+        /// </summary>
+        public void BuildArsonAgencyReferral()
+        {
+            Output = FDID + "^" + FDState + "^" + AlarmDate + "^" + IncidentNumber + "^" + ExposureNumber + "^1910^" + TransactionType + "^" +
+                sAgencyName + "^" + sAgencyStreetNumber + "^" + sAgencyStreetPrefix + "^" + sAgencyStreet + "^" + sAgencyStreetType + "^" +
+                sAgencyStreetSuffix + "^" + sAgencyAptNumber + "^" + sAgencyCity + "^" + sAgencyState + "^" + sAgencyZip + "^" + sAgencyPhoneNumber + "^" +
+                sAgencyCaseNumber + "^" + sAgencyORI + "^" + sAgencyFID + "^" + sAgencyFDID + "^";
+        }
     }
 }

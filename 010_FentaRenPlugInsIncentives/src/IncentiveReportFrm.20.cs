@@ -622,7 +622,7 @@ namespace FentaRen.PlugIns.Incentives
         }
 
         /// <summary>
-        /// Alarm to in service, in seconds, counted as GetResponseSeconds counts.
+        /// Alarm to in service, in minutes, counted as GetResponseSeconds counts.
         /// </summary>
         private bool GetLengthMinutes(CallRecord call, ref int iSeconds, bool bIgnoreIdenticalTimes)
         {
@@ -630,7 +630,7 @@ namespace FentaRen.PlugIns.Incentives
                 return false;
             if (bIgnoreIdenticalTimes && call.m_iAlarmTime == call.m_iInServiceTime)
                 return false;
-            iSeconds = GetTimeDifference(call.m_dtAlarmDate, call.m_iAlarmTime, call.m_iAlarmSeconds, call.m_dtInServiceDate, call.m_iInServiceTime, 0);
+            iSeconds = GetTimeDifference(call.m_dtAlarmDate, call.m_iAlarmTime, call.m_iAlarmSeconds, call.m_dtInServiceDate, call.m_iInServiceTime, 0) / 60;
             return true;
         }
 

@@ -107,19 +107,23 @@ namespace FentaRen.PlugIns.Incentives
                 }
                 else
                 {
-                    ProcessStartInfo OpenPDF = new ProcessStartInfo(sAdobeExe, "\"" + CreateCallsAtLocationPDF() + "\"");
+                    // Without Acrobat the PDF opens in the program the system opens PDF files with;
+                    // a viewer that cannot start is logged.
+                    ProcessStartInfo OpenPDF = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + CreateCallsAtLocationPDF() + "\"") : new ProcessStartInfo(CreateCallsAtLocationPDF());
                     Process ClientPDF = new Process();
                     ClientPDF.StartInfo = OpenPDF;
-                    ClientPDF.Start();
+                    try { ClientPDF.Start(); }
+                    catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                 }
             }
             else if (myReportMode == ReportMode.BLANK)
             {
                 // -1 is passed as the call ID for the blank form.
-                ProcessStartInfo OpenPDF = new ProcessStartInfo(sAdobeExe, "\"" + CreateIncidentPDF(-1) + "\"");
+                ProcessStartInfo OpenPDF = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + CreateIncidentPDF(-1) + "\"") : new ProcessStartInfo(CreateIncidentPDF(-1));
                 Process ClientPDF = new Process();
                 ClientPDF.StartInfo = OpenPDF;
-                ClientPDF.Start();
+                try { ClientPDF.Start(); }
+                catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
             }
             else if (myReportMode == ReportMode.LOSAP)
             {
@@ -546,10 +550,11 @@ namespace FentaRen.PlugIns.Incentives
                             throw new Exception("Could not create Image File Path, or part of the path name was invalid: " + sDirectoryOnly);
                         }
                         File.Move(sTempPathFile, sFullPath.ToString());
-                        ProcessStartInfo OpenPDF = new ProcessStartInfo(sAdobeExe, "\"" + sFullPath.ToString() + "\"");
+                        ProcessStartInfo OpenPDF = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + sFullPath.ToString() + "\"") : new ProcessStartInfo(sFullPath.ToString());
                         Process ClientPDF = new Process();
                         ClientPDF.StartInfo = OpenPDF;
-                        ClientPDF.Start();
+                        try { ClientPDF.Start(); }
+                        catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                         Cursor.Current = Cursors.Default;
                     }
                     catch (DocumentException de)
@@ -595,17 +600,19 @@ namespace FentaRen.PlugIns.Incentives
                     bFullNFIRS = true;
                 if (bFullNFIRS)
                 {
-                    ProcessStartInfo OpenPDF = new ProcessStartInfo(sAdobeExe, "\"" + CreateNFIRSIncidentPDF(iCallID) + "\"");
+                    ProcessStartInfo OpenPDF = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + CreateNFIRSIncidentPDF(iCallID) + "\"") : new ProcessStartInfo(CreateNFIRSIncidentPDF(iCallID));
                     Process ClientPDF = new Process();
                     ClientPDF.StartInfo = OpenPDF;
-                    ClientPDF.Start();
+                    try { ClientPDF.Start(); }
+                    catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                 }
                 else
                 {
-                    ProcessStartInfo OpenPDF = new ProcessStartInfo(sAdobeExe, "\"" + CreateIncidentPDF(iCallID) + "\"");
+                    ProcessStartInfo OpenPDF = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + CreateIncidentPDF(iCallID) + "\"") : new ProcessStartInfo(CreateIncidentPDF(iCallID));
                     Process ClientPDF = new Process();
                     ClientPDF.StartInfo = OpenPDF;
-                    ClientPDF.Start();
+                    try { ClientPDF.Start(); }
+                    catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                 }
             }
             else if (myReportMode == ReportMode.GOOGLEMAP)
@@ -4266,10 +4273,11 @@ namespace FentaRen.PlugIns.Incentives
                     // PDF file is still created.
                     if (myReportMode != ReportMode.YEARSUMMARY || (myReportMode == ReportMode.YEARSUMMARY && sYear.Length > 0))
                     {
-                        ProcessStartInfo OpenPDF = new ProcessStartInfo(sAdobeExe, "\"" + sFullPath.ToString() + "\"");
+                        ProcessStartInfo OpenPDF = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + sFullPath.ToString() + "\"") : new ProcessStartInfo(sFullPath.ToString());
                         Process ClientPDF = new Process();
                         ClientPDF.StartInfo = OpenPDF;
-                        ClientPDF.Start();
+                        try { ClientPDF.Start(); }
+                        catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
                     }
                 }
                 catch (DocumentException de)

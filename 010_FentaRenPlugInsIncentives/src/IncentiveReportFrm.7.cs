@@ -222,10 +222,11 @@ namespace FentaRen.PlugIns.Incentives
 
                 // The path is wrapped in quotes so folders with spaces arrive as one argument to
                 // the viewer.
-                ProcessStartInfo st = new ProcessStartInfo(sAdobeExe, "\"" + sbFile.ToString() + "\"");
+                ProcessStartInfo st = sAdobeExe.Length > 0 ? new ProcessStartInfo(sAdobeExe, "\"" + sbFile.ToString() + "\"") : new ProcessStartInfo(sbFile.ToString());
                 Process pr = new Process();
                 pr.StartInfo = st;
-                pr.Start();
+                try { pr.Start(); }
+                catch (Exception ex) { LogFile.WriteLog(m_sCWD, ex.ToString()); }
             }
             catch (DocumentException de)
             {

@@ -81,7 +81,8 @@ namespace FentaRen.PlugIns.Incentives
         }
 
         /// <summary>
-        /// A call from a row of the calls query, read as GetCallRecords reads it: a missing time is
+        /// A call from a row of the calls query, read as GetMutualAidCalls reads it (the incident
+        /// type is its description, which the reports print after its number): a missing time is
         /// -1, and a missing en route, arrival or in service date is the alarm date, or the next
         /// day when the time is earlier than the alarm time.
         /// </summary>
@@ -108,7 +109,7 @@ namespace FentaRen.PlugIns.Incentives
             return new CallRecord(iCallID, dtCallDate, iCallTime, Convert.ToInt32(dr["CallTypeID"]), RowText(dr, "Type"), RowNumber(dr, "LOSAPType", -1),
                 GetNumAttendees(iCallID), listAttendees, RowNumber(dr, "CallIncidentNumber", 0), RowNumber(dr, "IncidentTypeID", -1), RowText(dr, "CallDescription"),
                 RowNumber(dr, "LocationID", -1), RowReal(dr, "Latitude", 0.0), RowReal(dr, "Longitude", 0.0), RowText(dr, "LocationName"),
-                RowText(dr, "Code") + " - " + RowText(dr, "NFIRSCode"), RowText(dr, "County"), iInServiceTime, RowNumber(dr, "PrimaryAction", 0),
+                RowText(dr, "NFIRSCode"), RowText(dr, "County"), iInServiceTime, RowNumber(dr, "PrimaryAction", 0),
                 RowNumber(dr, "SecondaryAction", 0), RowNumber(dr, "OtherAction1", 0), RowNumber(dr, "OtherAction2", 0), iArrivalTime, RowNumber(dr, "MutualAid", 0),
                 RowDate(dr, "PreparedDate", DateTime.MinValue), RowNumber(dr, "PreparedBy", -1), iEnRouteTime, RowNumber(dr, "OfficerInChargeID", -1),
                 RowNumber(dr, "BillingPartyID", -1), RowReal(dr, "LocLat", 0.0), RowReal(dr, "LocLong", 0.0), sBoxOrAlarm, RowNumber(dr, "StationAssignmentID", -1),
@@ -266,6 +267,113 @@ namespace FentaRen.PlugIns.Incentives
                 bSuccess = false;
             }
             return bSuccess;
+        }
+
+        /// <summary>
+        /// The call's fire module as the NFIRS file's fire record (1100) and its equipment and
+        /// mobile property; the coded lists are written as stored ("1;3;"). Returns false when the
+        /// call has no fire module.
+        /// </summary>
+        public bool GetFireRecord(ref NFIRSFireRecord fire, int iCallID)
+        {
+            bool bRetVal = false;
+            try
+            {
+                DataRow dr = GetFirstRow("NFIRSFire", iCallID);
+                if (dr != null)
+                {
+                    bRetVal = true;
+                    fire.bNotResidential = RowFlag(dr, "NotResidential");
+                    fire.bLessThanOneAcre = RowFlag(dr, "LessThanOneAcre");
+                    fire.bConfinedToOrigin = RowFlag(dr, "FireSpreadConfinedToObjectOfOrigin");
+                    fire.bNoEquipmentInvolved = RowFlag(dr, "EquipmentInvolvedNone");
+                    fire.bNoMobilePropertyInvolved = RowFlag(dr, "MobilePropertyInvolvedNone");
+                    fire.iNumResidentialUnits = RowNumber(dr, "NumResidentialLivingUnits", -1);
+                    fire.iNumBldgsInvolved = RowNumber(dr, "NumBuildingsInvolved", -1);
+                    fire.iAcresBurned = (int)RowReal(dr, "AcresBurned", -1);
+                    fire.sOnSiteMaterials = JoinCodes(new List<string> { RowText(dr, "OnSiteMaterial1"), RowText(dr, "OnSiteMaterial2"), RowText(dr, "OnSiteMaterial3") });
+                    fire.sMaterialStorageUse = JoinCodes(new List<string> { RowText(dr, "OnSiteStorateUse1"), RowText(dr, "OnSiteStorateUse2"), RowText(dr, "OnSiteStorateUse3") });
+                    fire.sAreaOfOrigin = RowText(dr, "AreaOfFireOrigin");
+                    fire.sHeatSource = RowText(dr, "HeatSource");
+                    fire.sItemFirstIgnited = RowText(dr, "ItemFirstIgnited");
+                    fire.sTypeOfMaterial = RowText(dr, "TypeOfMaterialFirstIgnited");
+                    fire.sCauseOfIgnition = RowText(dr, "CauseOfIgnition");
+                    fire.sContributedToIgnitionFactors = RowText(dr, "FactorsContributingToIgnition");
+                    fire.sHumanFactors = RowText(dr, "HumanFactors");
+                    fire.iAge = RowNumber(dr, "EstimatedAgeOfPersonInvolved", -1);
+                    // NFIRS gender codes: 1 male, 2 female; none when no person is entered.
+                    fire.sGender = RowFlag(dr, "IsMale") ? "1" : (fire.iAge != -1 ? "2" : "");
+                    fire.sEquipmentInvolved = RowText(dr, "EquipmentInvolvedInIgnition");
+                    fire.sMobilePropertyInvolved = RowText(dr, "MobilePropertyInvolved");
+                    fire.sSuppressionFactors = RowText(dr, "FireSuppressionFactors");
+                    int.TryParse(RowText(dr, "EquipmentInvolvedYear"), out fire.iEquipmentYear);
+                    fire.sEquipmentBrand = RowText(dr, "EquipmentInvolvedBrand");
+                    fire.sEquipmentModel = RowText(dr, "EquipmentInvolvedModel");
+                    fire.sEquipmentSerialNumber = RowText(dr, "EquipmentInvolvedSerialNumber");
+                    fire.sEquipmentPortability = RowFlag(dr, "EquipmentInvolvedPortable") ? "1" : "2";
+                    fire.sEquipmentPower = RowText(dr, "EquipmentInvolvedPowerSource");
+                    int.TryParse(RowText(dr, "MobilePropertyYear"), out fire.iMobileYear);
+                    fire.sMobileLicense = RowText(dr, "MobilePropertyLicensePlateNumber");
+                    fire.sMobileMake = RowText(dr, "MobilePropertyMake");
+                    fire.sMobileModel = RowText(dr, "MobilePropertyModel");
+                    fire.sMobileState = RowText(dr, "MobilePropertyIssuedByState");
+                    fire.sMobileType = RowText(dr, "MobilePropertyType");
+                    fire.sMobileVIN = RowText(dr, "MobilePropertyMobileVIN");
+                    if (fire.iEquipmentYear == 0)
+                        fire.iEquipmentYear = -1;
+                    if (fire.iMobileYear == 0)
+                        fire.iMobileYear = -1;
+                }
+            }
+            catch (Exception objException)
+            {
+                MessageBox.Show(objException.Message);
+                bRetVal = false;
+            }
+            return bRetVal;
+        }
+
+        /// <summary>
+        /// The call's persons involved and owners as the NFIRS file's records (1050, 1055), owners
+        /// first.
+        /// </summary>
+        public bool GetIncidentInvolvedPersonsRecords(ref List<NFIRSIncidentPersonInvolvedRecord> listPersons, int iCallID)
+        {
+            bool bRetVal = true;
+            try
+            {
+                foreach (DataRow dr in GetTable("SELECT * FROM NFIRSPersonInvolved WHERE CallID = @p0 ORDER BY IsOwner DESC, ID", "NFIRSPersonInvolved", iCallID).Rows)
+                {
+                    NFIRSIncidentPersonInvolvedRecord person = new NFIRSIncidentPersonInvolvedRecord();
+                    person.iPersonSequenceNumber = RowNumber(dr, "SequenceNumber", -1);
+                    person.bIsOwner = RowFlag(dr, "IsOwner");
+                    person.sNamePrefix = RowText(dr, "Title");
+                    person.sFirstName = RowText(dr, "FirstName");
+                    person.sMI = RowText(dr, "MI");
+                    person.sLastName = RowText(dr, "LastName");
+                    person.sNameSuffix = RowText(dr, "Suffix");
+                    person.sBusinessName = RowText(dr, "BusinessName");
+                    person.sPhone = RowText(dr, "Phone");
+                    person.sStreetNumber = RowText(dr, "StreetNumber");
+                    person.sStreetPrefix = RowText(dr, "StreetPrefix");
+                    person.sStreetName = RowText(dr, "StreetName");
+                    person.sStreetType = RowText(dr, "StreetType");
+                    person.sStreetSuffix = RowText(dr, "StreetSuffix");
+                    person.sPOBox = RowText(dr, "POBox");
+                    person.sApt = RowText(dr, "Apt");
+                    person.sCity = RowText(dr, "City");
+                    person.sState = RowText(dr, "State");
+                    if (!int.TryParse(RowText(dr, "Zip"), out person.iZip))
+                        person.iZip = -1;
+                    listPersons.Add(person);
+                }
+            }
+            catch (Exception objException)
+            {
+                MessageBox.Show(objException.Message);
+                bRetVal = false;
+            }
+            return bRetVal;
         }
 
         /// <summary>
