@@ -871,6 +871,8 @@ namespace FentaRen.PlugIns.Incentives
             try
             {
                 DataRow dr = GetFirstRow("NFIRSStructureFire", iCallID);
+                // False when the call has no such module: the NFIRS export writes only the ones it has.
+                bRetVal = dr != null;
                 if (dr != null)
                 {
                     structureFire.sStructureType = RowText(dr, "StructureType");
@@ -1011,6 +1013,7 @@ namespace FentaRen.PlugIns.Incentives
             try
             {
                 DataRow dr = GetFirstRow("NFIRSHazMat", iCallID);
+                bRetVal = dr != null;
                 if (dr != null)
                 {
                     hazMat.sReleasedFrom = RowText(dr, "ReleasedFrom");
@@ -1124,6 +1127,7 @@ namespace FentaRen.PlugIns.Incentives
             try
             {
                 DataRow dr = GetFirstRow("NFIRSWildlandFire", iCallID);
+                bRetVal = dr != null;
                 if (dr != null)
                 {
                     wildland.dLatitude = RowReal(dr, "Latitude", 0);
@@ -1294,6 +1298,7 @@ namespace FentaRen.PlugIns.Incentives
             try
             {
                 DataRow dr = GetFirstRow("NFIRSArson", iCallID);
+                bRetVal = dr != null;
                 if (dr != null)
                 {
                     arson.sCaseStatus = RowText(dr, "CaseStatus");
@@ -1328,6 +1333,7 @@ namespace FentaRen.PlugIns.Incentives
             try
             {
                 DataRow dr = GetFirstRow("NFIRSAgencyReferrral", iCallID);
+                bRetVal = dr != null;
                 agency.bAgency = dr != null;
                 if (dr != null)
                 {
