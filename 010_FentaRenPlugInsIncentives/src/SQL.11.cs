@@ -177,16 +177,7 @@ namespace FentaRen.PlugIns.Incentives
         /// </summary>
         public int CheckForCallInvoices(int iInvoiceLineItemID)
         {
-            int iReturnValue = -1;
-            try
-            {
-                iReturnValue = GetTable("SELECT ID FROM CallInvoiceLineItems WHERE InvoiceLineItemID = @p0", "CallInvoiceLineItems", iInvoiceLineItemID).Rows.Count > 0 ? 1 : 0;
-            }
-            catch (Exception objException)
-            {
-                MessageBox.Show(objException.Message);
-            }
-            return iReturnValue;
+            return CheckForRows("SELECT ID FROM CallInvoiceLineItems WHERE InvoiceLineItemID = @p0", "CallInvoiceLineItems", iInvoiceLineItemID);
         }
     
         private string m_sError = string.Empty;
@@ -233,6 +224,15 @@ namespace FentaRen.PlugIns.Incentives
                 bRetVal = false;
             }
             return bRetVal;
+        }
+
+        /// <summary>
+        /// DateTime.MinValue, the classes' mark of a date not known, is stored as NULL, which the
+        /// readers turn back into DateTime.MinValue.
+        /// </summary>
+        private object DateOrNull(DateTime dt)
+        {
+            return dt == DateTime.MinValue ? (object)DBNull.Value : dt;
         }
 
         /// <summary>
@@ -285,12 +285,12 @@ namespace FentaRen.PlugIns.Incentives
                 "PreparedDate, PreparedBy, OfficerInChargeID, BillingPartyID, BoxOrAlarm, LegalDescription, NumMutualAidDepartments, NumMutualAidApparatus, NumMutualAidPersonnel, ExportedToNFIRS) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24, @p25, @p26, " +
                 "@p27, @p28, @p29, @p30, @p31, @p32, @p33, @p34, @p35, @p36, @p37, @p38, @p39, @p40, @p41, @p42, @p43)",
-                call.iCallID, call.dtAlarmDate.Date, call.iAlarmTime, call.dtEnRouteDate.Date, call.iEnRouteTime, call.dtArrivalDate.Date, call.iArrivalTime,
-                call.dtInServiceDate.Date, call.iInServiceTime, call.dtInQuartersDate.Date, call.iInQuartersTime, call.iCallTypeID, call.iCallIncidentNumber,
+                call.iCallID, DateOrNull(call.dtAlarmDate.Date), call.iAlarmTime, DateOrNull(call.dtEnRouteDate.Date), call.iEnRouteTime, DateOrNull(call.dtArrivalDate.Date),
+                call.iArrivalTime, DateOrNull(call.dtInServiceDate.Date), call.iInServiceTime, DateOrNull(call.dtInQuartersDate.Date), call.iInQuartersTime, call.iCallTypeID, call.iCallIncidentNumber,
                 call.iIncidentTypeID, call.sDescription, call.iLocationID, call.iStationAssignmentID, call.sStreetNumber, call.sStreetPrefix, call.sStreetName,
                 call.sStreetType, call.sStreetSuffix, call.sApt, call.sCity, bAustralia ? LimitText(Convert3LetterTo2LetterAustralianState(call.sState), 2) : call.sState,
                 call.sZip, call.sCounty, call.dLatitude, call.dLongitude, call.iPrimaryAction, call.iSecondaryAction, call.iOtherAction1, call.iOtherAction2,
-                call.iMutualAid, call.dtPreparedDate, call.iPreparedBy, call.iOfficerInChargeID, call.iBillingPartyID, call.sAlarmBoxZone, call.sLegalDescription,
+                call.iMutualAid, DateOrNull(call.dtPreparedDate), call.iPreparedBy, call.iOfficerInChargeID, call.iBillingPartyID, call.sAlarmBoxZone, call.sLegalDescription,
                 call.iMutualAidDepartments, call.iMutualAidApparatus, call.iMutualAidPersonnel, false);
         }
 
@@ -343,10 +343,9 @@ namespace FentaRen.PlugIns.Incentives
                 "PrimaryInsurance, SecondaryInsurance, EnRouteHospital, ArriveHospital) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, " +
                 "@p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22, @p23, @p24, @p25)",
                 iCallID, info.PatientNumber, info.PatientName, info.PatientAddress, info.PatientCity, info.PatientState, info.PatientZip, info.PatientPhone, info.Sex,
-                info.DOB == DateTime.MinValue ? (object)DBNull.Value : info.DOB, info.Transported, info.Destination, info.Treatment, info.Allergies, info.Medications,
+                DateOrNull(info.DOB), info.Transported, info.Destination, info.Treatment, info.Allergies, info.Medications,
                 info.History, info.Equipment, info.Comments, info.HealthCareNumber, info.NextOfKin, info.NOKRelationship, info.NOKAddressPhone, info.PrimaryInsurance,
-                info.SecondaryInsurance, info.EnRouteHospital == DateTime.MinValue ? (object)DBNull.Value : info.EnRouteHospital,
-                info.ArriveHospital == DateTime.MinValue ? (object)DBNull.Value : info.ArriveHospital);
+                info.SecondaryInsurance, DateOrNull(info.EnRouteHospital), DateOrNull(info.ArriveHospital));
             foreach (VitalSign vs in info.listVitalSigns)
             {
                 bRetVal &= ExecuteWithValues("INSERT INTO VitalSigns (CallID, PatientNumber, VSHour, VSMinute, Pulse, BP, Respiratory, AVPU, Skin, Pupils, SpO2, Glucose) " +
@@ -485,6 +484,73 @@ namespace FentaRen.PlugIns.Incentives
             {
                 MessageBox.Show(objException.Message);
             }
+        }
+        /// <summary>
+        /// 1 when some query row is found, 0 when none is, -1 (with the message shown) on an error.
+        /// </summary>
+        private int CheckForRows(string sSQL, string sTable, params object[] values)
+        {
+            int iReturnValue = -1;
+            try
+            {
+                iReturnValue = GetTable(sSQL, sTable, values).Rows.Count > 0 ? 1 : 0;
+            }
+            catch (Exception objException)
+            {
+                MessageBox.Show(objException.Message);
+            }
+            return iReturnValue;
+        }
+
+        /// <summary>
+        /// Inserts the role when iRoleID is -1, otherwise renames it.
+        /// </summary>
+        public bool SaveRole(int iRoleID, string sRole)
+        {
+            return iRoleID == -1 ? ExecuteWithValues("INSERT INTO Roles (Role) VALUES (@p0)", sRole)
+                : ExecuteWithValues("UPDATE Roles SET Role = @p0 WHERE ID = @p1", sRole, iRoleID);
+        }
+
+        public bool DeleteRole(int iRoleID)
+        {
+            return ExecuteWithValues("DELETE FROM Roles WHERE ID = @p0", iRoleID);
+        }
+
+        /// <summary>
+        /// 1 when some attendee of a call had the role, 0 when none had, -1 on an error.
+        /// </summary>
+        public int CheckForCallsWithThisRole(int iRoleID)
+        {
+            return CheckForRows("SELECT CallHistoryID FROM CallHistory WHERE RoleID = @p0", "CallHistory", iRoleID);
+        }
+
+        /// <summary>
+        /// Inserts the call type when its m_iCallTypeID is -1, otherwise updates it.
+        /// </summary>
+        public bool SaveCallType(CallType ct)
+        {
+            object[] values = { ct.m_sType, ct.m_iPoints, ct.m_bIncludeInManHoursReport, ct.m_iLOSAPType, ct.m_iMaxPoints, ct.m_iIncidentRateType,
+                ct.m_dIncidentFlatRate, ct.m_dIncidentPerHourRate, ct.m_bIncidentRoundQuarter, ct.m_bIncidentRoundHour, ct.m_bIncidentRoundHalf,
+                ct.m_bNonEmergency, ct.m_bPreferredOverPersonnel, ct.m_iCallTypeID };
+            return ct.m_iCallTypeID == -1
+                ? ExecuteWithValues("INSERT INTO CallTypes (Type, Points, IncludeInManHoursReport, LOSAPType, MaxPoints, IncidentRateType, IncidentFlatRate, IncidentPerHourRate, " +
+                    "IncidentRoundQuarter, IncidentRoundHour, IncidentRoundHalf, NonEmergency, PreferredOverPersonnel) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)", values)
+                : ExecuteWithValues("UPDATE CallTypes SET Type = @p0, Points = @p1, IncludeInManHoursReport = @p2, LOSAPType = @p3, MaxPoints = @p4, IncidentRateType = @p5, " +
+                    "IncidentFlatRate = @p6, IncidentPerHourRate = @p7, IncidentRoundQuarter = @p8, IncidentRoundHour = @p9, IncidentRoundHalf = @p10, NonEmergency = @p11, " +
+                    "PreferredOverPersonnel = @p12 WHERE CallTypeID = @p13", values);
+        }
+
+        public bool DeleteCallType(int iCallTypeID)
+        {
+            return ExecuteWithValues("DELETE FROM CallTypes WHERE CallTypeID = @p0", iCallTypeID);
+        }
+
+        /// <summary>
+        /// 1 when some call has the type, 0 when none has, -1 on an error.
+        /// </summary>
+        public int CheckForCallsWithThisCallType(int iCallTypeID)
+        {
+            return CheckForRows("SELECT CallID FROM Calls WHERE CallTypeID = @p0", "Calls", iCallTypeID);
         }
     }
 }
