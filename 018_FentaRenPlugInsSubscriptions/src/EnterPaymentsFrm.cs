@@ -598,6 +598,7 @@ namespace FentaRen.PlugIns.Subscriptions
 					File.Move(sTextFileTmp, sbFile.ToString());
 
 					// Open it for viewing
+					if (sAdobeExe.Length > 0)
 					{
 						ProcessStartInfo startInfo = new ProcessStartInfo(sAdobeExe, "\"" + sbFile.ToString() + "\"");
 						Process process1 = new Process();

@@ -587,6 +587,56 @@ namespace FentaRen.PlugIns.Subscriptions
         }
 
         /// <summary>
+        /// Marks a location as a subscription member or not (Locations.SubscriptionMember, the
+        /// box that PrePlanning's EditLocationsFrm also shows).
+        /// </summary>
+        public bool UpdateSubscriptionMember(int iLocationID, bool bSubscriptionMember)
+        {
+            bool bRetVal = true;
+
+            try
+            {
+                CheckConnection();
+                if (bIsSQLServer)
+                {
+                    using (SqlCommand command = new SqlCommand("UPDATE Locations SET SubscriptionMember = @SubscriptionMember WHERE LocationID = @LocationID", m_dbSQLconn))
+                    {
+                        command.Parameters.AddWithValue("@SubscriptionMember", bSubscriptionMember);
+                        command.Parameters.AddWithValue("@LocationID", iLocationID);
+                        command.ExecuteNonQuery();
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlCommand command = new MySqlCommand("UPDATE Locations SET SubscriptionMember = @SubscriptionMember WHERE LocationID = @LocationID", m_MySQLconn))
+                    {
+                        command.Parameters.AddWithValue("@SubscriptionMember", bSubscriptionMember);
+                        command.Parameters.AddWithValue("@LocationID", iLocationID);
+                        command.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    // OleDb parameters are positional.
+                    using (OleDbCommand command = new OleDbCommand("UPDATE Locations SET SubscriptionMember = ? WHERE LocationID = ?", m_dbconn))
+                    {
+                        command.Parameters.AddWithValue("?", bSubscriptionMember);
+                        command.Parameters.AddWithValue("?", iLocationID);
+                        command.ExecuteNonQuery();
+                    }
+                }
+            }
+
+            catch (System.Exception e)
+            {
+                MessageBox.Show(e.Message);
+                bRetVal = false;
+            }
+
+            return bRetVal;
+        }
+
+        /// <summary>
         /// Every payment in the table, newest first, with an empty owner name. Rows are appended to
         /// the caller's list.
         /// </summary>
