@@ -358,7 +358,7 @@ namespace FentaRen
             int iExpired = -1;
             try
             {
-                DataSet dataset = GetDataSet("SELECT ExpirationDate, DaysNotice FROM ExpirationDates", "ExpirationDates");
+                DataSet dataset = GetDataSet("SELECT ExpirationDate, DaysNotice FROM Products", "Products");
                 iExpired = 0;
                 foreach (DataRow row in dataset.Tables[0].Rows)
                 {

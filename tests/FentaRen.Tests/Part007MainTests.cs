@@ -94,8 +94,6 @@ namespace FentaRen.Tests
         [Fact]
         public void DashboardShowsTheCountsFromTheDatabaseAndRoutesItsClicks()
         {
-            db.Execute("CREATE TABLE IF NOT EXISTS CallTypes (CallTypeID INT AUTO_INCREMENT PRIMARY KEY, Type VARCHAR(100))");
-            db.Execute("CREATE TABLE IF NOT EXISTS Calls (CallID INT AUTO_INCREMENT PRIMARY KEY, CallDate DATETIME, CallTime INT, CallIncidentNumber INT, CallTypeID INT)");
             db.Execute("DELETE FROM Calls");
             db.Execute("DELETE FROM CallTypes");
             db.Execute("INSERT INTO CallTypes (CallTypeID, Type) VALUES (7, 'Fire')");
@@ -113,6 +111,10 @@ namespace FentaRen.Tests
             int iActive = myDB.GetNumberOfActiveFFs();
             Assert.Equal(2, iActive);
             Assert.Equal(2, iCallsThisYear);
+            db.Execute("DELETE FROM Products");
+            db.Execute("INSERT INTO Products (ItemName, ExpirationDate, DaysNotice) VALUES ('Hose', @p0, 10), ('Gloves', @p1, 10)",
+                dtToday.AddDays(5), dtToday.AddDays(30));
+            Assert.Equal(1, myDB.GetNumberOfExpiredItems());
 
             DateTime none = DateTime.MinValue;
             Form dashboard = Screens.Open("FentaRen.exe", "FentaRen.SplashScreenFrm", new List<Apparatus>(), dtLastCall, iLastNumber, sLastType, iCallsThisYear,

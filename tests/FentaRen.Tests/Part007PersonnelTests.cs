@@ -14,41 +14,13 @@ namespace FentaRen.Tests
     /// once the user has said Yes.
     /// </summary>
     [Collection("Database")]
-    public class Part007PersonnelTests : IDisposable
+    public class Part007PersonnelTests
     {
         private readonly Database db;
-        private readonly List<string> listTablesMade = new List<string>();
 
         public Part007PersonnelTests(Database db)
         {
             this.db = db;
-            // Tables of other modules that the personnel screens read, made only for this test
-            // when no schema holds them, and dropped after it.
-            MakeTable("Apparatus", "Apparatus_id INT AUTO_INCREMENT PRIMARY KEY, Apparatus_Name VARCHAR(50), Description VARCHAR(255)");
-            MakeTable("Calls", "CallID INT AUTO_INCREMENT PRIMARY KEY, CallDate DATETIME, CallTypeID INT");
-            MakeTable("CallTypes", "CallTypeID INT AUTO_INCREMENT PRIMARY KEY, Type VARCHAR(50), NonEmergency TINYINT(1)");
-            MakeTable("CallHistory", "ID INT AUTO_INCREMENT PRIMARY KEY, CallID INT, FFID INT, Hours DOUBLE");
-            MakeTable("TrainingEvents", "TrainingEventID INT AUTO_INCREMENT PRIMARY KEY, TrainingEventDate DATETIME");
-            MakeTable("TrainingRecords", "ID INT AUTO_INCREMENT PRIMARY KEY, TrainingRecordEventID INT, TrainingRecordFFID INT");
-            MakeTable("Completed_TruckChecks", "ID INT AUTO_INCREMENT PRIMARY KEY, TimeStamp DATETIME, Apparatus VARCHAR(50), Participants VARCHAR(255)");
-            MakeTable("MaintenanceRecords", "ID INT AUTO_INCREMENT PRIMARY KEY, DateCompleted DATETIME");
-        }
-
-        private void MakeTable(string sTable, string sColumns)
-        {
-            if (Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", sTable)) == 0)
-            {
-                db.Execute("CREATE TABLE " + sTable + " (" + sColumns + ")");
-                listTablesMade.Add(sTable);
-            }
-        }
-
-        public void Dispose()
-        {
-            foreach (string sTable in listTablesMade)
-            {
-                db.Execute("DROP TABLE " + sTable);
-            }
         }
 
         private static object Call(object target, string sMethod, params object[] args)
