@@ -227,6 +227,113 @@ CREATE TABLE IF NOT EXISTS Immunizations (
   Location VARCHAR(255) NOT NULL DEFAULT ''
 );
 
+CREATE TABLE IF NOT EXISTS Instructors (
+  InstructorID INT AUTO_INCREMENT PRIMARY KEY,
+  InstructorName VARCHAR(100),
+  Title VARCHAR(100),
+  Contact VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS Inventory (
+  ID INT NOT NULL AUTO_INCREMENT,
+  Item VARCHAR(255) NULL,
+  Code VARCHAR(255) DEFAULT '',
+  SerialNumber VARCHAR(255) DEFAULT '',
+  ItemSize VARCHAR(255) DEFAULT '',
+  Quantity INT NOT NULL DEFAULT 0,
+  Location VARCHAR(255) DEFAULT '',
+  Description TEXT NULL,
+  Cost DOUBLE NULL,
+  PurchaseDate DATETIME NULL,
+  AlertThreshold INT NULL,
+  NotificationGroupID INT NULL,
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NotificationGroup (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  NotificationGroupName VARCHAR(255),
+  EmailText TEXT
+);
+
+CREATE TABLE IF NOT EXISTS SCBAs (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  SCBANumber VARCHAR(128),
+  SCBAType VARCHAR(50),
+  Manufacturer VARCHAR(100) DEFAULT '',
+  SerialNumber VARCHAR(50),
+  Location VARCHAR(128),
+  PurchaseDate DATETIME NULL,
+  ManufactureDate DATETIME NULL,
+  EndOfServiceDate DATETIME NULL,
+  StationAssignmentID INT NULL,
+  Cost DOUBLE NULL
+);
+
+CREATE TABLE IF NOT EXISTS TrainingEvents (
+  TrainingEventID INT AUTO_INCREMENT PRIMARY KEY,
+  TrainingEventDate DATETIME NOT NULL,
+  TrainingEventTimeStarted VARCHAR(10),
+  TrainingEventTimeFinished VARCHAR(10),
+  TrainingEventHours VARCHAR(20),
+  TrainingEventSubjectID INT,
+  TrainingEventTypeID INT,
+  TrainingEventInstructorID INT,
+  TrainingEventDescription TEXT,
+  HoursPaid DOUBLE DEFAULT 0,
+  StationAssignmentID INT DEFAULT -1,
+  EndDate DATETIME NULL,
+  CMEHours DOUBLE DEFAULT 0,
+  CourseName VARCHAR(255) DEFAULT '',
+  NFPACategory INT DEFAULT -1,
+  OHGeneralHazardRecognition DOUBLE NOT NULL DEFAULT 0,
+  OHFentaRenSafety DOUBLE NOT NULL DEFAULT 0,
+  OHResponseSafety DOUBLE NOT NULL DEFAULT 0,
+  OHFireSceneSafety DOUBLE NOT NULL DEFAULT 0,
+  OHProtectiveClothing DOUBLE NOT NULL DEFAULT 0,
+  OHSCBA DOUBLE NOT NULL DEFAULT 0,
+  OHToolEquipSafety DOUBLE NOT NULL DEFAULT 0,
+  OHRecentDevelopmentsInSafety DOUBLE NOT NULL DEFAULT 0,
+  OHSelfRescueRope DOUBLE NOT NULL DEFAULT 0,
+  OHFASTOperations DOUBLE NOT NULL DEFAULT 0,
+  OHWorkplaceViolence DOUBLE NOT NULL DEFAULT 0,
+  OHBloodAirebornePathogens DOUBLE NOT NULL DEFAULT 0,
+  OHHazmatAwareness DOUBLE NOT NULL DEFAULT 0,
+  OHRightToKnow DOUBLE NOT NULL DEFAULT 0,
+  OHAccountability DOUBLE NOT NULL DEFAULT 0,
+  OHSexualHarassment DOUBLE NOT NULL DEFAULT 0,
+  OHEMSTopics DOUBLE NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS TrainingRecords (
+  TrainingRecordID INT AUTO_INCREMENT PRIMARY KEY,
+  TrainingRecordEventID INT NOT NULL,
+  TrainingRecordFFID INT NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS TrainingSubjects (
+  TrainingSubjectID INT NOT NULL AUTO_INCREMENT,
+  Subject VARCHAR(255) NULL,
+  Objective VARCHAR(255) NULL,
+  PRIMARY KEY (TrainingSubjectID)
+);
+
+CREATE TABLE IF NOT EXISTS TrainingTypes (
+  TrainingTypeID INT AUTO_INCREMENT PRIMARY KEY,
+  TrainingTypeName VARCHAR(100),
+  LOSAPType INT DEFAULT -1,
+  Points INT DEFAULT -1,
+  MaxPoints INT DEFAULT -1,
+  TrainingRateType INT DEFAULT 0,
+  TrainingFlatRate DOUBLE DEFAULT 0,
+  TrainingPerHourRate DOUBLE DEFAULT 0,
+  TrainingRoundQuarter TINYINT(1) DEFAULT 0,
+  TrainingRoundHour TINYINT(1) DEFAULT 0,
+  TrainingRoundHalf TINYINT(1) DEFAULT 0,
+  ISOType INT DEFAULT -1,
+  PreferredOverPersonnel TINYINT(1) DEFAULT 0
+);
+
 -- Tables that several parts read and write: they are defined here, once, and the main
 -- program's schema runs before the plug-ins' own.
 CREATE TABLE IF NOT EXISTS Apparatus (
@@ -284,10 +391,10 @@ CREATE TABLE IF NOT EXISTS CallHistory (
   FFID INT NULL,
   ApparatusID INT NULL,
   Hours DOUBLE NULL,
-  RoleID INT NULL,
-  ApparatusHours DOUBLE NULL,
-  SCBA TINYINT(1) NULL,
-  Bottles INT NULL,
+  RoleID INT DEFAULT -1,
+  ApparatusHours DOUBLE DEFAULT 0,
+  SCBA TINYINT(1) NOT NULL DEFAULT 0,
+  Bottles INT DEFAULT 0,
   PRIMARY KEY (CallHistoryID)
 );
 
@@ -332,10 +439,10 @@ CREATE TABLE IF NOT EXISTS Calls (
   BillingPartyID INT NULL,
   BoxOrAlarm VARCHAR(255) NULL,
   LegalDescription TEXT NULL,
-  NumMutualAidDepartments INT NULL,
-  NumMutualAidApparatus INT NULL,
-  NumMutualAidPersonnel INT NULL,
-  ExportedToNFIRS TINYINT(1) NULL,
+  NumMutualAidDepartments INT DEFAULT 0,
+  NumMutualAidApparatus INT DEFAULT 0,
+  NumMutualAidPersonnel INT DEFAULT 0,
+  ExportedToNFIRS TINYINT(1) NOT NULL DEFAULT 0,
   PRIMARY KEY (CallID)
 );
 
@@ -437,39 +544,10 @@ CREATE TABLE IF NOT EXISTS Firefighters (
   DLExpDate DATETIME NULL
 );
 
-CREATE TABLE IF NOT EXISTS Instructors (
-  InstructorID INT AUTO_INCREMENT PRIMARY KEY,
-  InstructorName VARCHAR(100),
-  Title VARCHAR(100),
-  Contact VARCHAR(255)
-);
-
-CREATE TABLE IF NOT EXISTS Inventory (
-  ID INT NOT NULL AUTO_INCREMENT,
-  Item VARCHAR(255) NULL,
-  Code VARCHAR(255) DEFAULT '',
-  SerialNumber VARCHAR(255) DEFAULT '',
-  ItemSize VARCHAR(255) DEFAULT '',
-  Quantity INT NOT NULL DEFAULT 0,
-  Location VARCHAR(255) DEFAULT '',
-  Description TEXT NULL,
-  Cost DOUBLE NULL,
-  PurchaseDate DATETIME NULL,
-  AlertThreshold INT NULL,
-  NotificationGroupID INT NULL,
-  PRIMARY KEY (ID)
-);
-
 CREATE TABLE IF NOT EXISTS NFIRSSettings (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   Type VARCHAR(50) NOT NULL DEFAULT '',
   Setting VARCHAR(255) NOT NULL DEFAULT ''
-);
-
-CREATE TABLE IF NOT EXISTS NotificationGroup (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  NotificationGroupName VARCHAR(255),
-  EmailText TEXT
 );
 
 CREATE TABLE IF NOT EXISTS Passwords (
@@ -486,82 +564,4 @@ CREATE TABLE IF NOT EXISTS Ranks (
   IsOfficer TINYINT(1) NOT NULL DEFAULT 0,
   DisplayOrder INT NOT NULL DEFAULT 0,
   ISORank VARCHAR(50) NOT NULL DEFAULT ''
-);
-
-CREATE TABLE IF NOT EXISTS SCBAs (
-  ID INT AUTO_INCREMENT PRIMARY KEY,
-  SCBANumber VARCHAR(128),
-  SCBAType VARCHAR(50),
-  Manufacturer VARCHAR(100) DEFAULT '',
-  SerialNumber VARCHAR(50),
-  Location VARCHAR(128),
-  PurchaseDate DATETIME NULL,
-  ManufactureDate DATETIME NULL,
-  EndOfServiceDate DATETIME NULL,
-  StationAssignmentID INT NULL,
-  Cost DOUBLE NULL
-);
-
-CREATE TABLE IF NOT EXISTS TrainingEvents (
-  TrainingEventID INT AUTO_INCREMENT PRIMARY KEY,
-  TrainingEventDate DATETIME NOT NULL,
-  TrainingEventTimeStarted VARCHAR(10),
-  TrainingEventTimeFinished VARCHAR(10),
-  TrainingEventHours VARCHAR(20),
-  TrainingEventSubjectID INT,
-  TrainingEventTypeID INT,
-  TrainingEventInstructorID INT,
-  TrainingEventDescription TEXT,
-  HoursPaid DOUBLE DEFAULT 0,
-  StationAssignmentID INT DEFAULT -1,
-  EndDate DATETIME NULL,
-  CMEHours DOUBLE DEFAULT 0,
-  CourseName VARCHAR(255) DEFAULT '',
-  NFPACategory INT DEFAULT -1,
-  OHGeneralHazardRecognition DOUBLE NOT NULL DEFAULT 0,
-  OHFentaRenSafety DOUBLE NOT NULL DEFAULT 0,
-  OHResponseSafety DOUBLE NOT NULL DEFAULT 0,
-  OHFireSceneSafety DOUBLE NOT NULL DEFAULT 0,
-  OHProtectiveClothing DOUBLE NOT NULL DEFAULT 0,
-  OHSCBA DOUBLE NOT NULL DEFAULT 0,
-  OHToolEquipSafety DOUBLE NOT NULL DEFAULT 0,
-  OHRecentDevelopmentsInSafety DOUBLE NOT NULL DEFAULT 0,
-  OHSelfRescueRope DOUBLE NOT NULL DEFAULT 0,
-  OHFASTOperations DOUBLE NOT NULL DEFAULT 0,
-  OHWorkplaceViolence DOUBLE NOT NULL DEFAULT 0,
-  OHBloodAirebornePathogens DOUBLE NOT NULL DEFAULT 0,
-  OHHazmatAwareness DOUBLE NOT NULL DEFAULT 0,
-  OHRightToKnow DOUBLE NOT NULL DEFAULT 0,
-  OHAccountability DOUBLE NOT NULL DEFAULT 0,
-  OHSexualHarassment DOUBLE NOT NULL DEFAULT 0,
-  OHEMSTopics DOUBLE NOT NULL DEFAULT 0
-);
-
-CREATE TABLE IF NOT EXISTS TrainingRecords (
-  TrainingRecordID INT AUTO_INCREMENT PRIMARY KEY,
-  TrainingRecordEventID INT NOT NULL,
-  TrainingRecordFFID INT NOT NULL
-);
-
-CREATE TABLE IF NOT EXISTS TrainingSubjects (
-  TrainingSubjectID INT NOT NULL AUTO_INCREMENT,
-  Subject VARCHAR(255) NULL,
-  Objective VARCHAR(255) NULL,
-  PRIMARY KEY (TrainingSubjectID)
-);
-
-CREATE TABLE IF NOT EXISTS TrainingTypes (
-  TrainingTypeID INT AUTO_INCREMENT PRIMARY KEY,
-  TrainingTypeName VARCHAR(100),
-  LOSAPType INT DEFAULT -1,
-  Points INT DEFAULT -1,
-  MaxPoints INT DEFAULT -1,
-  TrainingRateType INT DEFAULT 0,
-  TrainingFlatRate DOUBLE DEFAULT 0,
-  TrainingPerHourRate DOUBLE DEFAULT 0,
-  TrainingRoundQuarter TINYINT(1) DEFAULT 0,
-  TrainingRoundHour TINYINT(1) DEFAULT 0,
-  TrainingRoundHalf TINYINT(1) DEFAULT 0,
-  ISOType INT DEFAULT -1,
-  PreferredOverPersonnel TINYINT(1) DEFAULT 0
 );
