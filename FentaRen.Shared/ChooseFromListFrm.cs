@@ -4,110 +4,95 @@ using System.Windows.Forms;
 namespace FentaRen
 {
     /// <summary>
-    /// Lets the user pick one entry of a combo box's items from a list that narrows as a search
-    /// text is typed (when bSearch is set). The chosen text is left in sChoice for the caller,
-    /// which selects it in its combo box (Subscriptions' EnterPaymentsFrm, Incentives' NFIRS
-    /// searches).
+    /// Picks one entry of a code list. With bSearch the keyword box narrows the list to the entries
+    /// whose text holds the keyword; the pick comes back whole in sChoice. Incentives' NFIRS
+    /// searches and Subscriptions' EnterPaymentsFrm open it.
     /// </summary>
     public class ChooseFromListFrm : Form
     {
+        private ComboBox.ObjectCollection m_items;
         public string sChoice = string.Empty;
-        private ComboBox.ObjectCollection m_Items;
-        private TextBox tbSearch;
-        private ListBox lbItems;
+
+        private Label label1;
+        private TextBox tbKeyword;
+        private Button btnSearch;
+        private ListBox lbChoices;
         private Button btnOK;
         private Button btnCancel;
 
         public ChooseFromListFrm(ComboBox.ObjectCollection items, string sTitle, bool bSearch)
         {
             InitializeComponent();
-            m_Items = items;
-            Text = sTitle;
-            tbSearch.Visible = bSearch;
-            FillList();
+            m_items = items;
+            this.Text = sTitle;
+            label1.Visible = bSearch;
+            tbKeyword.Visible = bSearch;
+            btnSearch.Visible = bSearch;
+            DoSearch();
         }
 
-        private void FillList()
+        private void DoSearch()
         {
-            lbItems.Items.Clear();
-            foreach (object o in m_Items)
+            lbChoices.Items.Clear();
+            string sKeyword = tbKeyword.Text.Trim().ToUpper();
+            foreach (object oItem in m_items)
             {
-                if (o.ToString().IndexOf(tbSearch.Text, StringComparison.OrdinalIgnoreCase) >= 0)
-                    lbItems.Items.Add(o.ToString());
+                if (sKeyword.Length == 0 || oItem.ToString().ToUpper().Contains(sKeyword))
+                {
+                    lbChoices.Items.Add(oItem.ToString());
+                }
             }
         }
 
-        private void tbSearch_TextChanged(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
-            FillList();
+            DoSearch();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (lbItems.SelectedIndex == -1)
+            if (lbChoices.SelectedIndex == -1)
+            {
+                MessageBox.Show("You must choose an entry", "Choose", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
-            sChoice = lbItems.SelectedItem.ToString();
-            DialogResult = DialogResult.OK;
-            Close();
+            }
+            sChoice = lbChoices.SelectedItem.ToString();
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void lbChoices_DoubleClick(object sender, EventArgs e)
+        {
+            btnOK_Click(sender, e);
         }
 
         private void InitializeComponent()
         {
-            this.tbSearch = new System.Windows.Forms.TextBox();
-            this.lbItems = new System.Windows.Forms.ListBox();
-            this.btnOK = new System.Windows.Forms.Button();
-            this.btnCancel = new System.Windows.Forms.Button();
+            this.label1 = new Label();
+            this.tbKeyword = new TextBox();
+            this.btnSearch = new Button();
+            this.lbChoices = new ListBox();
+            this.btnOK = new Button();
+            this.btnCancel = new Button();
             this.SuspendLayout();
-            // 
-            // tbSearch
-            // 
-            this.tbSearch.Location = new System.Drawing.Point(12, 12);
-            this.tbSearch.Name = "tbSearch";
-            this.tbSearch.Size = new System.Drawing.Size(360, 20);
-            this.tbSearch.TabIndex = 0;
-            this.tbSearch.TextChanged += new System.EventHandler(this.tbSearch_TextChanged);
-            // 
-            // lbItems
-            // 
-            this.lbItems.Location = new System.Drawing.Point(12, 40);
-            this.lbItems.Name = "lbItems";
-            this.lbItems.Size = new System.Drawing.Size(360, 264);
-            this.lbItems.TabIndex = 1;
-            this.lbItems.DoubleClick += new System.EventHandler(this.btnOK_Click);
-            // 
-            // btnOK
-            // 
-            this.btnOK.Location = new System.Drawing.Point(216, 316);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(75, 23);
-            this.btnOK.TabIndex = 2;
-            this.btnOK.Text = "OK";
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(297, 316);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 3;
-            this.btnCancel.Text = "Cancel";
-            // 
-            // ChooseFromListFrm
-            // 
-            this.AcceptButton = this.btnOK;
+            this.label1.Location = new System.Drawing.Point(8, 11); this.label1.Size = new System.Drawing.Size(60, 20); this.label1.Text = "Keyword";
+            this.tbKeyword.Location = new System.Drawing.Point(70, 8); this.tbKeyword.Size = new System.Drawing.Size(330, 20); this.tbKeyword.Name = "tbKeyword";
+            this.btnSearch.Location = new System.Drawing.Point(410, 6); this.btnSearch.Size = new System.Drawing.Size(75, 23); this.btnSearch.Name = "btnSearch"; this.btnSearch.Text = "Search";
+            this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
+            this.lbChoices.Location = new System.Drawing.Point(8, 36); this.lbChoices.Size = new System.Drawing.Size(477, 290); this.lbChoices.Name = "lbChoices";
+            this.lbChoices.DoubleClick += new EventHandler(this.lbChoices_DoubleClick);
+            this.btnOK.Location = new System.Drawing.Point(329, 334); this.btnOK.Size = new System.Drawing.Size(75, 23); this.btnOK.Name = "btnOK"; this.btnOK.Text = "OK";
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
+            this.btnCancel.Location = new System.Drawing.Point(410, 334); this.btnCancel.Size = new System.Drawing.Size(75, 23); this.btnCancel.Name = "btnCancel"; this.btnCancel.Text = "Cancel";
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.AcceptButton = this.btnSearch;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(384, 351);
-            this.Controls.Add(this.tbSearch);
-            this.Controls.Add(this.lbItems);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.btnCancel);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.ClientSize = new System.Drawing.Size(494, 366);
+            this.Controls.AddRange(new Control[] { this.label1, this.tbKeyword, this.btnSearch, this.lbChoices, this.btnOK, this.btnCancel });
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ChooseFromListFrm";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.ResumeLayout(false);
             this.PerformLayout();
         }
