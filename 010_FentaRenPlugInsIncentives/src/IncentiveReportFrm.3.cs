@@ -12,7 +12,6 @@ using System.Diagnostics;
 using FentaRen.AppSettings;
 using FentaRen.Emailsender;
 using FentaRen.Logging;
-using FentaRen.PlugIns.PrePlanning;
 using System.Text;
 using System.IO;
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using MySql.Data.MySqlClient;
 using System.ComponentModel;
-using FentaRen.PlugIns.PrePlanning;
 
 namespace FentaRen.PlugIns.Subscriptions
 {

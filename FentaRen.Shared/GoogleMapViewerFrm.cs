@@ -2,18 +2,39 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace FentaRen.PlugIns.Incentives
+namespace FentaRen
 {
     /// <summary>
-    /// Stand-in for the call map: the web map page needs a map server that this program cannot
-    /// reach, so this plain window lists the calls that have a position, and the station's. Like
-    /// the map, it opens itself when it is made.
+    /// Stand-in for the web map (MainForm's hydrant map, the incentive reports' call map): the map
+    /// page needs a map server that this program cannot reach, so this plain window lists the
+    /// station's position and, for the call map, the calls that have one. Like the map, it opens
+    /// itself when it is made.
     /// </summary>
     public class GoogleMapViewerFrm : Form
     {
         private ListBox lbCalls;
 
+        public GoogleMapViewerFrm(double dLatitude, double dLongitude, string sTitle, System.Data.SqlClient.SqlConnection dbSQLconn)
+        {
+            Setup(sTitle, dLatitude, dLongitude, new List<CallRecord>());
+        }
+
+        public GoogleMapViewerFrm(double dLatitude, double dLongitude, string sTitle, MySql.Data.MySqlClient.MySqlConnection mySQLconn)
+        {
+            Setup(sTitle, dLatitude, dLongitude, new List<CallRecord>());
+        }
+
+        public GoogleMapViewerFrm(double dLatitude, double dLongitude, string sTitle, System.Data.OleDb.OleDbConnection dbconn)
+        {
+            Setup(sTitle, dLatitude, dLongitude, new List<CallRecord>());
+        }
+
         public GoogleMapViewerFrm(List<CallRecord> listCalls, double dLatitude, double dLongitude)
+        {
+            Setup("Call Mapping", dLatitude, dLongitude, listCalls);
+        }
+
+        private void Setup(string sTitle, double dLatitude, double dLongitude, List<CallRecord> listCalls)
         {
             lbCalls = new ListBox();
             lbCalls.Name = "lbCalls";
@@ -32,7 +53,7 @@ namespace FentaRen.PlugIns.Incentives
             Controls.Add(lbCalls);
             ClientSize = new Size(640, 480);
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "Call Mapping";
+            Text = sTitle;
             Show();
         }
     }
