@@ -224,6 +224,25 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void WhatsNewShowsTheReleaseNotesOfTheProgramsFolder()
+        {
+            Form frm = Screens.Open("FentaRen.exe", "FentaRen.WhatsNewFrm", Database.ProgramDir);
+
+            Assert.StartsWith("FentaRen - What's New", Screens.Find<TextBox>(frm, "tbWhatsNew").Text);
+        }
+
+        [Fact]
+        public void MapShowsTheStationsPosition()
+        {
+            // MainForm's HydrantsMap handler: the form shows itself when it is made.
+            using (GoogleMapViewerFrm frm = new GoogleMapViewerFrm(44.5, -73.25, "Station 9 - Hydrant Map", db.Connection))
+            {
+                Assert.Equal("Station 9 - Hydrant Map", frm.Text);
+                Assert.Equal("Station at 44.5, -73.25", Screens.Find<ListBox>(frm, "lbCalls").Items[0]);
+            }
+        }
+
+        [Fact]
         public void AboutShowsTheProgramAndDatabaseVersions()
         {
             string sVersion = string.Empty;
