@@ -152,6 +152,41 @@ namespace FentaRen.PlugIns.Incentives
             editNFIRSCallControl1.RePopulateTree += new EditNFIRSCallControl.RePopulateHandler(this.editNFIRSCallControl1_RePopulateTree);
         }
 
+        /// <summary>
+        /// A call entered as a quick call, not yet as an NFIRS incident, picked in
+        /// ChooseQuickIncident and completed in the editor; saving it starts over with a new call.
+        /// </summary>
+        private void tsbCompleteQuickCall_Click(object sender, EventArgs e)
+        {
+            List<SimpleCallRecord> listSimpleCalls = new List<SimpleCallRecord>();
+            List<CallRecord> listQuickCalls = new List<CallRecord>();
+            myDB.GetSimpleCallRecords(ref listSimpleCalls, 0, true, myAppSettings.Canadian);
+            foreach (SimpleCallRecord simpleCall in listSimpleCalls.FindAll(c => c.m_iNFIRS == -1))
+            {
+                CallRecord call = new CallRecord();
+                call.m_iCallRecordID = simpleCall.m_iCallRecordID;
+                call.m_dtAlarmDate = simpleCall.m_dtAlarmDate;
+                call.m_iAlarmTime = simpleCall.m_iAlarmTime;
+                call.m_sCallType = simpleCall.m_sCallType;
+                call.m_sAlarmBoxZone = simpleCall.m_sAlarmBoxZone;
+                call.m_iStationAssignmentID = simpleCall.m_iStationAssignmentID;
+                call.m_iIncidentNumber = simpleCall.m_iIncidentNumber;
+                listQuickCalls.Add(call);
+            }
+            using (ChooseQuickIncident dlg = new ChooseQuickIncident(listQuickCalls, listStationAssignments, string.Empty))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK && dlg.IncidentID != -1)
+                {
+                    this.Controls.Remove(editNFIRSCallControl1);
+                    editNFIRSCallControl1.Dispose();
+                    editNFIRSCallControl1 = NewCallControl(dlg.IncidentID, true, true, true, true, false);
+                    editNFIRSCallControl1.RePopulateTree += new EditNFIRSCallControl.RePopulateHandler(this.editNFIRSCallControl1_RePopulateTree);
+                    this.Controls.Add(editNFIRSCallControl1);
+                    editNFIRSCallControl1.BringToFront();
+                }
+            }
+        }
+
         #region Code lists as text
         /// <summary>
         /// The entry of the editor's code list sControlName whose code is sCode, e.g.

@@ -22,6 +22,7 @@ namespace FentaRen.PlugIns.Incentives
             cbPersonnel = new ComboBox();
             lblReportTitle = new Label();
             btnGo = new Button();
+            btnEditIncentives = new Button();
             dtEndDate = new DateTimePicker();
             dtStartDate = new DateTimePicker();
             lnklblPersonnelCallAttendance = new LinkLabel();
@@ -164,6 +165,17 @@ namespace FentaRen.PlugIns.Incentives
             btnGo.Text = "Create Report";
             btnGo.UseVisualStyleBackColor = true;
             btnGo.Click += btnGo_Click;
+            // 
+            // btnEditIncentives
+            // 
+            btnEditIncentives.Location = new Point(368, 327);
+            btnEditIncentives.Name = "btnEditIncentives";
+            btnEditIncentives.Size = new Size(99, 23);
+            btnEditIncentives.TabIndex = 20;
+            btnEditIncentives.Text = "Edit Incentives";
+            btnEditIncentives.UseVisualStyleBackColor = true;
+            btnEditIncentives.Visible = false;
+            btnEditIncentives.Click += btnEditIncentives_Click;
             // 
             // dtEndDate
             // 
@@ -1114,6 +1126,7 @@ namespace FentaRen.PlugIns.Incentives
             panel3.Controls.Add(dtEndDate);
             panel3.Controls.Add(lnklblBlankReport);
             panel3.Controls.Add(btnGo);
+            panel3.Controls.Add(btnEditIncentives);
             panel3.Controls.Add(cbIncludeCallsAlreadyExported);
             panel3.Controls.Add(cbPersonnel);
             panel3.Controls.Add(cbRoundToNearestHour);

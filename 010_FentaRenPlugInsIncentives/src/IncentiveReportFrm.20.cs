@@ -13,6 +13,19 @@ namespace FentaRen.PlugIns.Incentives
     /// </summary>
     public partial class IncentiveReportFrm
     {
+        /// <summary>
+        /// The incentive report lists the incentives each member's count reaches: they are edited
+        /// in EditIncentivesFrm and read again for the report.
+        /// </summary>
+        private void btnEditIncentives_Click(object sender, EventArgs e)
+        {
+            EditIncentivesFrm frm = m_MySQLconn != null ? new EditIncentivesFrm(m_MySQLconn, m_sCWD)
+                : m_dbSQLconn != null ? new EditIncentivesFrm(m_dbSQLconn, m_sCWD) : new EditIncentivesFrm(m_dbconn, m_sCWD);
+            frm.ShowDialog(this);
+            listIncentives.Clear();
+            myDB.GetIncentives(ref listIncentives);
+        }
+
         #region Filters
         /// <summary>
         /// The IDs of the checked call types; the list box holds listCallTypes in order.

@@ -597,6 +597,7 @@ namespace FentaRen.PlugIns.Incentives
         {
             this.myReportMode = ReportMode.INCENTIVE;
             this.HideControls();
+            btnEditIncentives.Visible = true;
             tblblStartDate.Visible = true;
             tblblEndDate.Visible = true;
             dtStartDate.Visible = true;

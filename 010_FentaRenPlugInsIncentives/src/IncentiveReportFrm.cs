@@ -50,6 +50,7 @@ namespace FentaRen.PlugIns.Incentives
         private System.Windows.Forms.ComboBox cbPersonnel;
         private System.Windows.Forms.Label lblReportTitle;
         private System.Windows.Forms.Button btnGo;
+        private System.Windows.Forms.Button btnEditIncentives;
         private System.Windows.Forms.DateTimePicker dtEndDate;
         private System.Windows.Forms.DateTimePicker dtStartDate;
         private System.Windows.Forms.LinkLabel lnklblPersonnelCallAttendance;
@@ -471,6 +472,7 @@ namespace FentaRen.PlugIns.Incentives
             dtStartDate.Visible = false;
             dtEndDate.Visible = false;
             btnGo.Visible = false;
+            btnEditIncentives.Visible = false;
             cbPersonnel.Visible = false;
             cbPersonnel.SelectedIndex = -1;
             tblblPersonnel.Visible = false;

@@ -197,6 +197,46 @@ namespace FentaRen.Tests
         /// with 100% required, Ann (all 3 alarms) gets the 25 points and Bob (2) none.
         /// </summary>
         [Fact]
+        public void IncentiveReport_EditIncentivesAddsOneThatTheReportReads()
+        {
+            db.Execute("DELETE FROM Incentives");
+            Form frm = Open();
+            ClickLink(frm, "lnklblIncentives");
+            Button btnEdit = Screens.Find<Button>(frm, "btnEditIncentives");
+            Assert.True(btnEdit.Visible);
+
+            // In the incentive editor: a name and a level, Save, Yes to the question, then close.
+            bool bSaved = false;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = System.Linq.Enumerable.LastOrDefault(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), f => f.Modal && f.Visible);
+                if (top == null)
+                    return;
+                if (top.Name != "EditIncentivesFrm")
+                    top.DialogResult = DialogResult.Yes;
+                else if (!bSaved)
+                {
+                    bSaved = true;
+                    Screens.Find<TextBox>(top, "tbName").Text = "Gold Badge";
+                    Screens.Find<TextBox>(top, "tbLevel").Text = "2";
+                    // Posted, so that this tick ends before the question's own loop starts.
+                    top.BeginInvoke((MethodInvoker)(() => Screens.Find<ToolStrip>(top, "toolStrip1").Items["tsbSave"].PerformClick()));
+                }
+                else
+                    top.Close();
+            };
+            timer.Start();
+            btnEdit.PerformClick();
+            timer.Dispose();
+
+            Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT IncentiveLevel FROM Incentives WHERE IncentiveName = 'Gold Badge'")));
+            var listIncentives = (System.Collections.IList)frm.GetType().GetField("listIncentives", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            Assert.Equal(1, listIncentives.Count);
+            frm.Close();
+        }
+
+        [Fact]
         public void LOSAPReportAndExport()
         {
             db.Execute("INSERT INTO AppSettings (SettingName, SettingValue) VALUES ('LOSAPReport', 'True'), ('LOSAPPercent', '100'), ('LOSAPPoints', '25')");

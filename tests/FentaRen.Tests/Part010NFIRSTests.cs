@@ -214,6 +214,34 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void EnterNewCall_OpensTheQuickCallPickedInChooseQuickIncident()
+        {
+            InsertQuickCall(2403);
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms)
+                {
+                    if (dlg.Modal && dlg.Name == "ChooseQuickIncident")
+                    {
+                        timer.Stop();
+                        PickCall(dlg, 2403);
+                        Screens.Find<Button>(dlg, "btnOk").PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Screens.Find<ToolStrip>(frm, "tsQuickCall").Items["tsbCompleteQuickCall"].PerformClick();
+            timer.Dispose();
+
+            Assert.Equal("2403", Screens.Find<TextBox>(frm, "mtbIncidentNumber").Text);
+            Assert.Equal("Elm", Screens.Find<ComboBox>(frm, "cbStreetName").Text);
+            frm.Close();
+        }
+
+        [Fact]
         public void EditEnteredCalls_PickedQuickCallIsCompletedAsAnIncident()
         {
             int iCallID = InsertQuickCall(2402);
