@@ -225,9 +225,20 @@ namespace FentaRen.Tests
             DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Problem"].Value == "Primer leaks");
             Assert.Equal("Cy Reporter", row.Cells["ReportedBy"].Value);
             row.Selected = true;
+            // Assigned through SelectFirefighterFrm: the member double-clicked in its tree.
+            ClickAnswering(Find<Button>(frm, "btnSelectFirefighter").PerformClick, dialog =>
+            {
+                TreeView tv = (TreeView)AllControls(dialog).First(c => c.Name == "tvPersonnel");
+                Func<TreeNodeCollection, System.Collections.Generic.IEnumerable<TreeNode>> all = null;
+                all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+                tv.SelectedNode = all(tv.Nodes).First(n => n.Text.EndsWith("Cy Reporter"));
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(tv, new object[] { EventArgs.Empty });
+            });
             Find<CheckBox>(frm, "cbFixed").Checked = true;
             Find<TextBox>(frm, "tbResolution").Text = "New gasket";
             Find<Button>(frm, "btnSave").PerformClick();
+            Assert.Equal(iFF, Convert.ToInt32(db.Scalar("SELECT AssignedToID FROM ApparatusProblems WHERE Problem = 'Primer leaks'")));
 
             Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT Fixed FROM ApparatusProblems WHERE Problem = 'Primer leaks'")));
             Assert.NotEqual(DBNull.Value, db.Scalar("SELECT DateFixed FROM ApparatusProblems WHERE Problem = 'Primer leaks'"));

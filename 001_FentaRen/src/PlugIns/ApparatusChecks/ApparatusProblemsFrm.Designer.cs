@@ -10,6 +10,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
         private System.Windows.Forms.TextBox tbProblem;
         private System.Windows.Forms.Label tblblAssignedTo;
         private System.Windows.Forms.ComboBox cbAssignedTo;
+        private System.Windows.Forms.Button btnSelectFirefighter;
         private System.Windows.Forms.CheckBox cbFixed;
         private System.Windows.Forms.Label tblblResolution;
         private System.Windows.Forms.TextBox tbResolution;
@@ -28,6 +29,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
             this.tbProblem = new System.Windows.Forms.TextBox();
             this.tblblAssignedTo = new System.Windows.Forms.Label();
             this.cbAssignedTo = new System.Windows.Forms.ComboBox();
+            this.btnSelectFirefighter = new System.Windows.Forms.Button();
             this.cbFixed = new System.Windows.Forms.CheckBox();
             this.tblblResolution = new System.Windows.Forms.Label();
             this.tbResolution = new System.Windows.Forms.TextBox();
@@ -100,6 +102,15 @@ namespace FentaRen.PlugIns.ApparatusChecks
             this.cbAssignedTo.Size = new System.Drawing.Size(200, 22);
             this.cbAssignedTo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Controls.Add(this.cbAssignedTo);
+            // 
+            // btnSelectFirefighter
+            // 
+            this.btnSelectFirefighter.Name = "btnSelectFirefighter";
+            this.btnSelectFirefighter.Location = new System.Drawing.Point(375, 392);
+            this.btnSelectFirefighter.Size = new System.Drawing.Size(30, 24);
+            this.btnSelectFirefighter.Text = "...";
+            this.btnSelectFirefighter.Click += new System.EventHandler(this.btnSelectFirefighter_Click);
+            this.Controls.Add(this.btnSelectFirefighter);
             // 
             // cbFixed
             // 

@@ -15,6 +15,9 @@ namespace FentaRen.PlugIns.ApparatusChecks
     {
         private SQL myDB;
         private Settings myAppSettings;
+        private System.Data.OleDb.OleDbConnection m_dbconn;
+        private System.Data.SqlClient.SqlConnection m_dbSQLconn;
+        private MySql.Data.MySqlClient.MySqlConnection m_MySQLconn;
         private string m_sCWD = string.Empty;
         private string m_sFFNameLoggedIn = string.Empty;
         private bool bLoading = false;
@@ -25,6 +28,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
         public ApparatusProblemsFrm(System.Data.OleDb.OleDbConnection dbconn, string sCWD, string sFFNameLoggedIn)
         {
             InitializeComponent();
+            m_dbconn = dbconn;
             myDB = new SQL(dbconn);
             myAppSettings = new Settings(dbconn);
             m_sCWD = sCWD;
@@ -34,6 +38,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
         public ApparatusProblemsFrm(System.Data.SqlClient.SqlConnection dbSQLconn, string sCWD, string sFFNameLoggedIn)
         {
             InitializeComponent();
+            m_dbSQLconn = dbSQLconn;
             myDB = new SQL(dbSQLconn);
             myAppSettings = new Settings(dbSQLconn);
             m_sCWD = sCWD;
@@ -43,6 +48,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
         public ApparatusProblemsFrm(MySql.Data.MySqlClient.MySqlConnection mySQLconn, string sCWD, string sFFNameLoggedIn)
         {
             InitializeComponent();
+            m_MySQLconn = mySQLconn;
             myDB = new SQL(mySQLconn);
             myAppSettings = new Settings(mySQLconn);
             m_sCWD = sCWD;
@@ -114,6 +120,21 @@ namespace FentaRen.PlugIns.ApparatusChecks
         private void Filter_Changed(object sender, EventArgs e)
         {
             PopulateGrid();
+        }
+
+        /// <summary>
+        /// The member to assign, picked by station and rank in SelectFirefighterFrm.
+        /// </summary>
+        private void btnSelectFirefighter_Click(object sender, EventArgs e)
+        {
+            SelectFirefighterFrm frm = m_MySQLconn != null ? new SelectFirefighterFrm(m_MySQLconn, new List<int>())
+                : m_dbSQLconn != null ? new SelectFirefighterFrm(m_dbSQLconn, new List<int>()) : new SelectFirefighterFrm(m_dbconn, new List<int>());
+            if (frm.ShowDialog(this) == DialogResult.OK)
+            {
+                int iIndex = listFFs.FindIndex(ff => ff.DeptID == frm.sFFID && ff.FFName == frm.sFFName);
+                if (iIndex != -1)
+                    cbAssignedTo.SelectedIndex = iIndex + 1;
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
