@@ -139,6 +139,8 @@ namespace FentaRen.PlugIns.Incentives
                 cbILState.SelectedIndex = cbILState.FindString(myAppSettings.State);
                 cbILZip.Text = deptRec.sZip;
                 tbCounty.Text = deptRec.sCounty;
+                // No location is picked yet: a typed address may be added to the pre-plans.
+                btnAddToPrePlans.Enabled = m_bPrePlanningInstalled;
                 if (myAppSettings.UseAutoIncidentNumbers)
                 {
                     tbIncidentNumber.Visible = false;
@@ -419,6 +421,37 @@ namespace FentaRen.PlugIns.Incentives
         private int GetTime(TextBox tbHour, TextBox tbMinute)
         {
             return tbHour.Text.Length == 0 ? -1 : Convert.ToInt32(tbHour.Text) * 100 + (tbMinute.Text.Length > 0 ? Convert.ToInt32(tbMinute.Text) : 0);
+        }
+
+        /// <summary>
+        /// The address typed for the call becomes a pre-plan location (PrePlanning's Locations),
+        /// which the call is then at.
+        /// </summary>
+        private void btnAddToPrePlans_Click(object sender, EventArgs e)
+        {
+            Location loc = new Location();
+            loc.LocationName = GetAddressString();
+            loc.StreetNumber = tbILStreetNumber.Text;
+            loc.StreetPrefix = GetFirstWord(cbILStreetPrefix.Text);
+            loc.StreetName = cbStreetName.Text;
+            loc.StreetType = GetFirstWord(cbILStreetType.Text);
+            loc.StreetSuffix = GetFirstWord(cbILStreetSuffix.Text);
+            loc.Apt = tbILApt.Text;
+            loc.City = cbILCity.Text;
+            loc.State = cbILState.Text;
+            loc.Zip = cbILZip.Text;
+            FentaRen.PlugIns.PrePlanning.SQL prePlanDB = m_MySQLconn != null ? new FentaRen.PlugIns.PrePlanning.SQL(m_MySQLconn)
+                : m_dbSQLconn != null ? new FentaRen.PlugIns.PrePlanning.SQL(m_dbSQLconn) : new FentaRen.PlugIns.PrePlanning.SQL(m_dbconn);
+            if (prePlanDB.InsertLocation(loc))
+            {
+                listLocations.Clear();
+                myDB.GetLocations(ref listLocations, false, myAppSettings.SortLocationsByName);
+                cbLocation.Items.Clear();
+                cbLocation.Items.Add(string.Empty);
+                foreach (Location l in listLocations) cbLocation.Items.Add(myAppSettings.SortLocationsByName ? l.LocationName : l.GetAddress());
+                cbLocation.SelectedIndex = cbLocation.FindStringExact(myAppSettings.SortLocationsByName ? loc.LocationName : loc.GetAddress());
+                btnAddToPrePlans.Enabled = false;
+            }
         }
 
         private string GetFirstWord(string sText)

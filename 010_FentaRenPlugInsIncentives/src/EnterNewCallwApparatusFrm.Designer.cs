@@ -724,6 +724,7 @@ namespace FentaRen.PlugIns.Incentives
             this.btnAddToPrePlans.Size = new System.Drawing.Size(120, 23);
             this.btnAddToPrePlans.Text = "Add to Pre-Plans";
             this.btnAddToPrePlans.Enabled = false;
+            this.btnAddToPrePlans.Click += new System.EventHandler(this.btnAddToPrePlans_Click);
             // label18
             this.label18.Location = new System.Drawing.Point(10, 260);
             this.label18.Name = "label18";

@@ -167,6 +167,24 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void QuickCallAddressIsAddedToThePrePlansAndPicked()
+        {
+            db.Execute("DELETE FROM Locations");
+            Form frm = Screens.Open(Dll, Ns + "EnterNewCallwApparatusFrm", db.Connection, db.CWD, true, "Ann Adams", false);
+            Screens.Find<TextBox>(frm, "tbILStreetNumber").Text = "44";
+            Screens.Find<ComboBox>(frm, "cbStreetName").Text = "Oak";
+            Screens.Find<ComboBox>(frm, "cbILCity").Text = "Town";
+            Button btnAdd = Screens.Find<Button>(frm, "btnAddToPrePlans");
+            Assert.True(btnAdd.Enabled);
+            btnAdd.PerformClick();
+
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Locations WHERE StreetNumber = '44' AND Address = 'Oak' AND City = 'Town'"));
+            Assert.NotEqual(string.Empty, Screens.Find<ComboBox>(frm, "cbLocation").Text);
+            Assert.False(btnAdd.Enabled);
+            frm.Close();
+        }
+
+        [Fact]
         public void QuickCallIsRefusedWhenATimeRunsBackwards()
         {
             Form frm = OpenQuickCall();
