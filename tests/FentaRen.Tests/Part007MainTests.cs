@@ -232,6 +232,13 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void HelpsUserGuideIsAPdfInTheProgramsFolder()
+        {
+            // MainForm's lblHelp_MouseDown opens "FSS_User_Guide.pdf" from the program's folder.
+            Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(Database.ProgramDir, "FSS_User_Guide.pdf")));
+        }
+
+        [Fact]
         public void MapShowsTheStationsPosition()
         {
             // MainForm's HydrantsMap handler: the form shows itself when it is made.
