@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -211,6 +212,21 @@ namespace FentaRen.Tests
                 Assert.StartsWith("%PDF", File.ReadAllText(asPDF[0]));
             }
 
+            // Year Summary, OSHA Hours for everyone and the Certifications Matrix, run again in the
+            // same window, list each member and each certification once.
+            Screens.Find<ComboBox>(frm, "cbStationAssignment").SelectedIndex = 0;
+            foreach (string sLink in new[] { "lnklblYearSummary", "lnklblOSHAHours", "lnklblCertifications" })
+            {
+                foreach (string sFile in Directory.GetFiles(db.CWD, "Training_Report_" + reports[sLink] + "*.PDF"))
+                    File.Delete(sFile);
+                LinkLabel link = Screens.Find<LinkLabel>(frm, sLink);
+                onLinkClicked.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                Screens.Find<Button>(frm, "btnGo").PerformClick();
+                string sText = PdfText(Directory.GetFiles(db.CWD, "Training_Report_" + reports[sLink] + "*.PDF")[0]);
+                foreach (string sWord in sLink == "lnklblCertifications" ? new[] { "Smith", "Jones", "CPR" } : new[] { "Smith", "Jones" })
+                    Assert.True(sText.Split(new[] { sWord }, StringSplitOptions.None).Length == 2, sLink + ": " + sWord + " not listed once");
+            }
+
             // One member's training records and OSHA hours take their own paths.
             foreach (string sLink in new[] { "lnklblTraining", "lnklblOSHAHours" })
             {
@@ -223,6 +239,15 @@ namespace FentaRen.Tests
                 Assert.Single(Directory.GetFiles(db.CWD, "Training_Report_" + reports[sLink] + "*.PDF"));
             }
             frm.Close();
+        }
+
+        /// <summary>The text drawn on the PDF's first page.</summary>
+        private static string PdfText(string sPdf)
+        {
+            iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(sPdf);
+            string sText = Encoding.ASCII.GetString(reader.GetPageContent(1));
+            reader.Close();
+            return sText;
         }
 
         [Fact]

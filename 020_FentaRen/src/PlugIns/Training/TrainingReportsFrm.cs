@@ -131,12 +131,13 @@ namespace FentaRen.PlugIns.Training
                 }
                 List<TrainingRecord> listTrainingRecords = new List<TrainingRecord>();
                 List<TrainingEvent> listTrainingEvents = new List<TrainingEvent>();
-                List<Firefighter> listFFs = new List<Firefighter>();
+                List<Firefighter> listFFs = myReportMode == ReportMode.CERTIFICATIONSMATRIX || myReportMode == ReportMode.CERTIFICATIONS ? new List<Firefighter>() : this.listFFs;
                 List<Instructor> listInstructors = new List<Instructor>();
                 List<InstructorHours> listInstructorHours = new List<InstructorHours>();
                 if (myReportMode == ReportMode.CERTIFICATIONSMATRIX || myReportMode == ReportMode.CERTIFICATIONS)
                 {
                     myDB.GetFirefighters(ref listFFs, cbShowInactive.Checked, myAppSettings.PersonnelSortBy, false, true, true);
+                    listCerts.Clear();
                     myDB.GetCertifications(ref listCerts, GetCertificationGroupID(cbCertificationGroup.Text));
                 }
                 else if (myReportMode == ReportMode.INSTRUCTORS)
