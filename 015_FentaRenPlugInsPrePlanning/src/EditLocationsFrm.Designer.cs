@@ -100,6 +100,8 @@ namespace FentaRen.PlugIns.PrePlanning
             this.chkIsFireInspection = new System.Windows.Forms.CheckBox();
             this.lblFrequency = new System.Windows.Forms.Label();
             this.cbFrequency = new System.Windows.Forms.ComboBox();
+            this.lblTemplate = new System.Windows.Forms.Label();
+            this.cbTemplate = new System.Windows.Forms.ComboBox();
             this.chkSubscriptionMember = new System.Windows.Forms.CheckBox();
             this.splitContainer2.Panel1.SuspendLayout();
             this.splitContainer2.Panel2.SuspendLayout();
@@ -191,6 +193,8 @@ namespace FentaRen.PlugIns.PrePlanning
             this.splitContainer2.Panel2.Controls.Add(this.chkIsFireInspection);
             this.splitContainer2.Panel2.Controls.Add(this.lblFrequency);
             this.splitContainer2.Panel2.Controls.Add(this.cbFrequency);
+            this.splitContainer2.Panel2.Controls.Add(this.lblTemplate);
+            this.splitContainer2.Panel2.Controls.Add(this.cbTemplate);
             this.splitContainer2.Panel2.Controls.Add(this.chkSubscriptionMember);
             this.splitContainer2.Panel2.Controls.Add(this.lblID2);
             this.splitContainer2.Panel2.Controls.Add(this.lblID);
@@ -869,14 +873,31 @@ namespace FentaRen.PlugIns.PrePlanning
             this.cbFrequency.Name = "cbFrequency";
             this.cbFrequency.TabIndex = 39;
             // 
+            // lblTemplate
+            // 
+            this.lblTemplate.Location = new System.Drawing.Point(423, 543);
+            this.lblTemplate.Name = "lblTemplate";
+            this.lblTemplate.Size = new System.Drawing.Size(150, 16);
+            this.lblTemplate.Text = "Inspection Template:";
+            this.lblTemplate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // cbTemplate
+            // 
+            this.cbTemplate.Location = new System.Drawing.Point(580, 540);
+            this.cbTemplate.Size = new System.Drawing.Size(250, 21);
+            this.cbTemplate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbTemplate.SelectedIndexChanged += new System.EventHandler(this.Field_Changed);
+            this.cbTemplate.Name = "cbTemplate";
+            this.cbTemplate.TabIndex = 40;
+            // 
             // chkSubscriptionMember
             // 
             this.chkSubscriptionMember.AutoSize = true;
-            this.chkSubscriptionMember.Location = new System.Drawing.Point(580, 542);
+            this.chkSubscriptionMember.Location = new System.Drawing.Point(580, 568);
             this.chkSubscriptionMember.Text = "Subscription Member";
             this.chkSubscriptionMember.CheckedChanged += new System.EventHandler(this.Field_Changed);
             this.chkSubscriptionMember.Name = "chkSubscriptionMember";
-            this.chkSubscriptionMember.TabIndex = 40;
+            this.chkSubscriptionMember.TabIndex = 41;
             // 
             // EditLocationsFrm
             // 
@@ -982,6 +1003,8 @@ namespace FentaRen.PlugIns.PrePlanning
         private System.Windows.Forms.CheckBox chkIsFireInspection;
         private System.Windows.Forms.Label lblFrequency;
         private System.Windows.Forms.ComboBox cbFrequency;
+        private System.Windows.Forms.Label lblTemplate;
+        private System.Windows.Forms.ComboBox cbTemplate;
         private System.Windows.Forms.CheckBox chkSubscriptionMember;
     }
 }

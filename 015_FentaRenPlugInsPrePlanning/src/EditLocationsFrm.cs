@@ -36,6 +36,7 @@ namespace FentaRen.PlugIns.PrePlanning
 
         private List<Location> listLocations = new List<Location>();
         private List<IDnStrings> listLocationTypes = new List<IDnStrings>();
+        private List<IDnStrings> listTemplates = new List<IDnStrings>();
         private List<PrePlan> listPrePlans = new List<PrePlan>();
 
         public EditLocationsFrm(OleDbConnection dbconn, string sCWD, bool bFireInspectionsInstalled, bool bSubscriptionsInstalled, int iLoggedInFirefighterID)
@@ -84,6 +85,8 @@ namespace FentaRen.PlugIns.PrePlanning
             chkIsFireInspection.Visible = bFireInspectionsInstalled;
             lblFrequency.Visible = bFireInspectionsInstalled;
             cbFrequency.Visible = bFireInspectionsInstalled;
+            lblTemplate.Visible = bFireInspectionsInstalled;
+            cbTemplate.Visible = bFireInspectionsInstalled;
             chkSubscriptionMember.Visible = bSubscriptionsInstalled;
         }
 
@@ -93,6 +96,15 @@ namespace FentaRen.PlugIns.PrePlanning
             foreach (IDnStrings lt in listLocationTypes)
             {
                 cbLocationType.Items.Add(lt.Thing);
+            }
+            // The fire inspection templates are FireInspections.dll's (Edit Inspection Template).
+            if (m_bFireInspectionsInstalled)
+            {
+                myDB.GetGenericTable(ref listTemplates, "FireInspectionsTemplates", "Name");
+                foreach (IDnStrings fit in listTemplates)
+                {
+                    cbTemplate.Items.Add(fit.Thing);
+                }
             }
 
             PopulateTree();
@@ -243,6 +255,7 @@ namespace FentaRen.PlugIns.PrePlanning
             tbRentalEmail.Text = loc.RentalEmail;
             chkIsFireInspection.Checked = loc.IsFireInspection;
             cbFrequency.SelectedIndex = loc.Frequency >= 0 && loc.Frequency < cbFrequency.Items.Count ? loc.Frequency : -1;
+            cbTemplate.SelectedIndex = listTemplates.FindIndex(fit => fit.ID == loc.FireInspectionTemplateID);
             chkSubscriptionMember.Checked = loc.SubscriptionMember;
 
             // Filling the boxes fires their change events, which enable Save. Showing a location
@@ -252,7 +265,7 @@ namespace FentaRen.PlugIns.PrePlanning
 
         /// <summary>
         /// The location as the boxes show it. Fields the screen does not show (the inspection
-        /// template) keep the values of the location being edited.
+        /// template without fire inspections) keep the values of the location being edited.
         /// </summary>
         private Location GetLocationFromControls()
         {
@@ -298,6 +311,10 @@ namespace FentaRen.PlugIns.PrePlanning
             loc.RentalEmail = tbRentalEmail.Text.Trim();
             loc.IsFireInspection = chkIsFireInspection.Checked;
             loc.Frequency = cbFrequency.SelectedIndex;
+            if (m_bFireInspectionsInstalled)
+            {
+                loc.FireInspectionTemplateID = cbTemplate.SelectedIndex >= 0 ? listTemplates[cbTemplate.SelectedIndex].ID : -1;
+            }
             loc.SubscriptionMember = chkSubscriptionMember.Checked;
 
             return loc;

@@ -102,6 +102,26 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void LocationIsGivenTheFireInspectionTemplatePicked()
+        {
+            int iLocationID = AddLocation("Feed Mill", "Depot");
+            db.Execute("DELETE FROM FireInspectionsTemplates");
+            db.Execute("INSERT INTO FireInspectionsTemplates (Name) VALUES ('Business'), ('Rental')");
+
+            using (Form frm = Screens.Open(Dll, Ns + "EditLocationsFrm", db.Connection, db.CWD, true, false, 1))
+            {
+                Select(frm, "tvLocations", "Feed Mill");
+                Find<ComboBox>(frm, "cbTemplate").SelectedItem = "Rental";
+                Assert.Empty(Answering("OK", () => Click(frm, "tsbSave")));
+                Assert.Equal(db.Scalar("SELECT ID FROM FireInspectionsTemplates WHERE Name = 'Rental'"),
+                    db.Scalar("SELECT FireInspectionTemplateID FROM Locations WHERE LocationID = @p0", iLocationID));
+
+                Select(frm, "tvLocations", "Feed Mill");
+                Assert.Equal("Rental", Find<ComboBox>(frm, "cbTemplate").Text);
+            }
+        }
+
+        [Fact]
         public void PrePlanIsSavedForALocation()
         {
             AddLocation("Feed Mill", "Depot");
