@@ -320,13 +320,34 @@ namespace FentaRen.PlugIns.Extinguishers
                 }
 
                 if (bSaved)
+                {
+                    SaveExpirationDate(myFireExtinguisher);
                     LoadFireExtinguishers();
+                }
             }
             catch (Exception ex)
             {
                 LogFile.WriteLog(m_sCWD, ex.ToString());
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// With expiration date tracking installed, an extinguisher's end of service date is its
+        /// expiration date there, kept on the expiration item named "Type Name" (added when there
+        /// is none).
+        /// </summary>
+        private void SaveExpirationDate(FireExtinguisher myFireExtinguisher)
+        {
+            if (!m_bExpirationDateTrackingInstalled || myFireExtinguisher.EndOfServiceDate == DateTime.MinValue)
+                return;
+
+            string sItemName = (myFireExtinguisher.ExtinguisherType + " " + myFireExtinguisher.ExtinguisherName).Trim();
+            int iID = myDB.GetExpirationDateID(sItemName);
+            if (iID == -1)
+                myDB.InsertExpirationDate(sItemName, myFireExtinguisher.SerialNumber, myFireExtinguisher.Location, myFireExtinguisher.EndOfServiceDate);
+            else
+                myDB.UpdateExpirationDate(iID, myFireExtinguisher.EndOfServiceDate);
         }
 
         private void tsbDelete_Click(object sender, EventArgs e)

@@ -1180,6 +1180,72 @@ namespace FentaRen.PlugIns.Extinguishers
             return ExecuteParameterSQL("DELETE FROM FireExtinguisherFileCaptions WHERE FileID = @p0", iFileID);
         }
 
+        /// <summary>
+        /// The ID of the expiration item (ExpirationDateTracking's Products) named sItemName, or -1
+        /// when there is none.
+        /// </summary>
+        public int GetExpirationDateID(string sItemName)
+        {
+            int iID = -1;
+
+            try
+            {
+                CheckConnection();
+                DataSet ds = new DataSet("Products");
+                if (bIsSQLServer)
+                {
+                    using (SqlDataAdapter sqladapter = new SqlDataAdapter("SELECT ID FROM Products WHERE ItemName = @p0", m_dbSQLconn))
+                    {
+                        sqladapter.SelectCommand.Parameters.AddWithValue("@p0", sItemName);
+                        sqladapter.Fill(ds, "Products");
+                    }
+                }
+                else if (bIsMySQL)
+                {
+                    using (MySqlDataAdapter mysqladapter = new MySqlDataAdapter("SELECT ID FROM Products WHERE ItemName = @p0", m_MySQLconn))
+                    {
+                        mysqladapter.SelectCommand.Parameters.AddWithValue("@p0", sItemName);
+                        mysqladapter.Fill(ds, "Products");
+                    }
+                }
+                else
+                {
+                    using (OleDbDataAdapter oleadapter = new OleDbDataAdapter("SELECT ID FROM Products WHERE ItemName = ?", m_dbconn))
+                    {
+                        oleadapter.SelectCommand.Parameters.AddWithValue("@p0", sItemName);
+                        oleadapter.Fill(ds, "Products");
+                    }
+                }
+
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    iID = Convert.ToInt32(dr["ID"]);
+                }
+                ds.Dispose();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+
+            return iID;
+        }
+
+        /// <summary>
+        /// Adds an expiration item (ExpirationDateTracking's Products) with no days of notice and no
+        /// notification group.
+        /// </summary>
+        public bool InsertExpirationDate(string sItemName, string sDescription, string sLocation, DateTime dtExpirationDate)
+        {
+            return ExecuteParameterSQL("INSERT INTO Products (ItemName, Description, Location, ExpirationDate, DaysNotice, NotificationGroupID) VALUES (@p0, @p1, @p2, @p3, 0, -1)",
+                sItemName, sDescription, sLocation, dtExpirationDate);
+        }
+
+        public bool UpdateExpirationDate(int iID, DateTime dtExpirationDate)
+        {
+            return ExecuteParameterSQL("UPDATE Products SET ExpirationDate = @p0 WHERE ID = @p1", dtExpirationDate, iID);
+        }
+
         private object[] FireExtinguisherValues(FireExtinguisher fe)
         {
             return new object[] { fe.ExtinguisherName, fe.ExtinguisherType, fe.ExtinguisherClass, fe.ExtinguisherSize, DateOrNull(fe.PurchaseDate), fe.Manufacturer,

@@ -314,7 +314,15 @@ namespace FentaRen.PlugIns.HoseTesting
                 myHose.HoseNotes = tbNotes.Text;
 
                 if (myDB.UpdateHose(myHose))
+                {
                     myDB.InsertAuditRecord("Hose " + myHose.HoseNumber, "Edited hose", m_iLoggedInFirefighterID);
+                    // With expiration date tracking installed, a hose's end of service date is
+                    // its expiration date there, under the name "Hose Number Station" (a number
+                    // can stand at several stations).
+                    if (m_bExpirationDateTrackingInstalled && myHose.EndOfServiceDate != DateTime.MinValue)
+                        myDB.SaveExpirationDate(("Hose " + myHose.HoseNumber + " " + GetStationAssignment(myHose.StationAssignment)).Trim(), "Hose end of service",
+                            myHose.HoseLocation, myHose.EndOfServiceDate);
+                }
                 PopulateTree();
             }
             catch (Exception ex)

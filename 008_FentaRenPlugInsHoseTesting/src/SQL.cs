@@ -1154,6 +1154,32 @@ namespace FentaRen.PlugIns.HoseTesting
             return bRetVal;
         }
 
+        /// <summary>
+        /// Sets the date of the expiration items (ExpirationDateTracking's Products) of that name,
+        /// and adds one, with no days of notice and no notification group, when there is none.
+        /// </summary>
+        public bool SaveExpirationDate(string sItemName, string sDescription, string sLocation, DateTime dtExpirationDate)
+        {
+            bool bRetVal = true;
+
+            try
+            {
+                if (this.ExecuteSQL("UPDATE Products SET ExpirationDate = @ExpirationDate WHERE ItemName = @ItemName",
+                    new string[] { "@ExpirationDate", "@ItemName" }, new object[] { dtExpirationDate, sItemName }) == 0)
+                    this.ExecuteSQL("INSERT INTO Products (ItemName, Description, Location, ExpirationDate, DaysNotice, NotificationGroupID) " +
+                        "VALUES (@ItemName, @Description, @Location, @ExpirationDate, 0, -1)",
+                        new string[] { "@ItemName", "@Description", "@Location", "@ExpirationDate" },
+                        new object[] { sItemName, sDescription, sLocation, dtExpirationDate });
+            }
+            catch (System.Exception err)
+            {
+                System.Windows.Forms.MessageBox.Show(err.Message);
+                bRetVal = false;
+            }
+
+            return bRetVal;
+        }
+
         public void CheckConnection()
         {
             if (bIsMySQL)
@@ -1276,9 +1302,10 @@ namespace FentaRen.PlugIns.HoseTesting
         /// <summary>
         /// Runs sSQL with its @Name placeholders bound to aoValues. The names are given in the
         /// order they stand in sSQL, since OleDb binds by position (each placeholder becomes ?);
-        /// a name that sSQL does not hold is left out. DateTime.MinValue is bound as NULL.
+        /// a name that sSQL does not hold is left out. DateTime.MinValue is bound as NULL. Returns
+        /// the number of rows the statement touched.
         /// </summary>
-        public void ExecuteSQL(System.String sSQL, string[] asNames, object[] aoValues)
+        public int ExecuteSQL(System.String sSQL, string[] asNames, object[] aoValues)
         {
             this.CheckConnection();
 
@@ -1307,7 +1334,7 @@ namespace FentaRen.PlugIns.HoseTesting
                     param.Value = (aoValues[i] is DateTime && (DateTime)aoValues[i] == DateTime.MinValue) ? System.DBNull.Value : aoValues[i];
                     cmd.Parameters.Add(param);
                 }
-                cmd.ExecuteNonQuery();
+                return cmd.ExecuteNonQuery();
             }
         }
     }

@@ -19,9 +19,9 @@ namespace FentaRen.Tests
                 "DELETE FROM FireExtinguisherQuestions; DELETE FROM FireExtinguisherFileCaptions; DELETE FROM NFIRSSettings");
         }
 
-        private Form OpenExtinguishers(bool bCanDelete)
+        private Form OpenExtinguishers(bool bCanDelete, bool bExpirationDateTrackingInstalled = false)
         {
-            return Screens.Open(Dll, Ns + "ExtinguishersFrm", db.Connection, db.CWD, false, bCanDelete, 7);
+            return Screens.Open(Dll, Ns + "ExtinguishersFrm", db.Connection, db.CWD, bExpirationDateTrackingInstalled, bCanDelete, 7);
         }
 
         private static void Click(Form frm, string sButton)
@@ -188,6 +188,29 @@ namespace FentaRen.Tests
             Assert.Equal("FE-B", db.Scalar("SELECT Name FROM FireExtinguishers"));
             Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM FireExtinguisherInspections"));
             Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM FireExtinguisherAnswers"));
+        }
+
+        [Fact]
+        public void EndOfServiceDateIsKeptAsTheExpirationDateWithExpirationDateTracking()
+        {
+            db.Execute("DELETE FROM Products");
+            db.Execute("INSERT INTO FireExtinguishers (Name, Type, SerialNumber, Location) VALUES ('FE-01', 'ABC', 'SN-5', 'Kitchen')");
+            bool[] abInstalled = { false, true, true };
+            for (int i = 0; i < abInstalled.Length; i++)
+            {
+                Form frm = OpenExtinguishers(false, abInstalled[i]);
+                Select(frm, "lvFireExtinguishers", 0);
+                DateTimePicker dtpEndOfServiceDate = Screens.Find<DateTimePicker>(frm, "dtpEndOfServiceDate");
+                dtpEndOfServiceDate.Value = new DateTime(2033, 1, i + 1);
+                dtpEndOfServiceDate.Checked = true;
+                Click(frm, "tsbSave");
+                frm.Close();
+                if (i == 0)
+                    Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            }
+
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            Assert.Equal(new DateTime(2033, 1, 3), db.Scalar("SELECT ExpirationDate FROM Products WHERE ItemName = 'ABC FE-01' AND Description = 'SN-5'"));
         }
     }
 }

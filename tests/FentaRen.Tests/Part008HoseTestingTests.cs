@@ -290,5 +290,29 @@ namespace FentaRen.Tests
             Assert.True(myDB.GetHoses(ref listAll, "SELECT Hoses.* FROM Hoses", 0));
             Assert.Equal(new[] { "3", "20", "400" }, listAll[0].listInspections.ConvertAll(x => x.InspectedBy).ToArray());
         }
+
+        [Fact]
+        public void EndOfServiceDateIsKeptAsTheExpirationDateWithExpirationDateTracking()
+        {
+            db.Execute("DELETE FROM Products");
+            int iStation = Insert("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 1')");
+            Insert("INSERT INTO Hoses (HoseNumber, HoseLocation, StationAssignment) VALUES ('E-4', 'Engine 4', @p0)", iStation);
+            bool[] abInstalled = { false, true, true };
+            for (int i = 0; i < abInstalled.Length; i++)
+            {
+                Form frm = Screens.Open(Dll, Ns + "HoseTestingFrm", db.Connection, db.CWD, abInstalled[i], 7);
+                Select(Screens.Find<TreeView>(frm, "tvHoses"), "E-4");
+                DateTimePicker dtpEndOfServiceDate = Screens.Find<DateTimePicker>(frm, "dtpEndOfServiceDate");
+                dtpEndOfServiceDate.Value = new DateTime(2032, 1, i + 1);
+                dtpEndOfServiceDate.Checked = true;
+                Answering(() => Click(frm, "tsbSave"), Reply(DialogResult.Yes));
+                frm.Close();
+                if (i == 0)
+                    Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            }
+
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Products"));
+            Assert.Equal(new DateTime(2032, 1, 3), db.Scalar("SELECT ExpirationDate FROM Products WHERE ItemName = 'Hose E-4 Station 1' AND Location = 'Engine 4'"));
+        }
     }
 }
