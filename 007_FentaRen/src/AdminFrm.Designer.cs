@@ -40,6 +40,7 @@ namespace FentaRen
             this.tabControl1.Controls.Add(this.tabQuery);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Size = new System.Drawing.Size(784, 510);
             // 
             // tabSettings
             // 

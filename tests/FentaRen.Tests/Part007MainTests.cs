@@ -199,16 +199,41 @@ namespace FentaRen.Tests
             Assert.Equal("Rope team", saved.sGroupName);
         }
 
+        private Form OpenSettings()
+        {
+            return Screens.Open("FentaRen.exe", "FentaRen.AdminFrm", db.Connection, Database.ProgramDir, db.CWD,
+                false, false, false, false, false, false, false, 1, Path.Combine(Database.ProgramDir, "DBLocation.ini"), false);
+        }
+
         [Fact]
         public void SettingsAreSavedThroughAppSettings()
         {
-            Form frm = Screens.Open("FentaRen.exe", "FentaRen.AdminFrm", db.Connection, Database.ProgramDir, db.CWD,
-                false, false, false, false, false, false, false, 1, Path.Combine(Database.ProgramDir, "DBLocation.ini"), false);
+            Form frm = OpenSettings();
             Settings shown = (Settings)Screens.Find<PropertyGrid>(frm, "pgSettings").SelectedObject;
-            shown.TitleBarText = "Station 4 FD";
-            Screens.Find<Button>(frm, "btnSave").PerformClick();
+            shown.FDID = "12345";
+            shown.Logo = "logo.png";
+            Button save = Screens.Find<Button>(frm, "btnSave");
+            Assert.True(Screens.Find<TabPage>(frm, "tabSettings").ClientRectangle.Contains(save.Bounds), "Save lies on its page");
+            save.PerformClick();
 
-            Assert.Equal("Station 4 FD", new Settings(db.Connection).TitleBarText);
+            Settings saved = new Settings(db.Connection);
+            Assert.Equal("12345", saved.FDID);
+            Assert.Equal("logo.png", saved.Logo);
+        }
+
+        [Fact]
+        public void QueryTabRunsAQuery()
+        {
+            Form frm = OpenSettings();
+            TabPage page = Screens.Find<TabPage>(frm, "tabQuery");
+            Screens.Find<TabControl>(frm, "tabControl1").SelectedTab = page;
+            Screens.Find<ComboBox>(frm, "cbSQL").Text = "SELECT FirstName FROM Firefighters ORDER BY FirefighterID";
+            Screens.Find<Button>(frm, "btnRunQuery").PerformClick();
+
+            Assert.Equal(new object[] { "Ann", "Bob", "Cy" },
+                Screens.Find<DataGridView>(frm, "dgvQuery").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            foreach (string sButton in new[] { "btnRunQuery", "btnPrint", "btnExport" })
+                Assert.True(page.ClientRectangle.Contains(Screens.Find<Button>(frm, sButton).Bounds), sButton + " lies on its page");
         }
 
         [Fact]
@@ -232,13 +257,16 @@ namespace FentaRen.Tests
         }
 
         [Fact]
-        public void MapShowsTheStationsPosition()
+        public void MapShowsTheStationsPositionAndTheHydrants()
         {
+            db.Execute("DELETE FROM Hydrants");
+            db.Execute("INSERT INTO Hydrants (Description, Latitude, Longitude) VALUES ('Main St', 44.51, -73.26), ('Elm St', 44.52, -73.27), ('No position', NULL, NULL)");
             // MainForm's HydrantsMap handler: the form shows itself when it is made.
             using (GoogleMapViewerFrm frm = new GoogleMapViewerFrm(44.5, -73.25, "Station 9 - Hydrant Map", db.Connection))
             {
                 Assert.Equal("Station 9 - Hydrant Map", frm.Text);
-                Assert.Equal("Station at 44.5, -73.25", Screens.Find<ListBox>(frm, "lbCalls").Items[0]);
+                Assert.Equal(new[] { "Station at 44.5, -73.25", "Main St at 44.51, -73.26", "Elm St at 44.52, -73.27" },
+                    Screens.Find<ListBox>(frm, "lbCalls").Items.Cast<string>());
             }
         }
 
