@@ -184,6 +184,257 @@ CREATE TABLE IF NOT EXISTS Canadian_Codes (
   PRIMARY KEY (ID)
 );
 
+-- The NFIRS 5.0 incident types and actions taken, each added once: only when its code is missing.
+INSERT INTO NFIRS_Codes (Code, Description) SELECT c.Code, c.Description FROM (
+  SELECT '100' AS Code, 'Fire, other' AS Description UNION ALL
+  SELECT '111', 'Building fire' UNION ALL
+  SELECT '112', 'Fires in structure other than in a building' UNION ALL
+  SELECT '113', 'Cooking fire, confined to container' UNION ALL
+  SELECT '114', 'Chimney or flue fire, confined to chimney or flue' UNION ALL
+  SELECT '115', 'Incinerator overload or malfunction, fire confined' UNION ALL
+  SELECT '116', 'Fuel burner/boiler malfunction, fire confined' UNION ALL
+  SELECT '117', 'Commercial compactor fire, confined to rubbish' UNION ALL
+  SELECT '118', 'Trash or rubbish fire, contained' UNION ALL
+  SELECT '120', 'Fire in mobile prop. used as a fixed struc., other' UNION ALL
+  SELECT '121', 'Fire in mobile home used as fixed residence' UNION ALL
+  SELECT '122', 'Fire in motor home, camper, recreational vehicle' UNION ALL
+  SELECT '123', 'Fire in portable building, fixed location' UNION ALL
+  SELECT '130', 'Mobile property (vehicle) fire, other' UNION ALL
+  SELECT '131', 'Passenger vehicle fire' UNION ALL
+  SELECT '132', 'Road freight or transport vehicle fire' UNION ALL
+  SELECT '133', 'Rail vehicle fire' UNION ALL
+  SELECT '134', 'Water vehicle fire' UNION ALL
+  SELECT '135', 'Aircraft fire' UNION ALL
+  SELECT '136', 'Self-propelled motor home or recreational vehicle' UNION ALL
+  SELECT '137', 'Camper or recreational vehicle (RV) fire' UNION ALL
+  SELECT '138', 'Off-road vehicle or heavy equipment fire' UNION ALL
+  SELECT '140', 'Natural vegetation fire, other' UNION ALL
+  SELECT '141', 'Forest, woods or wildland fire' UNION ALL
+  SELECT '142', 'Brush or brush-and-grass mixture fire' UNION ALL
+  SELECT '143', 'Grass fire' UNION ALL
+  SELECT '150', 'Outside rubbish fire, other' UNION ALL
+  SELECT '151', 'Outside rubbish, trash or waste fire' UNION ALL
+  SELECT '152', 'Garbage dump or sanitary landfill fire' UNION ALL
+  SELECT '153', 'Construction or demolition landfill fire' UNION ALL
+  SELECT '154', 'Dumpster or other outside trash receptacle fire' UNION ALL
+  SELECT '155', 'Outside stationary compactor/compacted trash fire' UNION ALL
+  SELECT '160', 'Special outside fire, other' UNION ALL
+  SELECT '161', 'Outside storage fire' UNION ALL
+  SELECT '162', 'Outside equipment fire' UNION ALL
+  SELECT '163', 'Outside gas or vapor combustion explosion' UNION ALL
+  SELECT '164', 'Outside mailbox fire' UNION ALL
+  SELECT '170', 'Cultivated vegetation, crop fire, other' UNION ALL
+  SELECT '171', 'Cultivated grain or crop fire' UNION ALL
+  SELECT '172', 'Cultivated orchard or vineyard fire' UNION ALL
+  SELECT '173', 'Cultivated trees or nursery stock fire' UNION ALL
+  SELECT '200', 'Overpressure rupture, explosion, overheat, other' UNION ALL
+  SELECT '210', 'Overpressure rupture from steam, other' UNION ALL
+  SELECT '211', 'Overpressure rupture of steam pipe or pipeline' UNION ALL
+  SELECT '212', 'Overpressure rupture of steam boiler' UNION ALL
+  SELECT '213', 'Steam rupture of pressure or process vessel' UNION ALL
+  SELECT '220', 'Overpressure rupture from air or gas, other' UNION ALL
+  SELECT '221', 'Overpressure rupture of air or gas pipe/pipeline' UNION ALL
+  SELECT '222', 'Overpressure rupture of boiler from air or gas' UNION ALL
+  SELECT '223', 'Air or gas rupture of pressure or process vessel' UNION ALL
+  SELECT '231', 'Chemical reaction rupture of process vessel' UNION ALL
+  SELECT '240', 'Explosion (no fire), other' UNION ALL
+  SELECT '241', 'Munitions or bomb explosion (no fire)' UNION ALL
+  SELECT '242', 'Blasting agent explosion (no fire)' UNION ALL
+  SELECT '243', 'Fireworks explosion (no fire)' UNION ALL
+  SELECT '244', 'Dust explosion (no fire)' UNION ALL
+  SELECT '251', 'Excessive heat, scorch burns with no ignition' UNION ALL
+  SELECT '300', 'Rescue, EMS incident, other' UNION ALL
+  SELECT '311', 'Medical assist, assist EMS crew' UNION ALL
+  SELECT '320', 'Emergency medical service incident, other' UNION ALL
+  SELECT '321', 'EMS call, excluding vehicle accident with injury' UNION ALL
+  SELECT '322', 'Motor vehicle accident with injuries' UNION ALL
+  SELECT '323', 'Motor vehicle/pedestrian accident (MV Ped)' UNION ALL
+  SELECT '324', 'Motor vehicle accident with no injuries' UNION ALL
+  SELECT '331', 'Lock-in (if lock out, use 511)' UNION ALL
+  SELECT '340', 'Search for lost person, other' UNION ALL
+  SELECT '341', 'Search for person on land' UNION ALL
+  SELECT '342', 'Search for person in water' UNION ALL
+  SELECT '343', 'Search for person underground' UNION ALL
+  SELECT '350', 'Extrication, rescue, other' UNION ALL
+  SELECT '351', 'Extrication of victim(s) from building/structure' UNION ALL
+  SELECT '352', 'Extrication of victim(s) from vehicle' UNION ALL
+  SELECT '353', 'Removal of victim(s) from stalled elevator' UNION ALL
+  SELECT '354', 'Trench/below-grade rescue' UNION ALL
+  SELECT '355', 'Confined space rescue' UNION ALL
+  SELECT '356', 'High-angle rescue' UNION ALL
+  SELECT '357', 'Extrication of victim(s) from machinery' UNION ALL
+  SELECT '360', 'Water and ice-related rescue, other' UNION ALL
+  SELECT '361', 'Swimming/recreational water areas rescue' UNION ALL
+  SELECT '362', 'Ice rescue' UNION ALL
+  SELECT '363', 'Swift water rescue' UNION ALL
+  SELECT '364', 'Surf rescue' UNION ALL
+  SELECT '365', 'Watercraft rescue' UNION ALL
+  SELECT '370', 'Electrical rescue, other' UNION ALL
+  SELECT '371', 'Electrocution or potential electrocution' UNION ALL
+  SELECT '372', 'Trapped by power lines' UNION ALL
+  SELECT '381', 'Rescue or EMS standby' UNION ALL
+  SELECT '400', 'Hazardous condition, other' UNION ALL
+  SELECT '410', 'Combustible/flammable gas/liquid condition, other' UNION ALL
+  SELECT '411', 'Gasoline or other flammable liquid spill' UNION ALL
+  SELECT '412', 'Gas leak (natural gas or LPG)' UNION ALL
+  SELECT '413', 'Oil or other combustible liquid spill' UNION ALL
+  SELECT '420', 'Toxic condition, other' UNION ALL
+  SELECT '421', 'Chemical hazard (no spill or leak)' UNION ALL
+  SELECT '422', 'Chemical spill or leak' UNION ALL
+  SELECT '423', 'Refrigeration leak' UNION ALL
+  SELECT '424', 'Carbon monoxide incident' UNION ALL
+  SELECT '430', 'Radioactive condition, other' UNION ALL
+  SELECT '431', 'Radiation leak, radioactive material' UNION ALL
+  SELECT '440', 'Electrical wiring/equipment problem, other' UNION ALL
+  SELECT '441', 'Heat from short circuit (wiring), defective/worn' UNION ALL
+  SELECT '442', 'Overheated motor' UNION ALL
+  SELECT '443', 'Breakdown of light ballast' UNION ALL
+  SELECT '444', 'Power line down' UNION ALL
+  SELECT '445', 'Arcing, shorted electrical equipment' UNION ALL
+  SELECT '451', 'Biological hazard, confirmed or suspected' UNION ALL
+  SELECT '460', 'Accident, potential accident, other' UNION ALL
+  SELECT '461', 'Building or structure weakened or collapsed' UNION ALL
+  SELECT '462', 'Aircraft standby' UNION ALL
+  SELECT '463', 'Vehicle accident, general cleanup' UNION ALL
+  SELECT '471', 'Explosive, bomb removal (for bomb scare, use 721)' UNION ALL
+  SELECT '480', 'Attempted burning, illegal action, other' UNION ALL
+  SELECT '481', 'Attempt to burn' UNION ALL
+  SELECT '482', 'Threat to burn' UNION ALL
+  SELECT '500', 'Service call, other' UNION ALL
+  SELECT '510', 'Person in distress, other' UNION ALL
+  SELECT '511', 'Lock-out' UNION ALL
+  SELECT '512', 'Ring or jewelry removal' UNION ALL
+  SELECT '520', 'Water problem, other' UNION ALL
+  SELECT '521', 'Water evacuation' UNION ALL
+  SELECT '522', 'Water or steam leak' UNION ALL
+  SELECT '531', 'Smoke or odor removal' UNION ALL
+  SELECT '540', 'Animal problem, other' UNION ALL
+  SELECT '541', 'Animal problem' UNION ALL
+  SELECT '542', 'Animal rescue' UNION ALL
+  SELECT '550', 'Public service assistance, other' UNION ALL
+  SELECT '551', 'Assist police or other governmental agency' UNION ALL
+  SELECT '552', 'Police matter' UNION ALL
+  SELECT '553', 'Public service' UNION ALL
+  SELECT '554', 'Assist invalid' UNION ALL
+  SELECT '555', 'Defective elevator, no occupants' UNION ALL
+  SELECT '561', 'Unauthorized burning' UNION ALL
+  SELECT '571', 'Cover assignment, standby, moveup' UNION ALL
+  SELECT '600', 'Good intent call, other' UNION ALL
+  SELECT '611', 'Dispatched and cancelled en route' UNION ALL
+  SELECT '621', 'Wrong location' UNION ALL
+  SELECT '622', 'No incident found on arrival at dispatch address' UNION ALL
+  SELECT '631', 'Authorized controlled burning' UNION ALL
+  SELECT '632', 'Prescribed fire' UNION ALL
+  SELECT '641', 'Vicinity alarm (incident in other location)' UNION ALL
+  SELECT '650', 'Steam, other gas mistaken for smoke, other' UNION ALL
+  SELECT '651', 'Smoke scare, odor of smoke' UNION ALL
+  SELECT '652', 'Steam, vapor, fog or dust thought to be smoke' UNION ALL
+  SELECT '653', 'Smoke from barbecue, tar kettle' UNION ALL
+  SELECT '661', 'EMS call, party transported by non-fire agency' UNION ALL
+  SELECT '671', 'HazMat release investigation w/no HazMat' UNION ALL
+  SELECT '672', 'Biological hazard investigation, none found' UNION ALL
+  SELECT '700', 'False alarm or false call, other' UNION ALL
+  SELECT '710', 'Malicious, mischievous false call, other' UNION ALL
+  SELECT '711', 'Municipal alarm system, malicious false alarm' UNION ALL
+  SELECT '712', 'Direct tie to FD, malicious false alarm' UNION ALL
+  SELECT '713', 'Telephone, malicious false alarm' UNION ALL
+  SELECT '714', 'Central station, malicious false alarm' UNION ALL
+  SELECT '715', 'Local alarm system, malicious false alarm' UNION ALL
+  SELECT '721', 'Bomb scare - no bomb' UNION ALL
+  SELECT '730', 'System malfunction, other' UNION ALL
+  SELECT '731', 'Sprinkler activation due to malfunction' UNION ALL
+  SELECT '732', 'Extinguishing system activation due to malfunction' UNION ALL
+  SELECT '733', 'Smoke detector activation due to malfunction' UNION ALL
+  SELECT '734', 'Heat detector activation due to malfunction' UNION ALL
+  SELECT '735', 'Alarm system sounded due to malfunction' UNION ALL
+  SELECT '736', 'CO detector activation due to malfunction' UNION ALL
+  SELECT '740', 'Unintentional transmission of alarm, other' UNION ALL
+  SELECT '741', 'Sprinkler activation, no fire - unintentional' UNION ALL
+  SELECT '742', 'Extinguishing system activation' UNION ALL
+  SELECT '743', 'Smoke detector activation, no fire - unintentional' UNION ALL
+  SELECT '744', 'Detector activation, no fire - unintentional' UNION ALL
+  SELECT '745', 'Alarm system activation, no fire - unintentional' UNION ALL
+  SELECT '746', 'Carbon monoxide detector activation, no CO' UNION ALL
+  SELECT '751', 'Biological hazard, malicious false report' UNION ALL
+  SELECT '800', 'Severe weather or natural disaster, other' UNION ALL
+  SELECT '811', 'Earthquake assessment' UNION ALL
+  SELECT '812', 'Flood assessment' UNION ALL
+  SELECT '813', 'Wind storm, tornado/hurricane assessment' UNION ALL
+  SELECT '814', 'Lightning strike (no fire)' UNION ALL
+  SELECT '815', 'Severe weather or natural disaster standby' UNION ALL
+  SELECT '900', 'Special type of incident, other' UNION ALL
+  SELECT '911', 'Citizen complaint'
+) c WHERE NOT EXISTS (SELECT 1 FROM NFIRS_Codes t WHERE t.Code = c.Code);
+
+INSERT INTO Actions (ActionNumber, ActionDescription) SELECT c.ActionNumber, c.ActionDescription FROM (
+  SELECT 0 AS ActionNumber, 'Action taken, other' AS ActionDescription UNION ALL
+  SELECT 10, 'Fire control or extinguishment, other' UNION ALL
+  SELECT 11, 'Extinguishment by fire service personnel' UNION ALL
+  SELECT 12, 'Salvage and overhaul' UNION ALL
+  SELECT 13, 'Establish fire lines (wildfire)' UNION ALL
+  SELECT 14, 'Contain fire (wildland)' UNION ALL
+  SELECT 15, 'Confine fire (wildland)' UNION ALL
+  SELECT 16, 'Control fire (wildland)' UNION ALL
+  SELECT 17, 'Manage prescribed fire (wildland)' UNION ALL
+  SELECT 20, 'Search and rescue, other' UNION ALL
+  SELECT 21, 'Search' UNION ALL
+  SELECT 22, 'Rescue, remove from harm' UNION ALL
+  SELECT 23, 'Extricate, disentangle' UNION ALL
+  SELECT 24, 'Recover body' UNION ALL
+  SELECT 30, 'Emergency medical services, other' UNION ALL
+  SELECT 31, 'Provide first aid and check for injuries' UNION ALL
+  SELECT 32, 'Provide basic life support (BLS)' UNION ALL
+  SELECT 33, 'Provide advanced life support (ALS)' UNION ALL
+  SELECT 34, 'Transport person' UNION ALL
+  SELECT 40, 'Hazardous condition, other' UNION ALL
+  SELECT 41, 'Identify, analyze hazardous materials' UNION ALL
+  SELECT 42, 'HazMat detection, monitoring, sampling and analysis' UNION ALL
+  SELECT 43, 'Hazardous materials spill control and confinement' UNION ALL
+  SELECT 44, 'Hazardous materials leak control and containment' UNION ALL
+  SELECT 45, 'Remove hazard' UNION ALL
+  SELECT 46, 'Decontaminate persons or equipment' UNION ALL
+  SELECT 47, 'Decontaminate occupancy or area' UNION ALL
+  SELECT 48, 'Remove hazardous materials' UNION ALL
+  SELECT 50, 'Fires, rescues and hazardous conditions, other' UNION ALL
+  SELECT 51, 'Ventilate' UNION ALL
+  SELECT 52, 'Forcible entry' UNION ALL
+  SELECT 53, 'Evacuate area' UNION ALL
+  SELECT 54, 'Determine if materials are non-hazardous' UNION ALL
+  SELECT 55, 'Establish safe area' UNION ALL
+  SELECT 56, 'Provide air supply' UNION ALL
+  SELECT 57, 'Provide light or electrical power' UNION ALL
+  SELECT 58, 'Operate apparatus or vehicle' UNION ALL
+  SELECT 60, 'Systems and services, other' UNION ALL
+  SELECT 61, 'Restore municipal services' UNION ALL
+  SELECT 62, 'Restore sprinkler or fire protection system' UNION ALL
+  SELECT 63, 'Restore fire alarm system' UNION ALL
+  SELECT 64, 'Shut down system' UNION ALL
+  SELECT 65, 'Secure property' UNION ALL
+  SELECT 66, 'Remove water' UNION ALL
+  SELECT 70, 'Assistance, other' UNION ALL
+  SELECT 71, 'Assist physically disabled' UNION ALL
+  SELECT 72, 'Assist animal' UNION ALL
+  SELECT 73, 'Provide manpower' UNION ALL
+  SELECT 74, 'Provide apparatus' UNION ALL
+  SELECT 75, 'Provide equipment' UNION ALL
+  SELECT 76, 'Provide water' UNION ALL
+  SELECT 77, 'Control crowd' UNION ALL
+  SELECT 78, 'Control traffic' UNION ALL
+  SELECT 79, 'Assess severe weather or natural disaster damage' UNION ALL
+  SELECT 80, 'Information, investigation and enforcement, other' UNION ALL
+  SELECT 81, 'Incident command' UNION ALL
+  SELECT 82, 'Notify other agencies' UNION ALL
+  SELECT 83, 'Provide information to public or media' UNION ALL
+  SELECT 84, 'Refer to proper authority' UNION ALL
+  SELECT 85, 'Enforce codes' UNION ALL
+  SELECT 86, 'Investigate' UNION ALL
+  SELECT 87, 'Investigate fire out on arrival' UNION ALL
+  SELECT 90, 'Fill-in, standby, other' UNION ALL
+  SELECT 91, 'Fill-in or moveup' UNION ALL
+  SELECT 92, 'Standby' UNION ALL
+  SELECT 93, 'Cancelled en route'
+) c WHERE NOT EXISTS (SELECT 1 FROM Actions t WHERE t.ActionNumber = c.ActionNumber);
+
 -- The department as NFIRS knows it, and the NFIRS modules of a call.
 CREATE TABLE IF NOT EXISTS NFIRSStationInfo (
   ID INT NOT NULL AUTO_INCREMENT,
