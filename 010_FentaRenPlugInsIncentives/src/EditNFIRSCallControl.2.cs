@@ -411,10 +411,13 @@ namespace FentaRen.PlugIns.Incentives
 				// shows as an empty cell.
 				dgvEMSPatients.Rows[iRow].Cells["EMSPatientGender"].Value = patient.sGender == "1" ? "1 Male" : patient.sGender == "2" ? "2 Female" : "";
 				dgvEMSPatients.Rows[iRow].Cells["EMSPatientCause"].Value = patient.sCauseOfInjury;
-				// This sets the patient count box to the size of the whole list. The box is left
-				// unchanged when the list is empty.
+				// This sets the patient count box to the size of the whole list.
 				mtbEMSNumPatients.Text = listEMSPatients.Count.ToString();
 			}
+			// A saved call shows the count it was saved with, the size of its list, also when it
+			// has no patients; a new call's box stays empty for the user to fill in.
+			if (myCall.m_iCallRecordID != -1)
+				mtbEMSNumPatients.Text = listEMSPatients.Count.ToString();
 		}
 	}
 }

@@ -114,6 +114,7 @@ namespace FentaRen.PlugIns.Incentives
 
             editNFIRSCallControl1 = NewCallControl(-1, true, true, true, true, false);
             this.Controls.Add(editNFIRSCallControl1);
+            editNFIRSCallControl1.BringToFront();
         }
 
         /// <summary>
@@ -144,6 +145,7 @@ namespace FentaRen.PlugIns.Incentives
                 editNFIRSCallControl1 = NewCallControl(-1, true, true, true, true, false);
                 editNFIRSCallControl1.RePopulateTree += new EditNFIRSCallControl.RePopulateHandler(this.editNFIRSCallControl1_RePopulateTree);
                 this.Controls.Add(editNFIRSCallControl1);
+                editNFIRSCallControl1.BringToFront();
             }
         }
 

@@ -300,7 +300,7 @@ namespace FentaRen.PlugIns.Incentives
         /// </summary>
         public bool SaveCallInvoiceLineItem(int iCallID, int iInvoiceLineItemID, int iQuantity)
         {
-            return ExecuteWithValues("INSERT INTO CallInvoiceLineItems (CallID, InvoiceLineItemID, Quantity) VALUES (@p0, @p1, @p2)", iCallID, iInvoiceLineItemID, iQuantity);
+            return ExecuteWithValues("INSERT INTO CallInvoiceLineItems (CallID, InvoiceLineItemID, InvoiceItemQuantity) VALUES (@p0, @p1, @p2)", iCallID, iInvoiceLineItemID, iQuantity);
         }
 
         #region Quick EMS, vehicles, law enforcement and other details of a call

@@ -119,6 +119,13 @@ namespace FentaRen.Tests
             Screens.Find<TextBox>(frm, sBox).Text = sText;
         }
 
+        /// <summary>Brings the editor's tab to the front, as a user clicks it, so its buttons can be clicked.</summary>
+        private static void ShowTab(Form frm, string sTab)
+        {
+            Screens.Find<TabControl>(frm, "tabControl1").SelectedTab = Screens.Find<TabPage>(frm, sTab);
+            Application.DoEvents();
+        }
+
         private static void ClickTool(Form frm, string sButton)
         {
             Screens.Find<ToolStrip>(frm, "toolStrip1").Items[sButton].PerformClick();
@@ -435,6 +442,110 @@ namespace FentaRen.Tests
             // An exposure is reported as caused by the main fire.
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSFire f JOIN NFIRSBasic b ON b.CallID = f.CallID WHERE b.IncidentNumber = 2406 AND f.ExposureReport = 1 " +
                 "AND f.CauseOfIgnition = '0' AND f.FactorsContributingToIgnition = '71;'"));
+            frm.Close();
+        }
+
+        /// <summary>
+        /// On a database brought up to the shipped schema (at each start), Enter New Call saves an
+        /// EMS incident typed from the shipped code lists, with its actions, patient count, an
+        /// apparatus and two invoice lines, from its own toolbar; Edit Entered Calls opens it again
+        /// with all of them, copies a picked action to the apparatus, and Print Invoice lists the lines.
+        /// </summary>
+        [Fact]
+        public void EnterNewCall_SavesAnEMSIncidentThatEditEnteredCallsOpensAndInvoices()
+        {
+            string sVersion = string.Empty;
+            new SQL(db.Connection).UpateDatabase(ref sVersion);
+            new SQL(db.Connection).UpateDatabase(ref sVersion);
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRS_Codes WHERE Code = '321'"));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Actions WHERE ActionNumber = 92"));
+            db.Execute("DELETE FROM InvoiceLineItems; DELETE FROM CallInvoiceLineItems; " +
+                "INSERT INTO InvoiceLineItems (Description, LineItemAmount) VALUES ('Engine hour', 250), ('Rescue hour', 300)");
+            DateTime dtCall = DateTime.Today.AddDays(-1);
+
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            // The editor, with its toolbar, is below the quick call strip, not under it.
+            Assert.True(Screens.Find<Control>(frm, "editNFIRSCallControl1").Top >= Screens.Find<ToolStrip>(frm, "tsQuickCall").Bottom);
+            Pick(frm, "cbIncidentTypes", "321 ");
+            Wait(1200);
+            Type(frm, "mtbIncidentNumber", "2408");
+            Pick(frm, "cbCallTypes", "Fire");
+            Pick(frm, "cbPrimaryStation", "Station 1");
+            Pick(frm, "cbAidGiven", "N ");
+            foreach (string sDate in new[] { "dtpAlarm", "dtpIncidentDate", "dtpArrival", "dtpLastUnitCleared", "dtpInService" })
+                Screens.Find<DateTimePicker>(frm, sDate).Value = dtCall;
+            foreach (string[] time in new[] { new[] { "Alarm", "05" }, new[] { "Arrival", "12" }, new[] { "LastUnit", "40" }, new[] { "InService", "45" } })
+            {
+                Type(frm, "mtb" + time[0] + "Hour", "10");
+                Type(frm, "mtb" + time[0] + "Minute", time[1]);
+            }
+            Screens.Find<ComboBox>(frm, "cbStreetName").Text = "Main";
+            Pick(frm, "cbPrimaryAction", "33 ");
+            Pick(frm, "cbSecondaryAction", "34 ");
+            Pick(frm, "cbPropertyUse", "419 ");
+            Pick(frm, "cbAuthOICSignature", "101 Ann Adams");
+            Pick(frm, "cbAuthMemberSignature", "102 Bob Brown");
+            Screens.Find<CheckBox>(frm, "cbApparatusModuleUsed").Checked = true;
+            Type(frm, "mtbEMSNumPatients", "0");
+
+            ShowTab(frm, "tpApparatus");
+            Screens.Find<CheckBox>(frm, "cbApparatusApparatusSameAsBasic").Checked = true;
+            Pick(frm, "cbApparatusApparatusName", "Engine 1");
+            Screens.Find<ComboBox>(frm, "cbApparatusApparatusType").SelectedIndex = 1;
+            Pick(frm, "cbApparatusApparatusUse", "2 ");
+            Pick(frm, "cbApparatusPersonnelName", "101 Ann Adams");
+            Screens.Find<CheckBox>(frm, "cbApparatusPersonnelActionsSameAsApparatus").Checked = true;
+            Assert.Empty(Answering(() => Screens.Find<Button>(frm, "btnApparatusAddPersonnel").PerformClick()));
+            Assert.Empty(Answering(() => Screens.Find<Button>(frm, "btnApparatusAddApparatus").PerformClick()));
+            ShowTab(frm, "tpInvoiceLineItems");
+            foreach (string sLine in new[] { "Engine hour", "Rescue hour" })
+            {
+                Pick(frm, "cbInvoiceLineItems", sLine);
+                Type(frm, "mtbInvoiceLineItemQuantity", "2");
+                Screens.Find<Button>(frm, "btnAddInvoiceLineItem").PerformClick();
+            }
+            Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
+            Wait(300);
+            // The blank editor the screen starts over with is in front too.
+            Assert.True(Screens.Find<Control>(frm, "editNFIRSCallControl1").Top >= Screens.Find<ToolStrip>(frm, "tsQuickCall").Bottom);
+            frm.Close();
+            Assert.Equal(2L, Count("SELECT COUNT(*) FROM CallInvoiceLineItems i JOIN Calls c ON c.CallID = i.CallID WHERE c.CallIncidentNumber = 2408 AND i.InvoiceItemQuantity = 2"));
+
+            frm = OpenEditEnteredCalls(true, true, true, false);
+            PickCall(frm, 2408);
+            Wait(1200);
+            Assert.StartsWith("33 ", Screens.Find<ComboBox>(frm, "cbPrimaryAction").Text);
+            Assert.StartsWith("34 ", Screens.Find<ComboBox>(frm, "cbSecondaryAction").Text);
+            Assert.StartsWith("33 ", Screens.Find<ComboBox>(frm, "cbApparatusApparatusPrimaryAction").Text);
+            Assert.Equal("0", Screens.Find<TextBox>(frm, "mtbEMSNumPatients").Text);
+            Assert.Equal(1, Screens.Find<DataGridView>(frm, "dgvApparatusApparatus").Rows.Count);
+            Assert.Equal(2, Screens.Find<DataGridView>(frm, "dgvInvoiceLineItems").Rows.Count);
+            // The most used actions head the call's lists; one of the last is copied as it is too.
+            Pick(frm, "cbPrimaryAction", "92 ");
+            Assert.StartsWith("92 ", Screens.Find<ComboBox>(frm, "cbApparatusApparatusPrimaryAction").Text);
+
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms)
+                {
+                    if (dlg.Modal && dlg.GetType().Name == "EnterInvoiceOwnerInfoDlg")
+                    {
+                        timer.Stop();
+                        Screens.Find<TextBox>(dlg, "tbName").Text = "Carl Clark";
+                        Screens.Find<Button>(dlg, "btnOK").PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            ClickTool(frm, "tsbPrintInvoice");
+            timer.Dispose();
+            var reader = new iTextSharp.text.pdf.PdfReader(Directory.GetFiles(db.CWD, "Report_Invoice*.PDF")[0]);
+            string sInvoice = System.Text.Encoding.ASCII.GetString(reader.GetPageContent(1));
+            reader.Close();
+            Assert.Contains("Engine hour", sInvoice);
+            Assert.Contains("Rescue hour", sInvoice);
             frm.Close();
         }
 
