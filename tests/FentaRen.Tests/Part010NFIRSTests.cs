@@ -226,15 +226,17 @@ namespace FentaRen.Tests
             InsertQuickCall(2403);
             Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
             var timer = new Timer { Interval = 100 };
+            Exception failed = null;
             timer.Tick += (s, e) =>
             {
-                foreach (Form dlg in Application.OpenForms)
+                foreach (Form dlg in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
-                    if (dlg.Modal && dlg.Name == "ChooseQuickIncident")
+                    if (dlg.Modal && dlg.Visible && dlg.Name == "ChooseQuickIncident")
                     {
                         timer.Stop();
-                        PickCall(dlg, 2403);
-                        Screens.Find<Button>(dlg, "btnOk").PerformClick();
+                        // A failed pick closes the dialog, so that the test fails rather than waits.
+                        try { PickCall(dlg, 2403); Screens.Find<Button>(dlg, "btnOk").PerformClick(); }
+                        catch (Exception ex) { failed = ex; dlg.DialogResult = DialogResult.Cancel; }
                         return;
                     }
                 }
@@ -242,6 +244,7 @@ namespace FentaRen.Tests
             timer.Start();
             Screens.Find<ToolStrip>(frm, "tsQuickCall").Items["tsbCompleteQuickCall"].PerformClick();
             timer.Dispose();
+            Assert.Null(failed);
 
             Assert.Equal("2403", Screens.Find<TextBox>(frm, "mtbIncidentNumber").Text);
             Assert.Equal("Elm", Screens.Find<ComboBox>(frm, "cbStreetName").Text);
