@@ -148,9 +148,8 @@ namespace FentaRen
       if (this.saveFileDialog1.ShowDialog() != DialogResult.OK)
         return;
       TextWriter textWriter = (TextWriter) new StreamWriter(this.saveFileDialog1.FileName);
-      // num starts at 1 and gains one per data row, and that total is the figure shown in the
-      // message.
-      int num = 1;
+      // num gains one per data row, and that total is the figure shown in the message.
+      int num = 0;
       StringBuilder sb = new StringBuilder();
       foreach (DataGridViewColumn column in (BaseCollection) this.dgvQuery.Columns)
         sb.AppendFormat("\"{0}\",", (object) column.Name);

@@ -108,7 +108,7 @@ namespace FentaRen.PlugIns.Incentives
 			cbArsonJuvenileMotivationFactor.SelectedIndex = -1;
 			cbArsonJuvenileRace.SelectedIndex = -1;
 			rtbArsonJuvenileRemarks.Text = string.Empty;
-			foreach (int i in clbArsonJuvenileRiskFactors.CheckedIndices)
+			foreach (int i in new System.Collections.ArrayList(clbArsonJuvenileRiskFactors.CheckedIndices))
 			{
 				clbArsonJuvenileRiskFactors.SetItemCheckState(i, CheckState.Unchecked);
 			}

@@ -155,15 +155,19 @@ namespace FentaRen.PlugIns.Incentives
 
 			if (basic.iPropertyLosses != -1)
 				mtbPropertyLosses.Text = basic.iPropertyLosses.ToString();
+			cbBasicPropertyLossesNone.Checked = basic.bPropertyLossesNone;
 
 			if (basic.iPropertyContents != -1)
 				mtbContentsLosses.Text = basic.iPropertyContents.ToString();
+			cbBasicContentsLossesNone.Checked = basic.bPropertyContentsNone;
 
 			if (basic.iPropertyPreIncidentValue != -1)
 				mtbPropertyValue.Text = basic.iPropertyPreIncidentValue.ToString();
+			cbBasicPreIncidentPropertyNone.Checked = basic.bPropertyPreIncidentValueNone;
 
 			if (basic.iPropertyPreIncidentContents != -1)
 				mtbContentsValue.Text = basic.iPropertyPreIncidentContents.ToString();
+			cbBasicPreIncidentContentsNone.Checked = basic.bPropertyPreIncidentContentsNone;
 
 			// This box records whether the resource counts above include mutual aid.
 			cbResourceCounts.Checked = basic.bResourceCountsIncludeMutualAid;

@@ -370,7 +370,7 @@ namespace FentaRen.PlugIns.Incentives
 				// All checked items are cleared first, and then only the entry starting with "NNN
 				// None" is checked, so None never appears alongside other factors. This relies on
 				// the list holding an item with that prefix.
-				foreach (int iItem in clbWildlandFireSuppressionFactors.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbWildlandFireSuppressionFactors.CheckedIndices))
 				{
 					clbWildlandFireSuppressionFactors.SetItemCheckState(iItem, CheckState.Unchecked);
 				}
@@ -383,7 +383,7 @@ namespace FentaRen.PlugIns.Incentives
 			{
 				// Unchecking None also clears every check, including the None entry, so the user
 				// starts from an empty list.
-				foreach (int iItem in clbWildlandFireSuppressionFactors.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbWildlandFireSuppressionFactors.CheckedIndices))
 				{
 					clbWildlandFireSuppressionFactors.SetItemCheckState(iItem, CheckState.Unchecked);
 				}
@@ -399,7 +399,7 @@ namespace FentaRen.PlugIns.Incentives
 			{
 				// This works the same way as the suppression factors, with "NN None" as the
 				// exclusive entry.
-				foreach (int iItem in clbWildlandFactorsContributingToIgnition.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbWildlandFactorsContributingToIgnition.CheckedIndices))
 				{
 					clbWildlandFactorsContributingToIgnition.SetItemCheckState(iItem, CheckState.Unchecked);
 				}
@@ -410,7 +410,7 @@ namespace FentaRen.PlugIns.Incentives
 			}
 			else
 			{
-				foreach (int iItem in clbWildlandFactorsContributingToIgnition.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbWildlandFactorsContributingToIgnition.CheckedIndices))
 				{
 					clbWildlandFactorsContributingToIgnition.SetItemCheckState(iItem, CheckState.Unchecked);
 				}
@@ -425,7 +425,7 @@ namespace FentaRen.PlugIns.Incentives
 			if (cbWildlandHumanFactorsNone.Checked)
 			{
 				// This works the same way, with "N None" as the exclusive entry.
-				foreach (int iItem in clbWildlandHumanFactors.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbWildlandHumanFactors.CheckedIndices))
 				{
 					clbWildlandHumanFactors.SetItemCheckState(iItem, CheckState.Unchecked);
 				}
@@ -436,7 +436,7 @@ namespace FentaRen.PlugIns.Incentives
 			}
 			else
 			{
-				foreach (int iItem in clbWildlandHumanFactors.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbWildlandHumanFactors.CheckedIndices))
 				{
 					clbWildlandHumanFactors.SetItemCheckState(iItem, CheckState.Unchecked);
 				}
@@ -639,7 +639,7 @@ namespace FentaRen.PlugIns.Incentives
 			if (cbHazMatFactorsAffectingMitigationNone.Checked)
 			{
 				// This works the same way, with "NN None" as the exclusive mitigation entry.
-				foreach (int iItem in clbHazMatFactorsAffectingMitigation.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbHazMatFactorsAffectingMitigation.CheckedIndices))
 				{
 					clbHazMatFactorsAffectingMitigation.SetItemCheckState(iItem, CheckState.Unchecked);
 				}
@@ -650,7 +650,7 @@ namespace FentaRen.PlugIns.Incentives
 			}
 			else
 			{
-				foreach (int iItem in clbHazMatFactorsAffectingMitigation.CheckedIndices)
+				foreach (int iItem in new System.Collections.ArrayList(clbHazMatFactorsAffectingMitigation.CheckedIndices))
 				{
 					clbHazMatFactorsAffectingMitigation.SetItemCheckState(iItem, CheckState.Unchecked);
 				}

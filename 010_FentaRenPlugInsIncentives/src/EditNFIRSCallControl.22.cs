@@ -149,7 +149,7 @@ namespace FentaRen.PlugIns.Incentives
                 // Items are unchecked one by one before the fixed "none" entry is checked, so it
                 // ends up the only checked item; the list is then disabled so no other item can be
                 // added.
-                foreach (int iIndex in this.clbEMSSafetyEquip.CheckedIndices)
+                foreach (int iIndex in new System.Collections.ArrayList(this.clbEMSSafetyEquip.CheckedIndices))
                 {
                     this.clbEMSSafetyEquip.SetItemCheckState(iIndex, CheckState.Unchecked);
                 }
@@ -163,7 +163,7 @@ namespace FentaRen.PlugIns.Incentives
             {
                 // Unchecking "none" clears every checked item, the forced "none" included, and
                 // enables the list again.
-                foreach (int iIndex in this.clbEMSSafetyEquip.CheckedIndices)
+                foreach (int iIndex in new System.Collections.ArrayList(this.clbEMSSafetyEquip.CheckedIndices))
                 {
                     this.clbEMSSafetyEquip.SetItemCheckState(iIndex, CheckState.Unchecked);
                 }
@@ -175,7 +175,7 @@ namespace FentaRen.PlugIns.Incentives
         {
             if (this.cbEMSHumanFactorsNone.Checked)
             {
-                foreach (int iIndex in this.clbEMSHumanFactors.CheckedIndices)
+                foreach (int iIndex in new System.Collections.ArrayList(this.clbEMSHumanFactors.CheckedIndices))
                 {
                     this.clbEMSHumanFactors.SetItemCheckState(iIndex, CheckState.Unchecked);
                 }
@@ -187,7 +187,7 @@ namespace FentaRen.PlugIns.Incentives
             }
             else
             {
-                foreach (int iIndex in this.clbEMSHumanFactors.CheckedIndices)
+                foreach (int iIndex in new System.Collections.ArrayList(this.clbEMSHumanFactors.CheckedIndices))
                 {
                     this.clbEMSHumanFactors.SetItemCheckState(iIndex, CheckState.Unchecked);
                 }

@@ -414,9 +414,7 @@ namespace FentaRen.PlugIns.Incentives {
             cbEMSRace.SelectedIndex = -1;
 
             //human factors
-            foreach (int i in clbEMSHumanFactors.CheckedIndices) {
-                // Unchecking items while looping over CheckedIndices changes that collection. Keep
-                // this in mind before reordering or extending these loops.
+            foreach (int i in new System.Collections.ArrayList(clbEMSHumanFactors.CheckedIndices)) {
                 clbEMSHumanFactors.SetItemCheckState(i, CheckState.Unchecked);
             }
 
@@ -451,7 +449,7 @@ namespace FentaRen.PlugIns.Incentives {
             cbEMSCauseOfInjury.SelectedIndex = -1;
 
             //procedures used
-            foreach (int i in clbEMSProceduresUsed.CheckedIndices) {
+            foreach (int i in new System.Collections.ArrayList(clbEMSProceduresUsed.CheckedIndices)) {
                 clbEMSProceduresUsed.SetItemCheckState(i, CheckState.Unchecked);
             }
 
@@ -459,7 +457,7 @@ namespace FentaRen.PlugIns.Incentives {
             clbEMSProceduresUsed.SelectedItems.Clear();
 
             //safety equipment use
-            foreach (int i in clbEMSSafetyEquip.CheckedIndices) {
+            foreach (int i in new System.Collections.ArrayList(clbEMSSafetyEquip.CheckedIndices)) {
                 clbEMSSafetyEquip.SetItemCheckState(i, CheckState.Unchecked);
             }
 
@@ -467,7 +465,7 @@ namespace FentaRen.PlugIns.Incentives {
             clbEMSSafetyEquip.SelectedItems.Clear();
 
             //cardiac arrest
-            foreach (int i in clbCardiacArrest.CheckedIndices) {
+            foreach (int i in new System.Collections.ArrayList(clbCardiacArrest.CheckedIndices)) {
                 clbCardiacArrest.SetItemCheckState(i, CheckState.Unchecked);
             }
 

@@ -296,9 +296,9 @@ namespace FentaRen.PlugIns.Incentives
             cbCivEthnicity.SelectedIndex = -1; cbCivRace.SelectedIndex = -1; cbCivCasualtySuffix.SelectedIndex = -1;
             this.dtpCivCasualtyInjuredDate.Value = dtpAlarm.Value; mtbCivCasualtyInjuredHour.Text = string.Empty; mtbCivCasualtyInjuredMinute.Text = string.Empty;
             cbCivAffiliation.SelectedIndex = -1; cbCivSeverity.SelectedIndex = -1; cbCivCause.SelectedIndex = -1;
-            foreach (int i in clbCivCasHumanFactors.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbCivCasHumanFactors.CheckedIndices))
                 clbCivCasHumanFactors.SetItemCheckState(i, System.Windows.Forms.CheckState.Unchecked); clbCivCasHumanFactors.SelectedItems.Clear();
-            foreach (int i in clbCivCasOtherFactors.CheckedIndices)
+            foreach (int i in new System.Collections.ArrayList(clbCivCasOtherFactors.CheckedIndices))
                 clbCivCasOtherFactors.SetItemCheckState(i, System.Windows.Forms.CheckState.Unchecked);  clbCivCasOtherFactors.SelectedItems.Clear();
             cbCivActivityWhenInjured.SelectedIndex = -1; cbCivLocationAtTimeOfIncident.SelectedIndex = -1;
             mtbCivStoryAtStartOfIncident.Text = string.Empty; cbCivStoryStartBelow.Checked = false;
@@ -380,7 +380,7 @@ namespace FentaRen.PlugIns.Incentives
         {
             if (cbCivCasualtyHumanFactorsNone.Checked)
             {
-                foreach (int i in clbCivCasHumanFactors.CheckedIndices)
+                foreach (int i in new System.Collections.ArrayList(clbCivCasHumanFactors.CheckedIndices))
                 {
                     clbCivCasHumanFactors.SetItemCheckState(i, System.Windows.Forms.CheckState.Unchecked);
                 }
@@ -392,7 +392,7 @@ namespace FentaRen.PlugIns.Incentives
             }
             else
             {
-                foreach (int i in clbCivCasHumanFactors.CheckedIndices)
+                foreach (int i in new System.Collections.ArrayList(clbCivCasHumanFactors.CheckedIndices))
                 {
                     clbCivCasHumanFactors.SetItemCheckState(i, System.Windows.Forms.CheckState.Unchecked);
                 }

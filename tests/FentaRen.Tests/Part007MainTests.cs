@@ -234,6 +234,39 @@ namespace FentaRen.Tests
                 Screens.Find<DataGridView>(frm, "dgvQuery").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
             foreach (string sButton in new[] { "btnRunQuery", "btnPrint", "btnExport" })
                 Assert.True(page.ClientRectangle.Contains(Screens.Find<Button>(frm, sButton).Bounds), sButton + " lies on its page");
+
+            // Export saves the rows under the name typed in the save dialog and tells their count.
+            string sFile = Path.Combine(db.CWD, "query.csv"), sMessage = null;
+            bool bSaved = false;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo message = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (message != null) { sMessage = (string)message.GetValue(open); open.Close(); }
+                    else if (open.Modal && open.Visible && !bSaved)
+                    {
+                        bSaved = true;
+                        Descendants(open).OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = sFile;
+                        Descendants(open).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try { Screens.Find<Button>(frm, "btnExport").PerformClick(); } finally { timer.Stop(); }
+            Assert.Equal(4, File.ReadAllLines(sFile).Length);
+            Assert.EndsWith("created for 3 records", sMessage);
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
+            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,7 +23,7 @@ namespace FentaRen.Tests
             this.db = db;
             db.Execute("DELETE FROM Calls; DELETE FROM CallHistory; DELETE FROM CallTypes; DELETE FROM Firefighters; DELETE FROM Ranks; DELETE FROM Apparatus; " +
                 "DELETE FROM NFIRSSettings; DELETE FROM NFIRS_Codes; DELETE FROM Actions; DELETE FROM Audit; DELETE FROM AppSettings; DELETE FROM NFIRSBasic; " +
-                "DELETE FROM NFIRSBasicCont; DELETE FROM NFIRSApparatus; DELETE FROM NFIRSPersonnel; DELETE FROM NFIRSFire; DELETE FROM NFIRSPersonInvolved; DELETE FROM Audit");
+                "DELETE FROM NFIRSBasicCont; DELETE FROM NFIRSApparatus; DELETE FROM NFIRSPersonnel; DELETE FROM NFIRSFire; DELETE FROM NFIRSPersonInvolved; DELETE FROM NFIRSEMS; DELETE FROM Audit");
             iStation = Insert("INSERT INTO NFIRSSettings (Type, Setting) VALUES ('Assignments', 'Station 1')");
             int iChief = Insert("INSERT INTO Ranks (RankName, DisplayOrder, IsOfficer) VALUES ('Chief', 1, 1)");
             iAnn = Insert("INSERT INTO Firefighters (FFID, FirstName, LastName, MI, Suffix, FFRankID, IsActive, StationAssignment) VALUES ('101', 'Ann', 'Adams', '', '', @p0, 1, @p1)", iChief, iStation);
@@ -266,7 +267,7 @@ namespace FentaRen.Tests
 
             Wait(1200);
             Pick(frm, "cbAidGiven", "N ");
-            Pick(frm, "cbPrimaryAction", "11 ");
+            Pick(frm, "cbPrimaryAction", "33 ");
             Type(frm, "mtbArrivalHour", "14");
             Type(frm, "mtbArrivalMinute", "10");
             Type(frm, "mtbLastUnitHour", "14");
@@ -416,7 +417,7 @@ namespace FentaRen.Tests
             EnterCancelledCall(frm, "2406");
             Pick(frm, "cbIncidentTypes", "118 ");
             Wait(1200);
-            Pick(frm, "cbPrimaryAction", "11 ");
+            Pick(frm, "cbPrimaryAction", "33 ");
             Screens.Find<DateTimePicker>(frm, "dtpArrival").Value = DateTime.Today.AddDays(-1);
             Type(frm, "mtbArrivalHour", "10");
             Type(frm, "mtbArrivalMinute", "10");
@@ -550,6 +551,74 @@ namespace FentaRen.Tests
             Assert.Contains("Engine hour", sInvoice);
             Assert.Contains("Rescue hour", sInvoice);
             frm.Close();
+        }
+
+        /// <summary>
+        /// The EMS tab adds patients with their ticked lists, and a "None" box leaves only its none
+        /// entry ticked; the call saved with two patients and the Basic tab's loss and value "None"
+        /// boxes ticked reopens in Edit Entered Calls with all of them, and saves again.
+        /// </summary>
+        [Fact]
+        public void EMSTab_AddsPatientsThatTheSavedCallReopensWith()
+        {
+            Insert("INSERT INTO NFIRS_Codes (Code, Description) VALUES ('321', 'EMS call excluding vehicle accident with injury')");
+            db.Execute("INSERT INTO Actions (ActionNumber, ActionDescription) VALUES (33, 'Provide basic life support (BLS)')");
+            string[] asNone = { "cbBasicPropertyLossesNone", "cbBasicContentsLossesNone", "cbBasicPreIncidentPropertyNone", "cbBasicPreIncidentContentsNone" };
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            EnterCancelledCall(frm, "2411");
+            Pick(frm, "cbIncidentTypes", "321 ");
+            Wait(1200);
+            Pick(frm, "cbPropertyUse", "419 ");
+            Screens.Find<DateTimePicker>(frm, "dtpArrival").Value = DateTime.Today.AddDays(-1);
+            Type(frm, "mtbArrivalHour", "10");
+            Type(frm, "mtbArrivalMinute", "08");
+            Pick(frm, "cbPrimaryAction", "33 ");
+            foreach (string sNone in asNone)
+                Screens.Find<CheckBox>(frm, sNone).Checked = true;
+            ShowTab(frm, "tpEMS");
+            CheckedListBox clbHumanFactors = Screens.Find<CheckedListBox>(frm, "clbEMSHumanFactors");
+            CheckedListBox clbProcedures = Screens.Find<CheckedListBox>(frm, "clbEMSProceduresUsed");
+            foreach (string sAge in new[] { "30", "40" })
+            {
+                Type(frm, "mtbEMSTimeArrivedHour", "10");
+                Type(frm, "mtbEMSTimeArrivedMinute", "10");
+                Type(frm, "mtbEMSTimeTransferHour", "10");
+                Type(frm, "mtbEMSTimeTransferMinute", "30");
+                Type(frm, "mtbEMSAge", sAge);
+                Pick(frm, "cbEMSProviderImpression", "18 ");
+                Pick(frm, "cbEMSGender", "1 ");
+                Pick(frm, "cbEMSInitialLevel", "2 ");
+                clbProcedures.SetItemChecked(0, true);
+                clbProcedures.SetItemChecked(17, true);
+                Screens.Find<CheckedListBox>(frm, "clbEMSSafetyEquip").SetItemChecked(0, true);
+                clbHumanFactors.SetItemChecked(0, true);
+                if (sAge == "40")
+                {
+                    Screens.Find<CheckBox>(frm, "cbEMSHumanFactorsNone").Checked = true;
+                    Assert.Equal(new object[] { "N None" }, clbHumanFactors.CheckedItems.Cast<object>());
+                }
+                Assert.Empty(Answering(() => Screens.Find<Button>(frm, "btnEMSAdd").PerformClick()));
+                Assert.Empty(clbProcedures.CheckedIndices);
+                Assert.Empty(clbHumanFactors.CheckedIndices);
+            }
+            Assert.Equal("2", Screens.Find<TextBox>(frm, "mtbEMSNumPatients").Text);
+            Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
+            frm.Close();
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasic WHERE IncidentNumber = 2411 AND PropertyLossNone = 1 AND ContentsLossNone = 1 AND PropertyValueNone = 1 AND ContentsValueNone = 1"));
+            Assert.Equal(2L, Count("SELECT COUNT(*) FROM NFIRSEMS e JOIN NFIRSBasic b ON b.CallID = e.CallID WHERE b.IncidentNumber = 2411 AND e.ProceduresUsed = '01;18;' AND e.SafetyEquipmentUsed = '1;'"));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSEMS e JOIN NFIRSBasic b ON b.CallID = e.CallID WHERE b.IncidentNumber = 2411 AND e.HumanFactors = 'N;'"));
+
+            frm = OpenEditEnteredCalls(true, true, true, false);
+            PickCall(frm, 2411);
+            Wait(1200);
+            Assert.Equal("2", Screens.Find<TextBox>(frm, "mtbEMSNumPatients").Text);
+            Assert.Equal(2, Screens.Find<DataGridView>(frm, "dgvEMSPatients").Rows.Count);
+            foreach (string sNone in asNone)
+                Assert.True(Screens.Find<CheckBox>(frm, sNone).Checked, sNone);
+            Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
+            frm.Close();
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasic WHERE IncidentNumber = 2411 AND PropertyLossNone = 1 AND ContentsLossNone = 1 AND PropertyValueNone = 1 AND ContentsValueNone = 1"));
+            Assert.Equal(2L, Count("SELECT COUNT(*) FROM NFIRSEMS e JOIN NFIRSBasic b ON b.CallID = e.CallID WHERE b.IncidentNumber = 2411"));
         }
 
         /// <summary>
