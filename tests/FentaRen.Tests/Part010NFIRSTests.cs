@@ -267,7 +267,7 @@ namespace FentaRen.Tests
 
             Wait(1200);
             Pick(frm, "cbAidGiven", "N ");
-            Pick(frm, "cbPrimaryAction", "33 ");
+            Pick(frm, "cbPrimaryAction", "11 ");
             Type(frm, "mtbArrivalHour", "14");
             Type(frm, "mtbArrivalMinute", "10");
             Type(frm, "mtbLastUnitHour", "14");
@@ -417,7 +417,7 @@ namespace FentaRen.Tests
             EnterCancelledCall(frm, "2406");
             Pick(frm, "cbIncidentTypes", "118 ");
             Wait(1200);
-            Pick(frm, "cbPrimaryAction", "33 ");
+            Pick(frm, "cbPrimaryAction", "11 ");
             Screens.Find<DateTimePicker>(frm, "dtpArrival").Value = DateTime.Today.AddDays(-1);
             Type(frm, "mtbArrivalHour", "10");
             Type(frm, "mtbArrivalMinute", "10");
