@@ -3189,7 +3189,7 @@ namespace FentaRen.PlugIns.Incentives
             // clbEMSSafetyEquip
             this.clbEMSSafetyEquip.Location = new Point(10, 282); this.clbEMSSafetyEquip.Size = new Size(540, 124); this.clbEMSSafetyEquip.Name = "clbEMSSafetyEquip";
             this.clbEMSSafetyEquip.CheckOnClick = true;
-            this.clbEMSSafetyEquip.Items.AddRange(new object[] { "1 Safety belt", "2 Child safety seat", "3 Airbag", "4 Helmet", "5 Protective clothing", "6 Floatation device", "0 Other" });
+            this.clbEMSSafetyEquip.Items.AddRange(new object[] { "1 Safety belt", "2 Child safety seat", "3 Airbag", "4 Helmet", "5 Protective clothing", "6 Floatation device", "N None", "0 Other" });
             this.tpEMS.Controls.Add(this.clbEMSSafetyEquip);
             // cbEMSSafetyEquipmentNone
             this.cbEMSSafetyEquipmentNone.Location = new Point(558, 282); this.cbEMSSafetyEquipmentNone.Size = new Size(60, 21); this.cbEMSSafetyEquipmentNone.Name = "cbEMSSafetyEquipmentNone";

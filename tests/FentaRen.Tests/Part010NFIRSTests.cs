@@ -578,6 +578,7 @@ namespace FentaRen.Tests
             ShowTab(frm, "tpEMS");
             CheckedListBox clbHumanFactors = Screens.Find<CheckedListBox>(frm, "clbEMSHumanFactors");
             CheckedListBox clbProcedures = Screens.Find<CheckedListBox>(frm, "clbEMSProceduresUsed");
+            CheckedListBox clbSafety = Screens.Find<CheckedListBox>(frm, "clbEMSSafetyEquip");
             foreach (string sAge in new[] { "30", "40" })
             {
                 Type(frm, "mtbEMSTimeArrivedHour", "10");
@@ -590,12 +591,14 @@ namespace FentaRen.Tests
                 Pick(frm, "cbEMSInitialLevel", "2 ");
                 clbProcedures.SetItemChecked(0, true);
                 clbProcedures.SetItemChecked(17, true);
-                Screens.Find<CheckedListBox>(frm, "clbEMSSafetyEquip").SetItemChecked(0, true);
+                clbSafety.SetItemChecked(0, true);
                 clbHumanFactors.SetItemChecked(0, true);
                 if (sAge == "40")
                 {
                     Screens.Find<CheckBox>(frm, "cbEMSHumanFactorsNone").Checked = true;
+                    Screens.Find<CheckBox>(frm, "cbEMSSafetyEquipmentNone").Checked = true;
                     Assert.Equal(new object[] { "N None" }, clbHumanFactors.CheckedItems.Cast<object>());
+                    Assert.Equal(new object[] { "N None" }, clbSafety.CheckedItems.Cast<object>());
                 }
                 Assert.Empty(Answering(() => Screens.Find<Button>(frm, "btnEMSAdd").PerformClick()));
                 Assert.Empty(clbProcedures.CheckedIndices);
@@ -605,8 +608,8 @@ namespace FentaRen.Tests
             Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
             frm.Close();
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSBasic WHERE IncidentNumber = 2411 AND PropertyLossNone = 1 AND ContentsLossNone = 1 AND PropertyValueNone = 1 AND ContentsValueNone = 1"));
-            Assert.Equal(2L, Count("SELECT COUNT(*) FROM NFIRSEMS e JOIN NFIRSBasic b ON b.CallID = e.CallID WHERE b.IncidentNumber = 2411 AND e.ProceduresUsed = '01;18;' AND e.SafetyEquipmentUsed = '1;'"));
-            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSEMS e JOIN NFIRSBasic b ON b.CallID = e.CallID WHERE b.IncidentNumber = 2411 AND e.HumanFactors = 'N;'"));
+            Assert.Equal(2L, Count("SELECT COUNT(*) FROM NFIRSEMS e JOIN NFIRSBasic b ON b.CallID = e.CallID WHERE b.IncidentNumber = 2411 AND e.ProceduresUsed = '01;18;'"));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSEMS e JOIN NFIRSBasic b ON b.CallID = e.CallID WHERE b.IncidentNumber = 2411 AND e.HumanFactors = 'N;' AND e.SafetyEquipmentUsed = 'N;'"));
 
             frm = OpenEditEnteredCalls(true, true, true, false);
             PickCall(frm, 2411);
