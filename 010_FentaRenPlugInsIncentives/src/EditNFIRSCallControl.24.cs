@@ -610,9 +610,12 @@ namespace FentaRen.PlugIns.Incentives
 
             int Index1 = this.tabControl1.TabPages.IndexOf(tp1);
             int Index2 = this.tabControl1.TabPages.IndexOf(tp2);
-            // Both slots are assigned by index, so two pages trade places without removing either.
-            this.tabControl1.TabPages[Index1] = tp2;
-            this.tabControl1.TabPages[Index2] = tp1;
+            // Each page is taken out and put back in the other's slot, so the two trade places and
+            // no other page moves or is lost.
+            this.tabControl1.TabPages.Remove(tp1);
+            this.tabControl1.TabPages.Insert(Index2, tp1);
+            this.tabControl1.TabPages.Remove(tp2);
+            this.tabControl1.TabPages.Insert(Index1, tp2);
         }
         #endregion
 

@@ -625,6 +625,22 @@ namespace FentaRen.Tests
         }
 
         /// <summary>
+        /// A wildland incident type shows its Wildland page beside the Fire, EMS and Apparatus
+        /// pages; moving each shown page into place loses no other page.
+        /// </summary>
+        [Fact]
+        public void WildlandIncidentType_ShowsTheWildlandPageAndLosesNoOther()
+        {
+            Insert("INSERT INTO NFIRS_Codes (Code, Description) VALUES ('142', 'Brush or brush-and-grass mixture fire')");
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            Pick(frm, "cbIncidentTypes", "142 ");
+            Wait(1200);
+            var tabs = Screens.Find<TabControl>(frm, "tabControl1").TabPages.Cast<TabPage>().Select(tp => tp.Text).ToList();
+            frm.Close();
+            Assert.Equal(new[] { "1 - Basic", "1 - Basic (cont.)", "2 - Fire", "6 - EMS", "8 - Wildland Fire", "9 - Apparatus / 10 - Personnel", "Files" }, tabs);
+        }
+
+        /// <summary>
         /// Print NFIRS reads the saved modules back into the NFIRS-1 report.
         /// </summary>
         [Fact]
