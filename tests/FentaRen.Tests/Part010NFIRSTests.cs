@@ -234,10 +234,12 @@ namespace FentaRen.Tests
                 {
                     if (dlg.Modal && dlg.Visible && dlg.Name == "ChooseQuickIncident")
                     {
-                        timer.Stop();
-                        // A failed pick closes the dialog, so that the test fails rather than waits.
-                        try { PickCall(dlg, 2403); Screens.Find<Button>(dlg, "btnOk").PerformClick(); }
-                        catch (Exception ex) { failed = ex; dlg.DialogResult = DialogResult.Cancel; }
+                        // A failed pick closes the dialog, so that the test fails rather than waits;
+                        // a click that Mono loses while the dialog is still being shown is made again
+                        // at the next tick, for as long as the dialog stays open.
+                        try { if (failed == null) { PickCall(dlg, 2403); Screens.Find<Button>(dlg, "btnOk").PerformClick(); } }
+                        catch (Exception ex) { failed = ex; }
+                        if (failed != null) dlg.DialogResult = DialogResult.Cancel;
                         return;
                     }
                 }
