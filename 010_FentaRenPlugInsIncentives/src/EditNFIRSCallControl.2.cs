@@ -186,6 +186,7 @@ namespace FentaRen.PlugIns.Incentives
 			mtbFireServiceInjuries.Text = basicCont.iFireServiceInjuries.ToString();
 			mtbCivilianDeaths.Text = basicCont.iCivilianDeaths.ToString();
 			mtbCivilianInjuries.Text = basicCont.iCivilianInjuries.ToString();
+			cbBasicContCasualtiesNone.Checked = basicCont.bCausualtiesNone;
 			cbDetector.SelectedIndex = cbDetector.FindString(basicCont.sDetector + " ");
 			cbHazMatRelease.SelectedIndex = cbHazMatRelease.FindString(basicCont.sHazMatRelease + " ");
 			cbMixedUse.SelectedIndex = cbMixedUse.FindString(basicCont.sMixedUsePropery + " ");
@@ -234,13 +235,16 @@ namespace FentaRen.PlugIns.Incentives
 
 			mtbAcresBurned.Text = fire.iAcresBurned == -1 ? "" : fire.iAcresBurned.ToString();
 			cbAcresBurnedLessThanOne.Checked = fire.bLessThanOneAcre;
+			cbAcresBurnedNone.Checked = fire.bAcresBurnedNone;
 			mtbNumBuildingsInvolved.Text = fire.iNumBuildingsInvolved == -1 ? "" : fire.iNumBuildingsInvolved.ToString();
+			cbBuildingsNotInvolved.Checked = fire.bBuildingsNotInvolved;
 			cbOnSiteMaterial1.SelectedIndex = cbOnSiteMaterial1.FindString(fire.sOnSiteMaterial1 + " ");
 			cbOnSiteMaterial2.SelectedIndex = cbOnSiteMaterial2.FindString(fire.sOnSiteMaterial2 + " ");
 			cbOnSiteMaterial3.SelectedIndex = cbOnSiteMaterial3.FindString(fire.sOnSiteMaterial3 + " ");
 			cbOnSiteStorage1.SelectedIndex = cbOnSiteStorage1.FindString(fire.sOnSiteStorageUse1 + " ");
 			cbOnSiteStorage2.SelectedIndex = cbOnSiteStorage2.FindString(fire.sOnSiteStorageUse2 + " ");
 			cbOnSiteStorage3.SelectedIndex = cbOnSiteStorage3.FindString(fire.sOnSiteStorageUse3 + " ");
+			cbOnSiteNone.Checked = fire.bOnSiteMaterialsNone;
 			cbAreaOfOrigin.SelectedIndex = cbAreaOfOrigin.FindString(fire.sAreaOfFireOrigin + " ");
 			cbItemFirstIgnited.SelectedIndex = cbItemFirstIgnited.FindString(fire.sItemFirstIgnited + " ");
 			cbHeatSource.SelectedIndex = cbHeatSource.FindString(fire.sHeatSource + " ");
@@ -292,6 +296,7 @@ namespace FentaRen.PlugIns.Incentives
 				rbStationary.Checked = !fire.bEquipmentInvolvedIsPortable;
 				cbEquipmentPowerSource.SelectedIndex = cbEquipmentPowerSource.FindString(fire.sEquipmentInvolvedPowerSource + " ");
 			}
+			cbEquipmentInvolvedNone.Checked = fire.bEquipmentInvolvedNone;
 
 			foreach (string sFactor in fire.listFireSuppressionFactors)
 			{
@@ -318,6 +323,7 @@ namespace FentaRen.PlugIns.Incentives
 			tbLicensePlate.Text = fire.sMobilePropertyLicensePlateNumber;
 			cbMobileState.SelectedIndex = cbMobileState.FindString(fire.sMobilePropertyIssuedByState);
 			tbMobileVIN.Text = fire.sMobilePropertyMobileVIN;
+			cbMobileNone.Checked = fire.bMobilePropertyInvolvedNone;
 
 		}
 

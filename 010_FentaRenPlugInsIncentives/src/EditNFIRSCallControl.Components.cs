@@ -3779,7 +3779,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbWildlandSubsection
             this.cbWildlandSubsection.Location = new Point(205, 58); this.cbWildlandSubsection.Size = new Size(300, 21); this.cbWildlandSubsection.Name = "cbWildlandSubsection";
             this.cbWildlandSubsection.DropDownWidth = 500;
-            this.cbWildlandSubsection.Items.AddRange(new object[] { "NE", "NW", "SE", "SW" });
+            this.cbWildlandSubsection.Items.AddRange(new object[] { "NE Northeast", "NW Northwest", "SE Southeast", "SW Southwest" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandSubsection);
             this.label275.Location = new Point(580, 61); this.label275.Size = new Size(190, 21); this.label275.Text = "Wildland Meridian";
             this.tpWildlandFire.Controls.Add(this.label275);
@@ -3847,7 +3847,7 @@ namespace FentaRen.PlugIns.Incentives
             // cbWildlandWindDirection
             this.cbWildlandWindDirection.Location = new Point(775, 158); this.cbWildlandWindDirection.Size = new Size(300, 21); this.cbWildlandWindDirection.Name = "cbWildlandWindDirection";
             this.cbWildlandWindDirection.DropDownWidth = 500;
-            this.cbWildlandWindDirection.Items.AddRange(new object[] { "N", "NE", "E", "SE", "S", "SW", "W", "NW" });
+            this.cbWildlandWindDirection.Items.AddRange(new object[] { "N North", "NE Northeast", "E East", "SE Southeast", "S South", "SW Southwest", "W West", "NW Northwest" });
             this.tpWildlandFire.Controls.Add(this.cbWildlandWindDirection);
             this.label283.Location = new Point(10, 186); this.label283.Size = new Size(190, 21); this.label283.Text = "Wildland Fire Danger Rating";
             this.tpWildlandFire.Controls.Add(this.label283);

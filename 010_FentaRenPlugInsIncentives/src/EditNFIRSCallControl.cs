@@ -340,7 +340,7 @@ namespace FentaRen.PlugIns.Incentives
             myDB.GetFFCasualtyRecords(ref listFFCasualties, myCall.m_iCallRecordID);
             myDB.GetEMSRecords(ref listEMSPatients, myCall.m_iCallRecordID);
             NFIRSHazMatRecord myHazMat = new NFIRSHazMatRecord();
-            bNFIRSRetVal = myDB.GetHazMatRecord(ref myHazMat, myCall.m_iCallRecordID);
+            bool bHazMatSaved = myDB.GetHazMatRecord(ref myHazMat, myCall.m_iCallRecordID);
             bNFIRSRetVal = myDB.GetIncidentApparatusRecords(ref listIncidentApparatusRecords, myCall.m_iCallRecordID);
             NFIRSArsonRecord myArson = new NFIRSArsonRecord();
             bNFIRSRetVal = myDB.GetArsonRecord(ref myArson, myCall.m_iCallRecordID);
@@ -420,6 +420,13 @@ namespace FentaRen.PlugIns.Incentives
             PopulateFireServiceCasualties();
             PopulateEMS();
             PopulateHazMat(myHazMat);
+            // A saved HazMat record keeps its two None boxes as involved flags; without one,
+            // the boxes stay as ResetHazMat leaves them.
+            if (bHazMatSaved)
+            {
+                cbHazMatEquipmentNone.Checked = !myHazMat.bEquipmentInvolved;
+                cbHazMatMobileInvolvedNone.Checked = !myHazMat.bMobilePropertyInvolved;
+            }
             PopulateWildland(myWildland);
 
             PopulateApparatusPersonnel();

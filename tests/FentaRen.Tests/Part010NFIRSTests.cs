@@ -162,6 +162,29 @@ namespace FentaRen.Tests
             Pick(frm, "cbAuthMemberSignature", "102 Bob Brown");
         }
 
+        /// <summary>
+        /// A fire call put out by the fire service (action 11), typed on the Basic tabs and the
+        /// Fire tab's required fields as a user does.
+        /// </summary>
+        private static void EnterFireCall(Form frm, string sIncidentNumber, string sIncidentType, string sPropertyUse)
+        {
+            EnterCancelledCall(frm, sIncidentNumber);
+            Pick(frm, "cbIncidentTypes", sIncidentType);
+            Wait(1200);
+            Pick(frm, "cbPrimaryAction", "11 ");
+            Screens.Find<DateTimePicker>(frm, "dtpArrival").Value = DateTime.Today.AddDays(-1);
+            Type(frm, "mtbArrivalHour", "10");
+            Type(frm, "mtbArrivalMinute", "10");
+            Type(frm, "mtbPropertyLosses", "100");
+            Type(frm, "mtbContentsLosses", "0");
+            Pick(frm, "cbPropertyUse", sPropertyUse);
+            Type(frm, "mtbEMSNumPatients", "0");
+            Pick(frm, "cbAreaOfOrigin", "24 ");
+            Pick(frm, "cbItemFirstIgnited", "76 ");
+            Pick(frm, "cbTypeFirstIgnited", "31 ");
+            Pick(frm, "cbHeatSource", "12 ");
+        }
+
         [Fact]
         public void EnterNewCall_SavesTheIncidentWithItsNFIRSModules()
         {
@@ -416,23 +439,9 @@ namespace FentaRen.Tests
         {
             Insert("INSERT INTO NFIRS_Codes (Code, Description) VALUES ('118', 'Trash or rubbish fire, contained')");
             Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
-            EnterCancelledCall(frm, "2406");
-            Pick(frm, "cbIncidentTypes", "118 ");
-            Wait(1200);
-            Pick(frm, "cbPrimaryAction", "11 ");
-            Screens.Find<DateTimePicker>(frm, "dtpArrival").Value = DateTime.Today.AddDays(-1);
-            Type(frm, "mtbArrivalHour", "10");
-            Type(frm, "mtbArrivalMinute", "10");
-            Type(frm, "mtbPropertyLosses", "100");
-            Type(frm, "mtbContentsLosses", "0");
-            Pick(frm, "cbPropertyUse", "419 ");
+            EnterFireCall(frm, "2406", "118 ", "419 ");
             Pick(frm, "cbDetector", "3 ");
-            Type(frm, "mtbEMSNumPatients", "0");
             Type(frm, "mtbExposure", "1");
-            Pick(frm, "cbAreaOfOrigin", "24 ");
-            Pick(frm, "cbItemFirstIgnited", "76 ");
-            Pick(frm, "cbTypeFirstIgnited", "31 ");
-            Pick(frm, "cbHeatSource", "12 ");
 
             List<string> messages = Answering(() => ClickTool(frm, "tsbSave"), DialogResult.OK);
             Assert.Single(messages);
@@ -640,6 +649,47 @@ namespace FentaRen.Tests
             var tabs = Screens.Find<TabControl>(frm, "tabControl1").TabPages.Cast<TabPage>().Select(tp => tp.Text).ToList();
             frm.Close();
             Assert.Equal(new[] { "1 - Basic", "1 - Basic (cont.)", "2 - Fire", "6 - EMS", "8 - Wildland Fire", "9 - Apparatus / 10 - Personnel", "Files" }, tabs);
+        }
+
+        /// <summary>
+        /// A wildland call saved with its wind direction, subsection and the Fire, Basic (cont.) and
+        /// HazMat pages' None boxes reopens in Edit Entered Calls with them, and saving it again keeps them.
+        /// </summary>
+        [Fact]
+        public void WildlandCall_ReopensWithItsWindDirectionAndNoneBoxesAndSavesThemAgain()
+        {
+            Insert("INSERT INTO NFIRS_Codes (Code, Description) VALUES ('142', 'Brush or brush-and-grass mixture fire')");
+            db.Execute("DELETE FROM NFIRSWildlandFire; DELETE FROM NFIRSHazMat; DELETE FROM NFIRSHazMatEquipmentInvolved; DELETE FROM NFIRSHazMatMobileProperty");
+            string[] asNone = { "cbAcresBurnedNone", "cbBuildingsNotInvolved", "cbOnSiteNone", "cbEquipmentInvolvedNone", "cbMobileNone", "cbBasicContCasualtiesNone",
+                "cbHazMatEquipmentNone", "cbHazMatMobileInvolvedNone" };
+            string sSaved = "SELECT COUNT(*) FROM NFIRSFire f JOIN NFIRSBasic b ON b.CallID = f.CallID JOIN NFIRSBasicCont c ON c.CallID = f.CallID " +
+                "JOIN NFIRSWildlandFire w ON w.CallID = f.CallID WHERE b.IncidentNumber = 2412 AND f.AcresBurnedNone = 1 AND f.BuildingsNotInvolved = 1 " +
+                "AND f.OnSiteMaterialsNone = 1 AND f.EquipmentInvolvedNone = 1 AND f.MobilePropertyInvolvedNone = 1 AND c.CasualtiesNone = 1 " +
+                "AND w.WindDirection = 'SW' AND w.Subsection = 'NE' AND (SELECT COUNT(*) FROM NFIRSHazMat h WHERE h.CallID = f.CallID AND h.EquipmentInvolvedFlag = 0 " +
+                "AND h.MobilePropertyInvolved = 0) = 1 AND NOT EXISTS (SELECT * FROM NFIRSHazMatEquipmentInvolved) AND NOT EXISTS (SELECT * FROM NFIRSHazMatMobileProperty)";
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            EnterFireCall(frm, "2412", "142 ", "931 ");
+            Pick(frm, "cbCauseOfIgnition", "U ");
+            Pick(frm, "cbHazMatRelease", "0 ");
+            Pick(frm, "cbHazMatCauseOfRelease", "U ");
+            Pick(frm, "cbHazMatDisposition", "1 ");
+            foreach (string sNone in asNone)
+                Screens.Find<CheckBox>(frm, sNone).Checked = true;
+            Pick(frm, "cbWildlandWindDirection", "SW ");
+            Pick(frm, "cbWildlandSubsection", "NE ");
+            Assert.StartsWith("Optional: Wildland", Assert.Single(Answering(() => ClickTool(frm, "tsbSave"), DialogResult.No)));
+            frm.Close();
+            Assert.Equal(1L, Count(sSaved));
+
+            frm = OpenEditEnteredCalls(true, true, true, false);
+            PickCall(frm, 2412);
+            Wait(1200);
+            Assert.Equal("SW Southwest", Screens.Find<ComboBox>(frm, "cbWildlandWindDirection").Text);
+            foreach (string sNone in asNone)
+                Assert.True(Screens.Find<CheckBox>(frm, sNone).Checked, sNone);
+            Assert.StartsWith("Optional: Wildland", Assert.Single(Answering(() => ClickTool(frm, "tsbSave"), DialogResult.No)));
+            frm.Close();
+            Assert.Equal(1L, Count(sSaved));
         }
 
         /// <summary>
