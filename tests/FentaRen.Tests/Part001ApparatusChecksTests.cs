@@ -92,7 +92,7 @@ namespace FentaRen.Tests
 
         private static void PressButton(Form dialog, string sText)
         {
-            foreach (Control c in AllControls(dialog))
+            foreach (Control c in Screens.AllControls(dialog))
             {
                 if (c is Button && c.Text.Replace("&", "") == sText)
                 {
@@ -101,16 +101,6 @@ namespace FentaRen.Tests
                 }
             }
             throw new InvalidOperationException("no button " + sText + " on " + dialog.Text);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in AllControls(c))
-                    yield return child;
-            }
         }
 
         [Fact]
@@ -184,7 +174,7 @@ namespace FentaRen.Tests
             Pick(Find<ComboBox>(frm, "cbApparatus"), "Rescue 61");
 
             // PopulateTreeView renames the tree after the apparatus.
-            TreeView tvTree = AllControls(frm).OfType<TreeView>().Single();
+            TreeView tvTree = Screens.AllControls(frm).OfType<TreeView>().Single();
             Assert.Equal("Driver Side", tvTree.Nodes[0].Text);
             Assert.Equal("Halligan", tvTree.Nodes[0].Nodes[0].Text);
             frm.Close();
@@ -228,7 +218,7 @@ namespace FentaRen.Tests
             // Assigned through SelectFirefighterFrm: the member double-clicked in its tree.
             ClickAnswering(Find<Button>(frm, "btnSelectFirefighter").PerformClick, dialog =>
             {
-                TreeView tv = (TreeView)AllControls(dialog).First(c => c.Name == "tvPersonnel");
+                TreeView tv = (TreeView)Screens.AllControls(dialog).First(c => c.Name == "tvPersonnel");
                 Func<TreeNodeCollection, System.Collections.Generic.IEnumerable<TreeNode>> all = null;
                 all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
                 tv.SelectedNode = all(tv.Nodes).First(n => n.Text.EndsWith("Cy Reporter"));

@@ -248,8 +248,8 @@ namespace FentaRen.Tests
                     else if (open.Modal && open.Visible && !bSaved)
                     {
                         bSaved = true;
-                        Descendants(open).OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = sFile;
-                        Descendants(open).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                        Screens.AllControls(open).OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = sFile;
+                        Screens.AllControls(open).OfType<Button>().First(b => b.Text == "Save").PerformClick();
                     }
                 }
             };
@@ -257,16 +257,6 @@ namespace FentaRen.Tests
             try { Screens.Find<Button>(frm, "btnExport").PerformClick(); } finally { timer.Stop(); }
             Assert.Equal(4, File.ReadAllLines(sFile).Length);
             Assert.EndsWith("created for 3 records", sMessage);
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Descendants(child))
-                    yield return grandChild;
-            }
         }
 
         [Fact]

@@ -36,5 +36,16 @@ namespace FentaRen.Tests
             Control[] found = parent.Controls.Find(sName, true);
             return found.Length > 0 ? (T)found[0] : null;
         }
+
+        /// <summary>Every control of the form or dialog, at any depth.</summary>
+        public static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                    yield return child;
+            }
+        }
     }
 }
