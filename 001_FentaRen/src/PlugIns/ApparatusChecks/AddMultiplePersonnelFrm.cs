@@ -226,8 +226,10 @@ namespace FentaRen.PlugIns.ApparatusChecks
         private void tvPersonnel_AfterCheck(object sender, TreeViewEventArgs e)
         {
             bool blnIsStationName = false;
-            // Roots are recognised by their text, not by their depth in the tree.
+            // Roots are recognised by their text, or by having no parent.
             if (e.Node.Text.IndexOf("Personnel") != -1 || e.Node.Text.IndexOf("Inactive") != -1 || e.Node.Text.IndexOf("Reserve") != -1)
+                blnIsStationName = true;
+            if (e.Node.Parent == null)
                 blnIsStationName = true;
             if (IsStationAssignment(e.Node.Text))
                 blnIsStationName = true;
@@ -235,11 +237,14 @@ namespace FentaRen.PlugIns.ApparatusChecks
             if (blnIsStationName)
             {
                 // Each child assignment raises AfterCheck again for that child, which takes the
-                // else branch; since the child is now checked, the parent is left alone.
-                foreach (TreeNode tn in e.Node.Nodes)
-                {
-                    tn.Checked = true;
-                }
+                // else branch; since the child now matches the parent, the parent is left alone.
+                // A root unchecked from code, below when a child is unchecked, keeps its other
+                // children checked.
+                if (e.Action != TreeViewAction.Unknown)
+                    foreach (TreeNode tn in e.Node.Nodes)
+                    {
+                        tn.Checked = e.Node.Checked;
+                    }
             }
             else
             {
