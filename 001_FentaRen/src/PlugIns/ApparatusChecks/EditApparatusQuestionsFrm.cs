@@ -619,7 +619,10 @@ namespace FentaRen.PlugIns.ApparatusChecks
                 // Save being enabled is the marker for unsaved edits. Errors are logged and shown,
                 // not rethrown, so a failed save does not stop the selection change.
                 if (this.tsbSave.Enabled)
+                {
+                    this.tsbSave.Enabled = false;
                     SaveApparatusQuestionInfo();
+                }
             }
             catch (Exception ex)
             {
