@@ -581,6 +581,11 @@ namespace FentaRen.PlugIns.ApparatusChecks
 							// GetApparatusCheck returns null when a date has no row for this
 							// apparatus.
 							ApparatusCheck ap1 = GetApparatusCheck(a.listApparatusChecks, ap.ID);
+							if( ap1 == null )
+							{
+								sw.Write("<td></td>\n");
+								continue;
+							}
 							string sGroupName = GetGroupNameByID(ap1.GroupID);
 							iGroupIndex = GetGroupIndex(ap1.GroupID);
 							if( cbShowStats.Checked == true )
