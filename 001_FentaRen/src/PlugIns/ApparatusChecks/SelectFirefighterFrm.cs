@@ -233,6 +233,9 @@ namespace FentaRen.PlugIns.ApparatusChecks
 						}
 					}
 				}
+
+				if (tn == null)
+					tn = tvPersonnel.Nodes.Add(myAppSettings.InActiveIsReserve ? "Reserve" : "Inactive");
 			}
 
 			return tn;
