@@ -724,10 +724,11 @@ namespace FentaRen.PlugIns.ApparatusChecks
 
 		private void LoadApparatusImage(string sFileName)
 		{
-			// The stream is closed right after decoding, so the file is not held open;
-			// Image.FromStream may still need the stream later for some formats.
-			System.IO.FileStream fs = System.IO.File.Open(sFileName, System.IO.FileMode.Open);
-			System.Drawing.Image img = System.Drawing.Image.FromStream(fs);
+			// The picture is copied out of the stream, so the file is not held open.
+			System.IO.FileStream fs = System.IO.File.Open(sFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+			System.Drawing.Image src = System.Drawing.Image.FromStream(fs);
+			System.Drawing.Image img = new System.Drawing.Bitmap(src);
+			src.Dispose();
 			fs.Close();
 			this.pbPicture.Image = img;
 			// Show the picture
@@ -1923,8 +1924,10 @@ namespace FentaRen.PlugIns.ApparatusChecks
 
 		private void LoadImage(string sFileName)
 		{
-			System.IO.FileStream fs = System.IO.File.Open(sFileName, System.IO.FileMode.Open);
-			System.Drawing.Image img = System.Drawing.Image.FromStream(fs);
+			System.IO.FileStream fs = System.IO.File.Open(sFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+			System.Drawing.Image src = System.Drawing.Image.FromStream(fs);
+			System.Drawing.Image img = new System.Drawing.Bitmap(src);
+			src.Dispose();
 			fs.Close();
 			this.pbPicture.Image = img;
 			// Show the picture
