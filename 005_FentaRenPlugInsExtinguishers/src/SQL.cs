@@ -228,9 +228,9 @@ namespace FentaRen.PlugIns.Extinguishers
                 {
                     if (bIsSQLServer)
                     {
-                        // For SQL Server, the date text comes from the current culture's short
-                        // date format, so the server has to read that format the same way.
-                        SQLQuery.AppendFormat("SELECT * FROM FireExtinguisherInspections WHERE FireExtinguisherInspections.InspectionDate BETWEEN '{0} 00:00:00' AND '{1} 23:59:59' ORDER BY FireExtinguisherInspections.FireExtinguisherID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
+                        // For SQL Server, the dates are given as yyyyMMdd, which the server reads
+                        // the same way whatever its date format setting.
+                        SQLQuery.AppendFormat("SELECT * FROM FireExtinguisherInspections WHERE FireExtinguisherInspections.InspectionDate BETWEEN '{0} 00:00:00' AND '{1} 23:59:59' ORDER BY FireExtinguisherInspections.FireExtinguisherID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToString("yyyyMMdd"), DateTime.Now.ToString("yyyyMMdd"));
                     }
                     else if (bIsMySQL)
                     {
@@ -239,8 +239,8 @@ namespace FentaRen.PlugIns.Extinguishers
                     }
                     else // MS Access
                     {
-                        // Access needs dates between # signs. Like SQL Server, it gets the
-                        // culture's short date text.
+                        // Access needs dates between # signs. It gets the culture's short
+                        // date text.
                         SQLQuery.AppendFormat("SELECT * FROM FireExtinguisherInspections WHERE FireExtinguisherInspections.InspectionDate BETWEEN #{0} 00:00:00# AND #{1} 23:59:59# ORDER BY FireExtinguisherInspections.FireExtinguisherID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
                     }
                 }
@@ -973,12 +973,16 @@ namespace FentaRen.PlugIns.Extinguishers
                             }
                             // The insert is retried once, with a 90 second timeout, only when the
                             // connection is closed or does not answer a ping. Any other error is
-                            // dropped here, and the method still returns true.
+                            // passed to the outer catch.
                             if (m_MySQLconn.State != ConnectionState.Open || m_MySQLconn.Ping() == false)
                             {
                                 m_MySQLconn.Open();
                                 mySQLcmd.CommandTimeout = 90;
                                 mySQLcmd.ExecuteNonQuery();
+                            }
+                            else
+                            {
+                                throw;
                             }
                         }
                     }
@@ -1057,8 +1061,7 @@ namespace FentaRen.PlugIns.Extinguishers
                             try
                             {
                                 // The statement is run again only when the connection has dropped.
-                                // Otherwise the first error is not rethrown, and the call returns
-                                // as if it had succeeded.
+                                // Otherwise the first error is rethrown.
                                 if (m_MySQLconn.State != ConnectionState.Open || m_MySQLconn.Ping() == false)
                                 {
                                     // If reopening or the second run fails, that newer error is
@@ -1072,6 +1075,10 @@ namespace FentaRen.PlugIns.Extinguishers
                                     mySQLcmd.Connection = m_MySQLconn;
                                     mySQLcmd.ExecuteNonQuery();
                                     mySQLcmd.Dispose();
+                                }
+                                else
+                                {
+                                    throw myerr;
                                 }
                             }
                             catch (Exception myerr_ping)

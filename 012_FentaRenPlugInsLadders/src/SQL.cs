@@ -776,8 +776,7 @@ namespace FentaRen.PlugIns.Ladders
                         try
                         {
                             // Retries once, with a shorter timeout, only when the connection is
-                            // down; if it still answers a ping, the original error is dropped and
-                            // the method returns as if it succeeded.
+                            // down; if it still answers a ping, the original error is rethrown.
                             if (m_MySQLconn.State != ConnectionState.Open || !m_MySQLconn.Ping())
                             {
                                 m_MySQLconn.Open();
@@ -788,6 +787,10 @@ namespace FentaRen.PlugIns.Ladders
                                     cmd.Connection = m_MySQLconn;
                                     cmd.ExecuteNonQuery();
                                 }
+                            }
+                            else
+                            {
+                                throw exp;
                             }
                         }
                         catch (Exception exp2)

@@ -1110,6 +1110,10 @@ namespace FentaRen.PlugIns.SCBAs
                                     command.ExecuteNonQuery();
                                 }
                             }
+                            else
+                            {
+                                throw ex;
+                            }
                         }
                         catch (Exception sqlEx)
                         {
