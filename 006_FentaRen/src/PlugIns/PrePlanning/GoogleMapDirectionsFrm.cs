@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 namespace FentaRen.PlugIns.PrePlanning
 {
@@ -67,8 +68,8 @@ namespace FentaRen.PlugIns.PrePlanning
                 sw.Write("  var map;\n");
                 sw.Write("  function initialize() {\n");
                 sw.Write("    directionsDisplay = new google.maps.DirectionsRenderer();\n");
-                sw.Write("    var station = new google.maps.LatLng(" + m_dStationLatitude.ToString() + ", " + m_dStationLongitude.ToString() + ");\n");
-                sw.Write("    var end = new google.maps.LatLng(" + m_dLatitude.ToString() + ", " + m_dLongitude.ToString() + ");\n");
+                sw.Write("    var station = new google.maps.LatLng(" + m_dStationLatitude.ToString(CultureInfo.InvariantCulture) + ", " + m_dStationLongitude.ToString(CultureInfo.InvariantCulture) + ");\n");
+                sw.Write("    var end = new google.maps.LatLng(" + m_dLatitude.ToString(CultureInfo.InvariantCulture) + ", " + m_dLongitude.ToString(CultureInfo.InvariantCulture) + ");\n");
                 sw.Write("    var myOptions = {\n");
                 sw.Write("      zoom:16,\n");
                 sw.Write("      mapTypeId: google.maps.MapTypeId.MAP,\n");
@@ -83,8 +84,8 @@ namespace FentaRen.PlugIns.PrePlanning
                 sw.Write("  }\n");
 
                 sw.Write("    function calcRoute() {\n");
-                sw.Write("    var start = new google.maps.LatLng(" + m_dStationLatitude.ToString() + ", " + m_dStationLongitude.ToString() + ");\n");
-                sw.Write("    var end = new google.maps.LatLng(" + m_dLatitude.ToString() + ", " + m_dLongitude.ToString() + ");\n");
+                sw.Write("    var start = new google.maps.LatLng(" + m_dStationLatitude.ToString(CultureInfo.InvariantCulture) + ", " + m_dStationLongitude.ToString(CultureInfo.InvariantCulture) + ");\n");
+                sw.Write("    var end = new google.maps.LatLng(" + m_dLatitude.ToString(CultureInfo.InvariantCulture) + ", " + m_dLongitude.ToString(CultureInfo.InvariantCulture) + ");\n");
                 sw.Write("    var request = {\n");
                 sw.Write("        origin:start,\n");
                 sw.Write("        destination:end,\n");
