@@ -468,6 +468,17 @@ namespace FentaRen
 
             return sCaption;
         }
+
+        private bool HasCaptionRow(int iFFID, int iFileID)
+        {
+            foreach (FFFileCaption myFileCaption in listFFFileCaptions)
+            {
+                if (myFileCaption.FFID == iFFID &&
+                    myFileCaption.FileID == iFileID)
+                    return true;
+            }
+            return false;
+        }
         /* get the file with the highest suffix number */
         private int GetLargestFileIndex(List<string> files)
         {
@@ -605,9 +616,8 @@ namespace FentaRen
                     else if (dlgResult == DialogResult.Retry)
                     {
                         StringBuilder sb = new StringBuilder();
-                        // if the label is what it's always set to, insert the row
-                        if (lblCaption.Text == "Left-click to add caption or delete" ||
-                            lblCaption.Text == "Right-click to add caption or delete, left-click to open")
+                        // if no caption row is cached for this file, insert the row
+                        if (!HasCaptionRow(Convert.ToInt32(lblID2.Text), GetPhotoIndex(sFile)))
                         {
                             sb.AppendFormat("INSERT INTO FFFileCaptions (FFID, FileID, Caption) VALUES ({0}, {1}, '{2}')", Convert.ToInt32(lblID2.Text), GetPhotoIndex(sFile), EscapeSqlText(dlg.sCaption));
                         }
@@ -663,8 +673,7 @@ namespace FentaRen
                     else if (dlgResult == DialogResult.Retry)
                     {
                         StringBuilder sb = new StringBuilder();
-                        if (lblCaption.Text == "Left-click to add caption or delete" ||
-                            lblCaption.Text == "Right-click to add caption or delete, left-click to open")
+                        if (!HasCaptionRow(Convert.ToInt32(lblID2.Text), GetPhotoIndex(sFile)))
                         {
                             sb.AppendFormat("INSERT INTO FFFileCaptions (FFID, FileID, Caption) VALUES ({0}, {1}, '{2}')", Convert.ToInt32(lblID2.Text), GetPhotoIndex(sFile), EscapeSqlText(dlg.sCaption));
                         }

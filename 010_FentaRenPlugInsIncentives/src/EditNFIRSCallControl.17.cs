@@ -474,6 +474,16 @@ iAdjustTop = iAdjustTop + 20;
             return sCaption;
         }
 
+        private bool HasCaptionRow(int iIncidentID, int iFileID)
+        {
+            foreach (IncidentFileCaption ifc in this.listIncidentFileCaptions)
+            {
+                if ((ifc.IncidentID == iIncidentID) && (ifc.FileID == iFileID))
+                    return true;
+            }
+            return false;
+        }
+
         /// <summary>
         /// Gets the photo number from the third part of a file name split on '_'. For example,
         /// "C:\\x\\12_5_3.jpg" gives "12_5_3", which gives 3. Names with any other number of parts

@@ -627,9 +627,9 @@ namespace FentaRen.PlugIns.Incentives
                         //save the caption
                         StringBuilder sb = new StringBuilder();
 
-                        // An empty caption label means no caption row exists yet, so a row is
-                        // inserted. Otherwise the existing row is updated.
-                        if (this.lblCaption.Text.Length == 0)
+                        // A row is inserted when none is cached for this file. Otherwise the
+                        // existing row is updated.
+                        if (!HasCaptionRow(Convert.ToInt32(this.lblID2.Text), GetPhotoIndex(sImageFile)))
                         {
                             // Single quotes are doubled so that the caption stays inside its SQL
                             // string literal.
@@ -692,7 +692,7 @@ namespace FentaRen.PlugIns.Incentives
                         //save the caption
                         StringBuilder sb = new StringBuilder();
 
-                        if (this.lblCaption.Text.Length == 0)
+                        if (!HasCaptionRow(Convert.ToInt32(this.lblID2.Text), GetPhotoIndex(sImageFile)))
                         {
                             sb.AppendFormat("INSERT INTO IncidentFileCaptions (IncidentID, FileID, Caption) " +
                                 "VALUES ({0}, {1}, '{2}')", Convert.ToInt32(this.lblID2.Text), GetPhotoIndex(sImageFile), imgView.sCaption.Replace("'", "''"));

@@ -177,9 +177,9 @@ namespace FentaRen.PlugIns.PrePlanning
         private string GetFileImageToDisplay ( string sFileName )
         {
             string sDisplayFile = string.Empty;
-            // Expects a file name with an extension. The dot is dropped and the rest is
-            // upper-cased to match IsImageFileExtension.
-            string sFileExtension = Path.GetExtension(sFileName).Substring(1);
+            // The dot is dropped and the rest is upper-cased to match IsImageFileExtension. A
+            // name without an extension gives an empty string.
+            string sFileExtension = Path.GetExtension(sFileName).TrimStart('.');
             sFileExtension = sFileExtension.ToUpper();
             if (IsImageFileExtension(sFileExtension))
             {
@@ -237,6 +237,16 @@ namespace FentaRen.PlugIns.PrePlanning
             return sCaption;
         }
 
+        private bool HasCaptionRow(int iFireInspectionID, int iFileID)
+        {
+            foreach (InspectionFileCaption icaption in listInspectionFileCaptions)
+            {
+                if ((icaption.FireInspectionID == iFireInspectionID) && (icaption.FileID == iFileID))
+                    return true;
+            }
+            return false;
+        }
+
         private void GetInspectionFileData()
         {
             try
@@ -286,7 +296,7 @@ namespace FentaRen.PlugIns.PrePlanning
                 // The label holds the selected thumbnail's full stored path, not the display
                 // image.
                 string sRealFileName = lblFileName.Text;
-                string sFileExtension = Path.GetExtension(sRealFileName).Substring(1);
+                string sFileExtension = Path.GetExtension(sRealFileName).TrimStart('.');
                 sFileExtension = sFileExtension.ToUpper();
                 if (IsImageFileExtension(sFileExtension))
                 {
@@ -314,9 +324,9 @@ namespace FentaRen.PlugIns.PrePlanning
                     else if (result == DialogResult.Retry)  // this is Retry to distinguish the save caption command from Cancel, which is also a DialogResult
                     {
                         StringBuilder sbCaption = new StringBuilder();
-                        // An empty label is taken to mean no caption row exists yet, so a row is
-                        // inserted. Otherwise the existing row is updated.
-                        if (lblCaption.Text.Length == 0)
+                        // A row is inserted when none is cached for this file. Otherwise the
+                        // existing row is updated.
+                        if (!HasCaptionRow(m_iFireInspectionID, GetPhotoIndex(sRealFileName)))
                         {
                             sbCaption.AppendFormat("INSERT INTO InspectionFileCaptions (FireInspectionID, FileID, Caption) VALUES ({0}, {1}, '{2}')", m_iFireInspectionID, GetPhotoIndex(sRealFileName), EscapeCaption(imageViewerFrm.sCaption));
                         }
@@ -342,7 +352,7 @@ namespace FentaRen.PlugIns.PrePlanning
                 // A right click on a non-image opens the viewer, so such files can still be
                 // captioned or deleted. A right click on an image does nothing.
                 string sRealFileName = lblFileName.Text;
-                string sFileExtension = Path.GetExtension(sRealFileName).Substring(1);
+                string sFileExtension = Path.GetExtension(sRealFileName).TrimStart('.');
                 sFileExtension = sFileExtension.ToUpper();
                 if (!IsImageFileExtension(sFileExtension))
                 {
@@ -364,7 +374,7 @@ namespace FentaRen.PlugIns.PrePlanning
                     else if (result == DialogResult.Retry)  // this is Retry to distinguish the save caption command from Cancel, which is also a DialogResult
                     {
                         StringBuilder sbCaption = new StringBuilder();
-                        if (lblCaption.Text.Length == 0)
+                        if (!HasCaptionRow(m_iFireInspectionID, GetPhotoIndex(sRealFileName)))
                         {
                             sbCaption.AppendFormat("INSERT INTO InspectionFileCaptions (FireInspectionID, FileID, Caption) VALUES ({0}, {1}, '{2}')", m_iFireInspectionID, GetPhotoIndex(sRealFileName), EscapeCaption(imageViewerFrm.sCaption));
                         }
