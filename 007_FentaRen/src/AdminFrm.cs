@@ -159,7 +159,7 @@ namespace FentaRen
       {
         sb.Clear();
         foreach (DataGridViewCell cell in (BaseCollection) row.Cells)
-          sb.AppendFormat("\"{0}\",", (object) (cell.Value == null ? "" : cell.Value.ToString()));
+          sb.AppendFormat("\"{0}\",", (object) (cell.Value == null ? "" : cell.Value.ToString().Replace("\"", "\"\"")));
         textWriter.WriteLine(sb.ToString().TrimEnd(','));
         ++num;
       }
