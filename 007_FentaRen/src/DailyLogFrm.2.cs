@@ -301,9 +301,14 @@ namespace FentaRen
         {
             StringBuilder sb = new StringBuilder();
 
-            // If no log matches the date, shift and station, myLog is null here and
-            // AddDailyLogToReport will throw on the first field it reads.
+            // If no log matches the date, shift and station, myLog is null here and no
+            // report is created.
             DailyLog myLog = FindDailyLog(dtpDate.Value, tbShift.Text, cbStation.Text);
+            if (myLog == null)
+            {
+                MessageBox.Show("No daily log was found for the selected date, shift and station.");
+                return;
+            }
             
             // Create a unique report name, save it in the current working directory.
             sb.AppendFormat("{0}_{1}{2}_{3}.PDF", m_sCWD, "Daily_Log_Report", DateTime.Now.ToString("MM-dd-yyyy_HHmmss"), Process.GetCurrentProcess().Id.ToString());
