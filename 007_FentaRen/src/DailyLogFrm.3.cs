@@ -181,6 +181,7 @@ namespace FentaRen
             if (lbPassOnLog.SelectedIndex > -1)
             {
                 lbPassOnLog.Items.RemoveAt(lbPassOnLog.SelectedIndex);
+                EnableSaveButton();
             }
         }
 
@@ -189,6 +190,7 @@ namespace FentaRen
             if (lbPrevention.SelectedIndex > -1)
             {
                 lbPrevention.Items.RemoveAt(lbPrevention.SelectedIndex);
+                EnableSaveButton();
             }
         }
 
@@ -197,6 +199,7 @@ namespace FentaRen
             if (lbOperations.SelectedIndex > -1)
             {
                 lbOperations.Items.RemoveAt(lbOperations.SelectedIndex);
+                EnableSaveButton();
             }
         }
 
