@@ -263,7 +263,10 @@ namespace FentaRen
 				dtActivityEnd = DateTime.Parse(sActivityEndTime);
 			}
 
-			dtpActivityStart.Value = dtActivityStart;
+			if (dtActivityStart != DateTime.MinValue)
+			{
+				dtpActivityStart.Value = dtActivityStart;
+			}
 			if (dtActivityEnd != DateTime.MinValue)
 			{
 				dtpActivityEnd.Value = dtActivityEnd;
@@ -436,6 +439,10 @@ namespace FentaRen
 					{
 						MessageBox.Show("There are no daily logs that match your criteria." +
 							"\n\nChange the Start Date, End Date, Shift, or Station and try again.", "No Daily Logs To Print", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					}
+					else
+					{
+						MessageBox.Show(ex.Message, "Daily Log Report", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 			}
