@@ -5,7 +5,7 @@ namespace FentaRen
 {
     /// <summary>
     /// Splits a date span into years, months and days, e.g. 2020-01-15 to 2021-03-10 gives 1 year,
-    /// 1 month, 26 days.
+    /// 1 month, 23 days.
     /// </summary>
     public class DateDifference {
         private DateTime fromDate, toDate;
@@ -27,8 +27,9 @@ namespace FentaRen
 
             int days = 0;
             if(this.fromDate.Day > this.toDate.Day) {
-                // Borrow a month when the end day is earlier, using the start month's length.
-                days = this.monthDay[this.fromDate.Month - 1];
+                // Borrow a month when the end day is earlier, using the length of the month before the end month.
+                DateTime prior = this.toDate.AddMonths(-1);
+                days = Math.Max(DateTime.DaysInMonth(prior.Year, prior.Month), this.fromDate.Day);
             }
 
             if(days == -1) {
