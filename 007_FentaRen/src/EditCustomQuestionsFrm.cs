@@ -406,8 +406,11 @@ namespace FentaRen
 
         private void EditCustomQuestionsFrm_Resize(System.Object sender, System.EventArgs e)
         {
-            // Put back at 250 on every resize, so the tree panel keeps a fixed width.
-            splitContainer2.SplitterDistance = 250;
+            // Put back at 250 on every resize that leaves room for it, so the tree panel keeps a fixed width.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -576,8 +576,11 @@ namespace FentaRen
 
         private void EditRankFrm_Resize(object sender, System.EventArgs e)
         {
-            // Restores the designer's 250-pixel tree width on every resize.
-            splitContainer2.SplitterDistance = 250;
+            // Restores the designer's 250-pixel tree width on every resize that leaves room for it.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
         private void tbApparatusPerHourRate_TextChanged(object sender, EventArgs e)

@@ -353,8 +353,11 @@ namespace FentaRen.PlugIns.HoseTesting
 
         private void HoseSizesFrm_Resize(object sender, EventArgs e)
         {
-            // The splitter goes back to 250 on every resize, overriding the designer's 333.
-            splitContainer2.SplitterDistance = 250;
+            // The splitter goes back to 250 on each resize that leaves room for it, overriding the designer's 333.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
        

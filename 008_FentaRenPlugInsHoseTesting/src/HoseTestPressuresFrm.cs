@@ -361,8 +361,11 @@ namespace FentaRen.PlugIns.HoseTesting
 
         private void HoseTestPressuresFrm_Resize(object sender, EventArgs e)
         {
-            // This is reapplied on every resize and overrides the designer's value of 333.
-            splitContainer2.SplitterDistance = 250;
+            // This is reapplied on each resize that leaves room for it and overrides the designer's value of 333.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
     }
 }

@@ -407,7 +407,10 @@ namespace FentaRen.PlugIns.Incentives
         private void EditIncentivesFrm_Resize(object sender, EventArgs e)
         {
             // The tree pane stays 250 pixels wide, and only the edit panel grows with the form.
-            splitContainer1.SplitterDistance = 250;
+            if (splitContainer1.Width - splitContainer1.Panel2MinSize - splitContainer1.SplitterWidth >= 250)
+            {
+                splitContainer1.SplitterDistance = 250;
+            }
         }
      }
 }

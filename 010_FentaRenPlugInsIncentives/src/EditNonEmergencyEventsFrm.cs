@@ -1318,7 +1318,10 @@ namespace FentaRen.PlugIns.Incentives
 
         private void EditNonEmergencyEventsFrm_Resize(object sender, EventArgs e)
         {
-            splitContainer3.SplitterDistance = 250;
+            if (splitContainer3.Width - splitContainer3.Panel2MinSize - splitContainer3.SplitterWidth >= 250)
+            {
+                splitContainer3.SplitterDistance = 250;
+            }
         }
 
 

@@ -831,8 +831,11 @@ namespace FentaRen.PlugIns.ApparatusChecks
 
         private void EditInspectionTemplateFrm_Resize(object sender, EventArgs e)
         {
-            // Every resize puts the splitter back at 250, not the designer's 385.
-            splitContainer2.SplitterDistance = 250;
+            // Each resize that leaves room for it puts the splitter back at 250, not the designer's 385.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
         /// <summary>

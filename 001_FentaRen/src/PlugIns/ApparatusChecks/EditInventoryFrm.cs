@@ -113,7 +113,10 @@ namespace FentaRen.PlugIns.ApparatusChecks
         #region Resize
         private void EditInventoryFrm_Resize(object sender, System.EventArgs e)
         {
-            splitContainer2.SplitterDistance = 250;
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
         #endregion
 
