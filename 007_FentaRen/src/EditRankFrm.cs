@@ -415,9 +415,10 @@ namespace FentaRen
             string sRet = string.Empty;
             try
             {
-                // Parses and formats with the current culture to two decimals, e.g. "7.5" becomes
-                // "7.50". Input that does not parse yields an empty string.
-                sRet = Convert.ToDouble(sText).ToString("F2");
+                // Parses with the current culture and formats with the invariant culture to two
+                // decimals, e.g. "7.5" becomes "7.50". Input that does not parse yields an empty
+                // string.
+                sRet = Convert.ToDouble(sText).ToString("F2", CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
