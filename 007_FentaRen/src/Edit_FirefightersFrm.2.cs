@@ -400,7 +400,7 @@ namespace FentaRen
             string sImageFile = string.Empty;
 
             // get extension only
-            string sExtension = Path.GetExtension(sFileName).Substring(1);
+            string sExtension = Path.GetExtension(sFileName).TrimStart('.');
             sExtension = sExtension.ToUpper();
 
             // if BMP, JPG, GIF, TIFF, TIF, PNG, show picture
@@ -580,7 +580,7 @@ namespace FentaRen
                 string sFile = lblFileName.Text;
 
                 // get extension only
-                string sExtension = Path.GetExtension(sFile).Substring(1);
+                string sExtension = Path.GetExtension(sFile).TrimStart('.');
                 sExtension = sExtension.ToUpper();
 
                 // if BMP, JPG, GIF, TIFF, TIF, PNG, show picture in popup
@@ -644,7 +644,7 @@ namespace FentaRen
                 string sFile = lblFileName.Text;
 
                 // get extension only
-                string sExtension = Path.GetExtension(sFile).Substring(1);
+                string sExtension = Path.GetExtension(sFile).TrimStart('.');
                 sExtension = sExtension.ToUpper();
 
                 // non-image files get the caption popup on right-click
