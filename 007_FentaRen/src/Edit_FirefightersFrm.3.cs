@@ -157,6 +157,14 @@ namespace FentaRen
 
 			// initialize edit controls
 			myDB.GetLeaveOfAbsences( ref listLeaveOfAbsences);
+			foreach (LeaveOfAbsence FFLeaveOfAbsence in listLeaveOfAbsences)
+			{
+				if (FFLeaveOfAbsence.iFirefighterID == iFFID && FFLeaveOfAbsence.listLeaveOfAbsences.Count > 0)
+				{
+					dgvLeaveOfAbsence.Rows[iRowIndex].Cells["LOAID"].Value = FFLeaveOfAbsence.listLeaveOfAbsences.Max(item => item.iID);
+					break;
+				}
+			}
 			dtpLOAStartDate.Value = DateTime.Now;
 			dtpLOAEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			dtpLOAEndDate.CustomFormat = " ";
