@@ -229,14 +229,15 @@ namespace FentaRen.PlugIns.HoseTesting
         }
 
         /// <summary>
-        /// Parses and re-emits with the invariant culture so the SQL always gets '.' as the decimal
-        /// point. NumberStyles.Number accepts group separators, so "1,250.5" becomes "1250.5".
+        /// Parses with the current culture, as the user types and the tree shows, and re-emits with
+        /// the invariant culture so the SQL always gets '.' as the decimal point.
+        /// NumberStyles.Number accepts the culture's group separators, so in en-US "1,250.5" becomes "1250.5".
         /// Empty or non-numeric text returns false with sPressure null.
         /// </summary>
         private static bool TryFormatPressure(string sText, out string sPressure)
         {
             decimal dPressure;
-            if (decimal.TryParse(sText, NumberStyles.Number, CultureInfo.InvariantCulture, out dPressure))
+            if (decimal.TryParse(sText, NumberStyles.Number, CultureInfo.CurrentCulture, out dPressure))
             {
                 sPressure = dPressure.ToString(CultureInfo.InvariantCulture);
                 return true;
