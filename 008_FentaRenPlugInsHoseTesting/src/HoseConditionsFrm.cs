@@ -144,7 +144,22 @@ namespace FentaRen.PlugIns.HoseTesting
         }
         private void tvHoseConditions_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            TreeNode selected = e.Node;
             SaveData();
+            // A save rebuilds the tree, so the clicked node is looked up again in the new tree.
+            if (selected != null && selected.TreeView == null && tvHoseConditions.Nodes.Count > 0)
+            {
+                TreeNode match = tvHoseConditions.Nodes[0];
+                foreach (TreeNode child in tvHoseConditions.Nodes[0].Nodes)
+                {
+                    if (selected.Level == 1 && child.Tag.Equals(selected.Tag))
+                    {
+                        match = child;
+                    }
+                }
+                tsbSave.Enabled = false;
+                tvHoseConditions.SelectedNode = match;
+            }
             m_node = tvHoseConditions.SelectedNode;
             CheckNode();
         }

@@ -252,7 +252,22 @@ namespace FentaRen.PlugIns.HoseTesting
         {
             // This runs before m_node and the edit boxes change. Any unsaved edit is then written
             // using the ID and text of the length that was selected before.
+            TreeNode selected = e.Node;
             this.SaveData();
+            // A save rebuilds the tree, so the clicked node is looked up again in the new tree.
+            if (selected != null && selected.TreeView == null && this.tvHoseLengths.Nodes.Count > 0)
+            {
+                TreeNode match = this.tvHoseLengths.Nodes[0];
+                foreach (TreeNode child in this.tvHoseLengths.Nodes[0].Nodes)
+                {
+                    if (selected.Level == 1 && child.Tag.Equals(selected.Tag))
+                    {
+                        match = child;
+                    }
+                }
+                this.tsbSave.Enabled = false;
+                this.tvHoseLengths.SelectedNode = match;
+            }
 
             this.m_node = this.tvHoseLengths.SelectedNode;
 

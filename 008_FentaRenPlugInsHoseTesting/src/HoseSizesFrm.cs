@@ -159,7 +159,22 @@ namespace FentaRen.PlugIns.HoseTesting
         {
             // Pending edits must be saved before m_node and the edit boxes change, or they would
             // be lost or saved under the newly selected size.
+            TreeNode selected = e.Node;
             SaveData();
+            // A save rebuilds the tree, so the clicked node is looked up again in the new tree.
+            if (selected != null && selected.TreeView == null && tvHoseSizes.Nodes.Count > 0)
+            {
+                TreeNode match = tvHoseSizes.Nodes[0];
+                foreach (TreeNode child in tvHoseSizes.Nodes[0].Nodes)
+                {
+                    if (selected.Level == 1 && child.Tag.Equals(selected.Tag))
+                    {
+                        match = child;
+                    }
+                }
+                tsbSave.Enabled = false;
+                tvHoseSizes.SelectedNode = match;
+            }
             m_node = tvHoseSizes.SelectedNode;
             CheckNode();
         }

@@ -142,7 +142,22 @@ namespace FentaRen.PlugIns.HoseTesting
         }
         private void tvHoseTestColors_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            TreeNode selected = e.Node;
             SaveData();
+            // A save rebuilds the tree, so the clicked node is looked up again in the new tree.
+            if (selected != null && selected.TreeView == null && tvHoseTestColors.Nodes.Count > 0)
+            {
+                TreeNode match = tvHoseTestColors.Nodes[0];
+                foreach (TreeNode child in tvHoseTestColors.Nodes[0].Nodes)
+                {
+                    if (selected.Level == 1 && child.Tag.Equals(selected.Tag))
+                    {
+                        match = child;
+                    }
+                }
+                tsbSave.Enabled = false;
+                tvHoseTestColors.SelectedNode = match;
+            }
             m_node = tvHoseTestColors.SelectedNode;
             CheckNode();
         }

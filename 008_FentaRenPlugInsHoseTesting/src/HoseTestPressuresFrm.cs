@@ -174,7 +174,22 @@ namespace FentaRen.PlugIns.HoseTesting
         /// </summary>
         private void tvHoseTestPressures_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            TreeNode selected = e.Node;
             SaveData();
+            // A save rebuilds the tree, so the clicked node is looked up again in the new tree.
+            if (selected != null && selected.TreeView == null && tvHoseTestPressures.Nodes.Count > 0)
+            {
+                TreeNode match = tvHoseTestPressures.Nodes[0];
+                foreach (TreeNode child in tvHoseTestPressures.Nodes[0].Nodes)
+                {
+                    if (selected.Level == 1 && child.Tag.Equals(selected.Tag))
+                    {
+                        match = child;
+                    }
+                }
+                tsbSave.Enabled = false;
+                tvHoseTestPressures.SelectedNode = match;
+            }
             m_node = tvHoseTestPressures.SelectedNode;
             CheckNode();
         }

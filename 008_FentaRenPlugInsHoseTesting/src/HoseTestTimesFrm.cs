@@ -362,7 +362,22 @@ namespace FentaRen.PlugIns.HoseTesting
             // Pending edits are saved, after a prompt, before m_node changes and before
             // PopulateEditBoxes overwrites mtbName. Swapping these steps would save the old text
             // against the newly selected record, or lose it.
+            TreeNode selected = e.Node;
             this.SaveData();
+            // A save rebuilds the tree, so the clicked node is looked up again in the new tree.
+            if (selected != null && selected.TreeView == null && tvHoseTestTimes.Nodes.Count > 0)
+            {
+                TreeNode match = tvHoseTestTimes.Nodes[0];
+                foreach (TreeNode child in tvHoseTestTimes.Nodes[0].Nodes)
+                {
+                    if (selected.Level == 1 && child.Tag.Equals(selected.Tag))
+                    {
+                        match = child;
+                    }
+                }
+                this.tsbSave.Enabled = false;
+                tvHoseTestTimes.SelectedNode = match;
+            }
             m_node = tvHoseTestTimes.SelectedNode;
             CheckNode();
         }
