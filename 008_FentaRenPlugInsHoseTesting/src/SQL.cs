@@ -914,8 +914,8 @@ namespace FentaRen.PlugIns.HoseTesting
                 // 23:59:59 today. For example, 30 covers 31 calendar days, including today.
                 if (iNumInspectionDays > 0)
                 {
-                    // SQL Server and Access receive ToShortDateString output, so the literal
-                    // follows the current Windows culture. MySQL gets a fixed yyyy-MM-dd format.
+                    // Access receives a fixed MM/dd/yyyy format, which it reads month-first.
+                    // SQL Server gets a fixed yyyyMMdd format and MySQL a fixed yyyy-MM-dd format.
                     // Access wraps dates in # instead of quotes.
                     if (bIsSQLServer)
                         sSQL.AppendFormat("SELECT Hoses.ID AS HosesID, Hoses.HoseNumber, Hoses.HoseLocation, " +
@@ -924,7 +924,7 @@ namespace FentaRen.PlugIns.HoseTesting
                             "Hoses.ColorID, Hoses.HoseTypeID, Hoses.HoseConstructionTypeID, Hoses.EndOfServiceDate, " +
                             "Hoses.HoseCouplingTypeID, Hoses.EndOfServiceDate, HoseInspections.* FROM Hoses INNER JOIN HoseInspections " +
                             "ON Hoses.ID = HoseInspections.HoseID WHERE HoseInspections.InspectionDate BETWEEN '{0} 00:00:00' AND '{1} 23:59:59' " +
-                            "ORDER BY HoseInspections.HoseID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
+                            "ORDER BY HoseInspections.HoseID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), DateTime.Now.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture));
                     else if (bIsMySQL)
                         sSQL.AppendFormat("SELECT Hoses.ID AS HosesID, Hoses.HoseNumber, Hoses.HoseLocation, " +
                             "Hoses.HoseSizeID, Hoses.HoseLengthID, Hoses.PurchaseDate, Hoses.HoseManufacturer, " +
@@ -940,7 +940,7 @@ namespace FentaRen.PlugIns.HoseTesting
                             "Hoses.ColorID, Hoses.HoseTypeID, Hoses.HoseConstructionTypeID, Hoses.EndOfServiceDate, " +
                             "Hoses.HoseCouplingTypeID, Hoses.EndOfServiceDate, HoseInspections.* FROM Hoses INNER JOIN HoseInspections " +
                             "ON Hoses.ID = HoseInspections.HoseID WHERE HoseInspections.InspectionDate BETWEEN #{0} 00:00:00# AND #{1} 23:59:59# " +
-                            "ORDER BY HoseInspections.HoseID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
+                            "ORDER BY HoseInspections.HoseID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                     sSQL.Append("SELECT Hoses.ID AS HosesID, Hoses.HoseNumber, Hoses.HoseLocation, " +
@@ -1046,12 +1046,12 @@ namespace FentaRen.PlugIns.HoseTesting
             {
                 System.Text.StringBuilder sSQL = new System.Text.StringBuilder();
                 // TimeStamp is bracketed as an identifier for Access and SQL Server but left bare
-                // for MySQL. MySQL receives only the date in yyyy-MM-dd form. The other backends
-                // receive the culture-dependent short date, with no time part. Text is escaped
+                // for MySQL. Only the date is sent, with no time part: yyyyMMdd to SQL Server,
+                // yyyy-MM-dd to the other backends. Text is escaped
                 // with MySqlHelper on MySQL and by doubling single quotes elsewhere. FSSModule is
                 // always "Hoses".
                 sSQL.AppendFormat("INSERT INTO Audit ({0}, Item, Description, FSSModule, UserID) VALUES " +
-                  "('{1}', '{2}', '{3}', '{4}', {5})", bIsMySQL ? "TimeStamp" : "[TimeStamp]", bIsMySQL ? DateTime.Now.ToString("yyyy-MM-dd") : DateTime.Now.ToShortDateString(),
+                  "('{1}', '{2}', '{3}', '{4}', {5})", bIsMySQL ? "TimeStamp" : "[TimeStamp]", DateTime.Now.ToString(bIsSQLServer ? "yyyyMMdd" : "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
                   bIsMySQL ? MySql.Data.MySqlClient.MySqlHelper.EscapeString(sItem) : sItem.Replace("'", "''"),
                   bIsMySQL ? MySql.Data.MySqlClient.MySqlHelper.EscapeString(sDescription) : sDescription.Replace("'", "''"), "Hoses", iUserID);
                 // ExecuteSQL rethrows errors, and this catch turns them into a message box and a
@@ -1254,7 +1254,7 @@ namespace FentaRen.PlugIns.HoseTesting
                             {
                                 // The retry happens only when the connection is closed or fails
                                 // Ping. If the connection is open and answers Ping, the statement
-                                // is not rerun, and the original error does not reach the caller.
+                                // is not rerun, and the original error is passed to the caller.
                                 if ((m_MySQLconn.State != System.Data.ConnectionState.Open || !m_MySQLconn.Ping()))
                                 {
                                     m_MySQLconn.Open();
@@ -1273,6 +1273,8 @@ namespace FentaRen.PlugIns.HoseTesting
                                         o = null;
                                     }
                                 }
+                                else
+                                    throw ex;
                             }
                             catch (System.Exception ex2)
                             {
