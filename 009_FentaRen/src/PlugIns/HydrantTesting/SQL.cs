@@ -503,10 +503,9 @@ namespace FentaRen.PlugIns.HydrantTesting
                 {
                     if (bIsSQLServer)
                     {
-                        // SQL Server gets the short date in the current culture. The server must
-                        // read that format the same way, for example when one side uses d/M and
-                        // the other M/d.
-                        sbSql.AppendFormat("SELECT Hydrants.ID AS HydrantID, Hydrants.Description, Hydrants.BodyColor, Hydrants.CapsColor, Hydrants.NumOutlets, Hydrants.Latitude, Hydrants.Longitude, Hydrants.OutOfService, Hydrants.MonitorHydrant, Hydrants.WaterFlow, Hydrants.WaterSupplytype, Hydrants.Address, Hydrants.HydrantMake, Hydrants.HydrantYear, Hydrants.StationAssignmentID, HydrantInspections.* FROM Hydrants INNER JOIN HydrantInspections ON Hydrants.ID = HydrantInspections.HydrantID WHERE HydrantInspections.InspectionDateTime BETWEEN '{0} 00:00:00' AND '{1} 23:59:59' ORDER BY HydrantInspections.HydrantID, InspectionDateTime DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
+                        // SQL Server gets the unseparated yyyyMMdd date, which it reads the same
+                        // way under any language setting.
+                        sbSql.AppendFormat("SELECT Hydrants.ID AS HydrantID, Hydrants.Description, Hydrants.BodyColor, Hydrants.CapsColor, Hydrants.NumOutlets, Hydrants.Latitude, Hydrants.Longitude, Hydrants.OutOfService, Hydrants.MonitorHydrant, Hydrants.WaterFlow, Hydrants.WaterSupplytype, Hydrants.Address, Hydrants.HydrantMake, Hydrants.HydrantYear, Hydrants.StationAssignmentID, HydrantInspections.* FROM Hydrants INNER JOIN HydrantInspections ON Hydrants.ID = HydrantInspections.HydrantID WHERE HydrantInspections.InspectionDateTime BETWEEN '{0} 00:00:00' AND '{1} 23:59:59' ORDER BY HydrantInspections.HydrantID, InspectionDateTime DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), DateTime.Now.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture));
                     }
                     else if (bIsMySQL)
                     {
@@ -515,9 +514,9 @@ namespace FentaRen.PlugIns.HydrantTesting
                     }
                     else
                     {
-                        // Access wraps date literals in #. It still uses the culture's short date,
-                        // and Access treats #..# dates as month-first, US style.
-                        sbSql.AppendFormat("SELECT Hydrants.ID AS HydrantID, Hydrants.Description, Hydrants.BodyColor, Hydrants.CapsColor, Hydrants.NumOutlets, Hydrants.Latitude, Hydrants.Longitude, Hydrants.OutOfService, Hydrants.MonitorHydrant, Hydrants.WaterFlow, Hydrants.WaterSupplytype, Hydrants.Address, Hydrants.HydrantMake, Hydrants.HydrantYear, Hydrants.StationAssignmentID, HydrantInspections.* FROM Hydrants INNER JOIN HydrantInspections ON Hydrants.ID = HydrantInspections.HydrantID WHERE HydrantInspections.InspectionDateTime BETWEEN #{0} 00:00:00# AND #{1} 23:59:59# ORDER BY HydrantInspections.HydrantID, InspectionDateTime DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
+                        // Access wraps date literals in #. It is given MM/dd/yyyy dates,
+                        // because Access treats #..# dates as month-first, US style.
+                        sbSql.AppendFormat("SELECT Hydrants.ID AS HydrantID, Hydrants.Description, Hydrants.BodyColor, Hydrants.CapsColor, Hydrants.NumOutlets, Hydrants.Latitude, Hydrants.Longitude, Hydrants.OutOfService, Hydrants.MonitorHydrant, Hydrants.WaterFlow, Hydrants.WaterSupplytype, Hydrants.Address, Hydrants.HydrantMake, Hydrants.HydrantYear, Hydrants.StationAssignmentID, HydrantInspections.* FROM Hydrants INNER JOIN HydrantInspections ON Hydrants.ID = HydrantInspections.HydrantID WHERE HydrantInspections.InspectionDateTime BETWEEN #{0} 00:00:00# AND #{1} 23:59:59# ORDER BY HydrantInspections.HydrantID, InspectionDateTime DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
                 else
@@ -947,8 +946,8 @@ namespace FentaRen.PlugIns.HydrantTesting
                             try
                             {
                                 // Retries only when the connection is closed or the ping fails.
-                                // Any other failure on a live connection is swallowed, so the
-                                // statement is neither applied nor reported. The retry can run a
+                                // Any other failure on a live connection is rethrown to the
+                                // caller. The retry can run a
                                 // statement twice if the first attempt had reached the server.
                                 if (m_MySQLconn.State != ConnectionState.Open || !m_MySQLconn.Ping())
                                 {
@@ -962,6 +961,10 @@ namespace FentaRen.PlugIns.HydrantTesting
                                         sqlCommand.Connection = m_MySQLconn;
                                         sqlCommand.ExecuteNonQuery();
                                     }
+                                }
+                                else
+                                {
+                                    throw ex;
                                 }
                             }
                             catch (Exception ex2)
