@@ -154,7 +154,7 @@ namespace FentaRen.PlugIns.Incentives
 
         foreach (Firefighter oPerson in m_listFFs)
         {
-          if (oPerson.StationAssignment == -1 && oPerson.IsActive && !NFIRSPersonnelInList(oPerson.FFID) && !InApparatusList(oPerson.FFID))
+          if (oPerson.StationAssignment == -1 && oPerson.IsActive && !IDInList(oPerson.FFID) && !NFIRSPersonnelInList(oPerson.FFID) && !InApparatusList(oPerson.FFID))
           {
             TreeNode tnNode = GetTreeNode(oPerson.IsActive, oPerson.StationAssignment, myAppSettings.InActiveIsReserve);
             TreeNode tnItemNode = tnNode.Nodes.Add(oPerson.DeptID + " " + oPerson.FFName);
@@ -313,7 +313,7 @@ namespace FentaRen.PlugIns.Incentives
     
 		/// <summary>
 		/// A node counts as a group when its text contains "Personnel", "Inactive" or "Reserve", or
-		/// equals a station name. Setting Checked on the children raises this handler again for
+		/// equals a station name, or has no parent. Setting Checked on the children raises this handler again for
 		/// each child.
 		/// </summary>
 		private void tvPersonnel_AfterCheck(object sender, System.Windows.Forms.TreeViewEventArgs e)
@@ -325,7 +325,7 @@ namespace FentaRen.PlugIns.Incentives
 				bHandleChildren = true;
 			}
 			
-      if (IsStationAssignment(e.Node.Text))
+      if (IsStationAssignment(e.Node.Text) || e.Node.Parent == null)
       {
         bHandleChildren = true;
       }
@@ -333,9 +333,12 @@ namespace FentaRen.PlugIns.Incentives
       if (bHandleChildren)
       {
         // Check Off all the kids
-        foreach (object nodeType in e.Node.Nodes)
+        if (e.Action != TreeViewAction.Unknown)
         {
-          ((TreeNode)nodeType).Checked = true;
+          foreach (object nodeType in e.Node.Nodes)
+          {
+            ((TreeNode)nodeType).Checked = e.Node.Checked;
+          }
         }
       }
       else
