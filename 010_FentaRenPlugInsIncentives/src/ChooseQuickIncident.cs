@@ -163,8 +163,8 @@ namespace FentaRen.PlugIns.Incentives
                 Close();
                 return;
             }
-            // Year nodes sit at level 0 and carry no Tag, so they are refused here.
-            if (tvSelectedNode.Level == 0)
+            // Year and station nodes carry no Tag, so they are refused here.
+            if (tvSelectedNode.Tag == null)
             {
                 MessageBox.Show("Select an incident", "Invalid Selection", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
