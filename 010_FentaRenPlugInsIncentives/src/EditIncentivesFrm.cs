@@ -322,7 +322,9 @@ namespace FentaRen.PlugIns.Incentives
         private void LoadIncentiveImage(string sFileName)
         {
             FileStream fs = File.Open(sFileName, FileMode.Open);
-            Image img = Image.FromStream(fs);
+            Image imgFile = Image.FromStream(fs);
+            Image img = new Bitmap(imgFile);
+            imgFile.Dispose();
             fs.Close();
             pbIncentivePicture.Image = img;
             pbIncentivePicture.Visible = true;
@@ -334,8 +336,7 @@ namespace FentaRen.PlugIns.Incentives
             openFileDialog1.Filter = "JPEG|*.jpg";
             openFileDialog1.InitialDirectory = Directory.GetCurrentDirectory();
             openFileDialog1.Title = "Select an Image";
-            openFileDialog1.ShowDialog();
-            if (openFileDialog1.FileName != "")
+            if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.FileName != "")
             {
                 StringBuilder sbFile=new StringBuilder ();
                 // Browse is visible only for a selected child node, so lblID2 holds an ID here,
