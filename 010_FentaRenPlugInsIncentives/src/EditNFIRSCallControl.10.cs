@@ -36,15 +36,15 @@ namespace FentaRen.PlugIns.Incentives {
 			// final separator, so "a;b;" splits into two entries rather than three. An empty value
 			// still splits into one empty entry.
 			string[] sSites = GetStringRowValue(myRow, "BodySitesOfInjury").TrimEnd(new char[] { ';' }).Split(new char[] { ';' });
-			// sTypes is read by the same index as sSites, so it must hold at least as many entries
-			// as sSites. Unlike the other list sections, this loop does not skip empty entries.
+			// sTypes is read by the same index as sSites. A site with no matching type entry is
+			// read as an empty type. Unlike the other list sections, this loop does not skip empty entries.
 			string[] sTypes = GetStringRowValue(myRow, "InjuryTypes").TrimEnd(new char[] { ';' }).Split(new char[] { ';' });
 			bool bFirst = true;
 			int iCount = 1;
 			int iRow = 0;
 			for(int i = 0; i < sSites.GetLength(0); i++) {
 				string sSite = NFIRSEnterFrm.GetItem("cbEMSBodySite1", "ComboBox", sSites[i]);
-				string sType = NFIRSEnterFrm.GetItem("cbEMSInjuryType1", "ComboBox", sTypes[i]);
+				string sType = NFIRSEnterFrm.GetItem("cbEMSInjuryType1", "ComboBox", i < sTypes.Length ? sTypes[i] : "");
 
 				// Only the first pair shows the section label, in a full box. Later pairs get a
 				// blank left cell with only a right border, so the label column looks like one

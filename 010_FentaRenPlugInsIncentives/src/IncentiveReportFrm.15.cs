@@ -489,13 +489,12 @@ namespace FentaRen.PlugIns.Incentives
             int i = 1;
             int iPhraseCount = 0;
 
-            // The loop runs over the body sites and reads the injury type with the same index.
-            // InjuryTypes must therefore hold at least as many ';'-separated entries as
-            // BodySitesOfInjury.
+            // The loop runs over the body sites and reads the injury type with the same index. A
+            // site with no matching type entry is read as an empty type.
             for (int iCount = 0; iCount < strInjuryBodySites.GetLength(0); iCount++)
             {
                 string strItem1 = NFIRSEnterFrm.GetItem("cbEMSBodySite1", "ComboBox", strInjuryBodySites[iCount]);
-                string strItem2 = NFIRSEnterFrm.GetItem("cbEMSInjuryType1", "ComboBox", strInjuryTypes[iCount]);
+                string strItem2 = NFIRSEnterFrm.GetItem("cbEMSInjuryType1", "ComboBox", iCount < strInjuryTypes.Length ? strInjuryTypes[iCount] : "");
                 if (bfirst)
                 {
                     table.AddCell(new iTextSharp.text.Phrase("H1/H2", fontBold10));
