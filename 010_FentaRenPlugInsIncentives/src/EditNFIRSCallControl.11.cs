@@ -418,7 +418,7 @@ namespace FentaRen.PlugIns.Incentives
         {
             // Actions are stored as IDs separated by semicolons. The trailing separator is trimmed
             // first so "12;34;" splits into two entries instead of three.
-            string[] sActionsTakenIDs = GetStringRowValue(myRow, "ActionsTaken").TrimEnd(';').Split(';');
+            string[] sActionsTakenIDs = GetStringRowValue(myRow, "ActionsTaken").TrimEnd(';').Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             string sActionTaken0 = string.Empty;
             string sActionTaken1 = string.Empty;
             string sActionTaken2 = string.Empty;

@@ -282,7 +282,7 @@ namespace FentaRen.PlugIns.Incentives
         {
             // The trailing ';' is trimmed first so a stored list like "11;12;" splits into two
             // codes, not two codes and an empty string.
-            String[] sArray=this.GetStringRowValue(myRow, "ActionsTaken").TrimEnd(';').Split((Char)';');
+            String[] sArray=this.GetStringRowValue(myRow, "ActionsTaken").TrimEnd(';').Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             String sPrimaryAction = String.Empty;
             String sSecondaryAction = String.Empty;
             String sOtherAction1 = String.Empty;
