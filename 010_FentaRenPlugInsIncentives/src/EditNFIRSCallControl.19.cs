@@ -32,7 +32,7 @@ namespace FentaRen.PlugIns.Incentives
 			}
 
 			// A juvenile needs either an age or a date of birth, not both.
-			if (mtbArsonJuvenileAgeInYears.Text.Length == 0 && dtpArsonJuvenileDOB.Text.Length == 0)
+			if (mtbArsonJuvenileAgeInYears.Text.Length == 0 && dtpArsonJuvenileDOB.Text.Trim().Length == 0)
 			{
 				MessageBox.Show("You must enter an age or select a date of birth", "Field Required", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				mtbArsonJuvenileAgeInYears.Focus();
@@ -57,7 +57,7 @@ namespace FentaRen.PlugIns.Incentives
 
 			// The date of birth and the age are each stored only when their field has text, so
 			// either may stay at its default.
-			if (dtpArsonJuvenileDOB.Text.Length > 0)
+			if (dtpArsonJuvenileDOB.Text.Trim().Length > 0)
 			{
 				Juv.dtDOB = dtpArsonJuvenileDOB.Value;
 			}
