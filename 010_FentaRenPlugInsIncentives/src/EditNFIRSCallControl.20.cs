@@ -153,7 +153,10 @@ namespace FentaRen.PlugIns.Incentives
             // The date comes from the picker and the time of day from the masked boxes. An empty
             // seconds box counts as 0. For example, a picker date of 3 March with 14, 05 and an
             // empty seconds box gives 3 March at 14:05:00.
-            DateTime dtIncidentAlarm = new DateTime(dtpAlarm.Value.Year, dtpAlarm.Value.Month, dtpAlarm.Value.Day, 
+            DateTime dtIncidentAlarm, dtIncidentArrival, dtIncidentLastUnitClearTime, dtApparatusDispatch, dtApparatusArrival, dtApparatusClear;
+            try
+            {
+            dtIncidentAlarm = new DateTime(dtpAlarm.Value.Year, dtpAlarm.Value.Month, dtpAlarm.Value.Day, 
                 Convert.ToInt32(this.mtbAlarmHour.Text),
                 Convert.ToInt32(this.mtbAlarmMinute.Text),                
                 this.mtbAlarmSecond.Text.Length > 0 ? Convert.ToInt32(this.mtbAlarmSecond.Text) : 0);
@@ -161,7 +164,7 @@ namespace FentaRen.PlugIns.Incentives
             // DateTime.MinValue is left in place for type 611. Each comparison that reads an
             // arrival time is guarded by the same 611 test, so MinValue never takes part in an
             // ordering check.
-            DateTime dtIncidentArrival = DateTime.MinValue;
+            dtIncidentArrival = DateTime.MinValue;
 
             if (iIncidentNumber != 611)
             {
@@ -172,17 +175,17 @@ namespace FentaRen.PlugIns.Incentives
             }
             
 
-            DateTime dtIncidentLastUnitClearTime = new DateTime(dtpLastUnitCleared.Value.Year, dtpLastUnitCleared.Value.Month, dtpLastUnitCleared.Value.Day,
+            dtIncidentLastUnitClearTime = new DateTime(dtpLastUnitCleared.Value.Year, dtpLastUnitCleared.Value.Month, dtpLastUnitCleared.Value.Day,
                 Convert.ToInt32(this.mtbLastUnitHour.Text),
                 Convert.ToInt32(this.mtbLastUnitMinute.Text),
                 this.mtbLastUnitClearedSecond.Text.Length > 0?Convert.ToInt32(this.mtbLastUnitClearedSecond.Text):0);
 
-            DateTime dtApparatusDispatch = new DateTime(dtpApparatusApparatusAlarmDate.Value.Year, dtpApparatusApparatusAlarmDate.Value.Month, dtpApparatusApparatusAlarmDate.Value.Day,
+            dtApparatusDispatch = new DateTime(dtpApparatusApparatusAlarmDate.Value.Year, dtpApparatusApparatusAlarmDate.Value.Month, dtpApparatusApparatusAlarmDate.Value.Day,
                 Convert.ToInt32(this.mtbApparatusApparatusAlarmHour.Text),
                 Convert.ToInt32(this.mtbApparatusApparatusAlarmMinute.Text),
                 this.mtbApparatusDispatchSeconds.Text.Length > 0 ? Convert.ToInt32(this.mtbApparatusDispatchSeconds.Text) : 0);
 
-            DateTime dtApparatusArrival = DateTime.MinValue;
+            dtApparatusArrival = DateTime.MinValue;
             
             if (iIncidentNumber != 611)
             {
@@ -192,10 +195,16 @@ namespace FentaRen.PlugIns.Incentives
                     this.mtbApparatusArrivalSeconds.Text.Length > 0 ? Convert.ToInt32(this.mtbApparatusArrivalSeconds.Text) : 0);
             }
 
-            DateTime dtApparatusClear = new DateTime(dtpApparatusApparatusInServiceDate.Value.Year, dtpApparatusApparatusInServiceDate.Value.Month, dtpApparatusApparatusInServiceDate.Value.Day,
+            dtApparatusClear = new DateTime(dtpApparatusApparatusInServiceDate.Value.Year, dtpApparatusApparatusInServiceDate.Value.Month, dtpApparatusApparatusInServiceDate.Value.Day,
                 Convert.ToInt32(this.mtbApparatusApparatusInServiceHour.Text),
                 Convert.ToInt32(this.mtbApparatusApparatusInServiceMinute.Text),
                 this.mtbApparatusClearSeconds.Text.Length > 0 ? Convert.ToInt32(this.mtbApparatusClearSeconds.Text) : 0);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                MessageBox.Show("Hours must be 0-23, and minutes and seconds 0-59", "Invalid Time", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
 
 
             // The ordering rules enforced are: incident alarm <= apparatus dispatch <= apparatus
