@@ -21,9 +21,8 @@ namespace FentaRen.PlugIns.Incentives
 
 			// For these incident types the whole wildland check is optional. Answering No skips
 			// every check below, and the method returns true.
-			if (iIncidentType >= 140 && iIncidentType <= 143 || iIncidentType == 160 || iIncidentType >= 170 && iIncidentType <= 173 || iIncidentType == 561 || iIncidentType == 631 || iIncidentType == 632)
+			if (!(iIncidentType >= 140 && iIncidentType <= 143 || iIncidentType == 160 || iIncidentType >= 170 && iIncidentType <= 173 || iIncidentType == 561 || iIncidentType == 631 || iIncidentType == 632) || MessageBox.Show("Wildland is optional for incident types 140-143, 160, 170-173, 561, 631, and 632" + "\n\nClick Yes to validate the Wildland module" + "\n\nClick No to skip", "Optional", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
 			{
-				if (MessageBox.Show("Wildland is optional for incident types 140-143, 160, 170-173, 561, 631, and 632" + "\n\nClick Yes to validate the Wildland module" + "\n\nClick No to skip", "Optional", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
 				{
 					if (!ValidateDouble(tbWildlandLatitude.Text))
 					{
@@ -178,7 +177,7 @@ namespace FentaRen.PlugIns.Incentives
 						}
 						// A blanked picker shows the one-space custom format, so text shorter than
 						// 3 characters is treated as no DOB entered.
-						if (mtbWildlandAge.Text.Length == 0 || dtpWildlandDOB.Text.Length < 3)
+						if (mtbWildlandAge.Text.Length == 0 && dtpWildlandDOB.Text.Length < 3)
 						{
 							MessageBox.Show("If Person Responsible is identified, DOB is required", "Field required", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 							tabControl1.SelectedTab = tpWildlandFire;
