@@ -172,7 +172,7 @@ namespace FentaRen.PlugIns.Incentives
             newCasualty.sMI = GetText(tbFFCasualtyMI.Text, 1);
             newCasualty.sLastName = GetText(tbFFCasualtyLastName.Text, 25);
             newCasualty.sSuffix = GetText(cbFFCasualtySuffix.Text, 3);
-            newCasualty.sDOB = dtpFFCasualtyDOB.Value.ToString("MM/dd/yyyy");
+            newCasualty.sDOB = dtpFFCasualtyDOB.Value.Date == DateTime.Now.Date ? string.Empty : dtpFFCasualtyDOB.Value.ToString("MM/dd/yyyy");
             newCasualty.iAge = ConvertStringToNumber(mtbFFCasualtyAge.Text);
             newCasualty.sGender = GetFirstString(cbFFCasualtyGender.Text);
             newCasualty.sIDNumber = GetText(tbFFCasualtyIDNumber.Text, 9);
@@ -408,15 +408,15 @@ namespace FentaRen.PlugIns.Incentives
             int tabIndex = 0;
             foreach (TabPage tabPage in tabControl1.TabPages)
             {
-                // Every page whose text differs is counted, then one is added. With no duplicate
-                // titles, a collection that contains the title yields the page count. A collection
-                // that lacks it yields the count plus one.
-                if (tabPage.Text != sTabPageToFind)
+                // Pages before the one with this title are counted, then one is added, giving the
+                // slot just to the right of it. A missing title gives the page count, the end.
+                if (tabPage.Text == sTabPageToFind)
                 {
-                    tabIndex++;
+                    return ++tabIndex;
                 }
+                tabIndex++;
             }
-            return ++tabIndex;
+            return tabIndex;
         }
         private bool AddressIsBlank()
         {
