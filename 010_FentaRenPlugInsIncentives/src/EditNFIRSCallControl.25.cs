@@ -230,9 +230,9 @@ namespace FentaRen.PlugIns.Incentives
             civCas.sMI = GetText(tbCivMI.Text, 1);
             civCas.sLastName = GetText(tbCivLastName.Text, 25);
             civCas.sSuffix = GetText(cbCivCasualtySuffix.Text, 3);
-            // The DOB is stored from the picker even when the age was typed by hand. In that case
-            // the picker still holds today's date.
-            civCas.sDOB = dtpCivDOB.Value.ToString("MM/dd/yyyy");
+            // The DOB is stored from the picker. When the age was typed by hand the picker still
+            // holds today's date, and no DOB is stored.
+            civCas.sDOB = dtpCivDOB.Value.Date == System.DateTime.Now.Date ? string.Empty : dtpCivDOB.Value.ToString("MM/dd/yyyy");
             civCas.iAge = ConvertStringToNumber(mtbCivAge.Text);
             // Gender matches only the exact item text "1 Male". Any other selection is stored as
             // not male.
