@@ -111,7 +111,7 @@ namespace FentaRen.PlugIns.Incentives {
                         }
                     }
 
-                    if (GetTotalStoriesDamaged() > GetTotalBuildingStories() + 1) {
+                    if (GetTotalStoriesDamaged() > GetTotalBuildingStories()) {
                         MessageBox.Show("Total stories damaged cannot exceed total building stories above and below grade", "Field required",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         tabControl1.SelectedTab = tpStructureFire;
