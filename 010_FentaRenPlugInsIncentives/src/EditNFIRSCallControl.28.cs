@@ -261,8 +261,8 @@ namespace FentaRen.PlugIns.Incentives
             }
 
             // Each time is built from its date picker's date plus the hour and minute boxes, with
-            // seconds set to 0. Hour and minute were required above, so they parse here, but an
-            // out-of-range value such as hour 25 throws in the DateTime constructor.
+            // seconds set to 0. Hour and minute were required above, so they parse here, and each
+            // box refuses an out-of-range value such as hour 25 as it is typed.
             DateTime dtAlarm = new DateTime(dtpAlarm.Value.Year, dtpAlarm.Value.Month, dtpAlarm.Value.Day, Convert.ToInt32(mtbAlarmHour.Text), Convert.ToInt32(mtbAlarmMinute.Text), 0);
            
             //ADDED 5/9/2011 to allow for Incident Type 611 not to have an Arrival Time - this could be a separate call as well

@@ -5632,6 +5632,7 @@ namespace FentaRen.PlugIns.Incentives
             this.mtbApparatusApparatusArrivalHour.TextChanged += new System.EventHandler(this.mtbApparatusApparatusArrivalHour_TextChanged);
             this.mtbApparatusApparatusInServiceHour.TextChanged += new System.EventHandler(this.mtbApparatusApparatusInServiceHour_TextChanged);
             this.mtbArrivalHour.TextChanged += new System.EventHandler(this.mtbArrivalHour_TextChanged);
+            this.mtbArrivalMinute.TextChanged += new System.EventHandler(this.ValidateMinute);
             this.mtbArriveHospitalHour.TextChanged += new System.EventHandler(this.mtbArriveHospitalHour_TextChanged);
             this.mtbArsonJuvenileAgeInYears.TextChanged += new System.EventHandler(this.mtbArsonJuvenileAgeInYears_TextChanged);
             this.mtbCivAge.TextChanged += new System.EventHandler(this.mtbCivAge_TextChanged);
@@ -5639,6 +5640,7 @@ namespace FentaRen.PlugIns.Incentives
             this.mtbCivilianDeaths.TextChanged += new System.EventHandler(this.mtbCivilianDeaths_TextChanged);
             this.mtbCivilianInjuries.TextChanged += new System.EventHandler(this.mtbCivilianInjuries_TextChanged);
             this.mtbControlledHour.TextChanged += new System.EventHandler(this.mtbControlledHour_TextChanged);
+            this.mtbControlledMinute.TextChanged += new System.EventHandler(this.ValidateMinute);
             this.mtbEMSAge.TextChanged += new System.EventHandler(this.mtbEMSAge_TextChanged);
             this.mtbEMSTimeArrivedHour.TextChanged += new System.EventHandler(this.mtbEMSTimeArrivedHour_TextChanged);
             this.mtbEMSTimeTransferHour.TextChanged += new System.EventHandler(this.mtbEMSTimeTransferHour_TextChanged);
@@ -5652,6 +5654,7 @@ namespace FentaRen.PlugIns.Incentives
             this.mtbInServiceHour.TextChanged += new System.EventHandler(this.mtbInServiceHour_TextChanged);
             this.mtbInServiceMinute.TextChanged += new System.EventHandler(this.mtbInServiceMinute_TextChanged);
             this.mtbLastUnitHour.TextChanged += new System.EventHandler(this.mtbLastUnitHour_TextChanged);
+            this.mtbLastUnitMinute.TextChanged += new System.EventHandler(this.ValidateMinute);
             this.mtbLength.TextChanged += new System.EventHandler(this.mtbLength_TextChanged);
             this.mtbTotalSqFeet.TextChanged += new System.EventHandler(this.mtbTotalSqFeet_TextChanged);
             this.mtbWildlandAge.TextChanged += new System.EventHandler(this.mtbWildlandAge_TextChanged);
