@@ -390,7 +390,7 @@ namespace FentaRen.PlugIns.Incentives
         var iIncident = GetNumber(cbIncidentTypes.Text);
         // An exposure number above zero is only kept for the 100 series. Writing "0" raises
         // mtbExposure_TextChanged again, which then takes its zero branch.
-        if (Convert.ToInt32(mtbExposure.Text) > 0)
+        if (mtbExposure.Text.Length > 0 && Convert.ToInt32(mtbExposure.Text) > 0)
           if (iIncident < 100 || iIncident > 199)
             mtbExposure.Text = "0";
         // The messages are thrown away here. Actions that became invalid are cleared without
