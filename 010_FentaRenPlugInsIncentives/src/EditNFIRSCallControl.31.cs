@@ -621,7 +621,7 @@ namespace FentaRen.PlugIns.Incentives
 			// Time is stored as hour text followed by minute text, for example "14" and "05"
 			// become "1405". GetHour and GetMinute split the value at fixed positions, so they
 			// expect this four-character layout.
-			this.dgvVitals.Rows[iRow].Cells["Time"].Value = this.mtbVSHour.Text + this.mtbVSMinute.Text;
+			this.dgvVitals.Rows[iRow].Cells["Time"].Value = this.mtbVSHour.Text.Trim().PadLeft(2, '0') + this.mtbVSMinute.Text.Trim().PadLeft(2, '0');
 			this.dgvVitals.Rows[iRow].Cells["Pulse"].Value = this.tbVSPulse.Text;
 			this.dgvVitals.Rows[iRow].Cells["BP"].Value = this.tbVSBPSys.Text + "/" + this.tbVSBPDias.Text;
 			this.dgvVitals.Rows[iRow].Cells["Respiratory"].Value = this.tbVSRespiratory.Text;
