@@ -233,9 +233,9 @@ namespace FentaRen.PlugIns.Incentives
                 {
                     foreach (string dir in dirs)
                     {
-                        // Substring(1) drops the leading dot. Upper-casing makes "jpg" and "JPG"
+                        // TrimStart drops the leading dot. Upper-casing makes "jpg" and "JPG"
                         // match the same way.
-                        string ext = Path.GetExtension(dir).Substring(1);
+                        string ext = Path.GetExtension(dir).TrimStart('.');
                         ext = ext.ToUpper();
                         if (IsImageFileExtension(ext) == true)
                         {
@@ -282,7 +282,7 @@ namespace FentaRen.PlugIns.Incentives
                         {
                             foreach (string dir in photodirs)
                             {
-                                string ext = Path.GetExtension(dir).Substring(1);
+                                string ext = Path.GetExtension(dir).TrimStart('.');
                                 ext = ext.ToUpper();
                                 if (IsImageFileExtension(ext) == true)
                                 {
@@ -312,7 +312,7 @@ namespace FentaRen.PlugIns.Incentives
                         {
                             foreach (string dir in photodirs)
                             {
-                                string ext = Path.GetExtension(dir).Substring(1);
+                                string ext = Path.GetExtension(dir).TrimStart('.');
                                 ext = ext.ToUpper();
                                 if (IsImageFileExtension(ext) == true)
                                 {

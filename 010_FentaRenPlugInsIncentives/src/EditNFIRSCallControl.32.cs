@@ -590,9 +590,11 @@ namespace FentaRen.PlugIns.Incentives
             if (e.Button != MouseButtons.Right)
             {
                 string sImageFile = lblFileName.Text;
-                // Substring(1) drops the leading dot. A file name with no extension gives an empty
-                // extension, and Substring(1) then throws.
-                string sExt = Path.GetExtension(sImageFile).Substring(1);
+                if (sImageFile.Length == 0)
+                    return;
+                // TrimStart drops the leading dot. A file name with no extension gives an empty
+                // extension.
+                string sExt = Path.GetExtension(sImageFile).TrimStart('.');
                 sExt = sExt.ToUpper();
 
                 if (IsImageFileExtension(sExt))
@@ -661,7 +663,9 @@ namespace FentaRen.PlugIns.Incentives
                 // A right click opens the viewer only for files that are not images. It uses the
                 // same delete and caption actions as the left-click path.
                 string sImageFile = lblFileName.Text;
-                string sExt = Path.GetExtension(sImageFile).Substring(1);
+                if (sImageFile.Length == 0)
+                    return;
+                string sExt = Path.GetExtension(sImageFile).TrimStart('.');
                 sExt = sExt.ToUpper();
 
                 if (!IsImageFileExtension(sExt))

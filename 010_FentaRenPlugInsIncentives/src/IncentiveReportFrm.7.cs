@@ -599,7 +599,7 @@ namespace FentaRen.PlugIns.Incentives
                     {
                         // Drop the leading dot and upper-case the extension so the image check
                         // does not depend on letter case.
-                        string extension = System.IO.Path.GetExtension(value).Substring(1);
+                        string extension = System.IO.Path.GetExtension(value).TrimStart('.');
                         extension = extension.ToUpper();
 
                         if (IsImageFileExtension(extension))
