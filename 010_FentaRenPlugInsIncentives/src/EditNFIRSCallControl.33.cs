@@ -529,8 +529,8 @@ namespace FentaRen.PlugIns.Incentives
 	}
 
     /// <summary>
-    /// Rewrites the grid IDs and the list IDs as 1..n in their current order. This assumes both
-    /// collections hold the same entries in the same sequence.
+    /// Rewrites the grid IDs and the list sequence numbers as 1..n in their current order. This
+    /// assumes both collections hold the same entries in the same sequence.
     /// </summary>
     private void ReNumberPersonsInvolved()
     {
@@ -541,7 +541,7 @@ namespace FentaRen.PlugIns.Incentives
         }
         i = 1;
         foreach (InvolvedPerson p in listInvolvedPersons) {
-            p.iID = i;
+            p.iSequenceNumber = i;
             i++;
         }
     }
@@ -572,8 +572,8 @@ namespace FentaRen.PlugIns.Incentives
                                                     MessageBoxButtons.YesNo,
                                                     MessageBoxIcon.Question) == DialogResult.Yes) {
                dgvEntitiesInvolved.Rows.RemoveAt(rIndex);
-               // Matches the grid "ID" against iSequenceNumber, while ReNumberPersonsInvolved
-               // rewrites iID. Both fields must agree for the lookup to find the row.
+               // Matches the grid "ID" against iSequenceNumber, which ReNumberPersonsInvolved
+               // rewrites together with the grid IDs, so the lookup finds the row.
                int i = 0;
                foreach (InvolvedPerson o in listInvolvedPersons) {
                    if (o.iSequenceNumber == id) {
