@@ -281,7 +281,7 @@ namespace FentaRen.PlugIns.Incentives
             wTable.DefaultCell.BorderWidthBottom = 0f;
 
             mergedOne = new PdfPCell(new Phrase("Mutual Aid", fbold10));
-            mergedOne.Colspan = 4;
+            mergedOne.Colspan = 3;
             mergedOne.Border = iTextSharp.text.Rectangle.NO_BORDER;
             wTable.AddCell(mergedOne);
 
@@ -308,7 +308,7 @@ namespace FentaRen.PlugIns.Incentives
             {
                 mergedOne = new PdfPCell(new Phrase("", f10));
             }
-            mergedOne.Colspan = 4;
+            mergedOne.Colspan = 3;
             mergedOne.Border = iTextSharp.text.Rectangle.NO_BORDER;
             wTable.AddCell(mergedOne);
 
