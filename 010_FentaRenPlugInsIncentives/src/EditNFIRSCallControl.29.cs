@@ -650,7 +650,7 @@ namespace FentaRen.PlugIns.Incentives
             cbILStreetPrefix.SelectedIndex = FindStreetPrefix(sPart);
             bStreetPrefix = true;
           }
-          else if (cbILStreetType.FindString(sPart.ToUpper()) != -1)
+          else if (FindStreetType(sPart) != -1)
             cbILStreetType.SelectedIndex = FindStreetType(sPart);
           else if (FindStreetSuffix(sPart) != -1 && bStreetSuffix == false)
           {

@@ -106,7 +106,7 @@ namespace FentaRen.PlugIns.Incentives {
 							cbILStreetPrefix.SelectedIndex = FindStreetPrefix(sNumber);
 							bPrefixFound = true;
 						}
-						else if (cbILStreetType.FindString(sNumber.ToUpper()) != -1) {
+						else if (FindStreetType(sNumber) != -1) {
 							cbILStreetType.SelectedIndex = FindStreetType(sNumber);
 						}
 						else if ((FindStreetSuffix(sNumber) != -1) && !bSuffixFound) {
@@ -418,9 +418,9 @@ namespace FentaRen.PlugIns.Incentives {
 					// apparatus so it never nests under anything.
 					if ((targetNode == null) && (droppedNode.TreeView != tvAttendees)) {
 						TreeNode t = tvAttendees.Nodes.Add(droppedNode.Text);
-						// Apparatus dropped here gets personnel call hours, while double-clicking
-						// it uses GetCallHoursApparatus.
-						t.Tag = new PersonnelIncidentInfo(GetCallHoursPersonnel(), -1, false, 0);
+						// Apparatus dropped here gets apparatus call hours, the same as
+						// double-clicking it.
+						t.Tag = new PersonnelIncidentInfo(GetCallHoursApparatus(), -1, false, 0);
 						droppedNode.Remove(); 
 					}
 				}
