@@ -9,8 +9,8 @@ namespace FentaRen.PlugIns.Incentives
 		enum NodeLevel
 		{
 			Apparatus,
-			Rank = 0,
-			Personnel = 1
+			Rank = 1,
+			Personnel = 2
 		}
 	}//EOF EnterNewCallwApparatusFrm
 }//EONamespace
