@@ -16,8 +16,9 @@ namespace FentaRen.PlugIns.Incentives
         /// Validates every field, then saves the call and its details, sends any equipment-left
         /// email, updates inventory and the daily log, and finally resets the form for the next
         /// call. Each check shows a message, focuses the offending control and returns before
-        /// anything is written. Once the database writes begin, a failed insert is reported and
-        /// logged, but the remaining steps still run.
+        /// anything is written. Once the database writes begin, a failed call insert is reported,
+        /// logged and ends the submit; any other failed insert is reported and logged, but the
+        /// remaining steps still run.
         /// </summary>
         private void tsbSubmit_Click(object sender, System.EventArgs e)
         {
@@ -357,13 +358,14 @@ namespace FentaRen.PlugIns.Incentives
                 NonNFIRSCall call = new NonNFIRSCall();
                 GetNonNFIRSCallInfo(ref call, id);
 
-                // If the call insert fails, the error is shown but the personnel, vehicle, EMS and
-                // other records below are still inserted with the same id.
+                // If the call insert fails, the error is shown and the submit ends, so no
+                // personnel, vehicle, EMS or other records below are inserted with this id.
                 if (!myDB.InsertNewCall(call, myAppSettings.Australia))
                 {
                     LogFile.WriteLog(m_sCWD, myDB.GetError());
                     MessageBox.Show("An error occurred: " + myDB.GetError(), "Error", MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
+                    return;
                 }
 
                 int nCount = 0;
