@@ -431,8 +431,8 @@ namespace FentaRen.PlugIns.Incentives
 
 			listValues.Add("F/G/H");
 			listValues.Add(NFIRSEnterFrm.GetCivCasAffiliation(GetStringRowValue(myRow, "Affiliation")));
-			// The time uses the "hh" 12-hour pattern with no AM/PM marker.
-			listValues.Add(GetDateRowValue(myRow, "InjuryDateTime", "MM/dd/yyyy hh:mm"));
+			// Prints in a 24-hour form, so an injury at 2 PM shows hour 14.
+			listValues.Add(GetDateRowValue(myRow, "InjuryDateTime", "MM/dd/yyyy HH:mm"));
 			listValues.Add(NFIRSEnterFrm.GetCivCasSeverity(GetStringRowValue(myRow, "Severity")));
 
 			listTitles.Add("");
