@@ -693,9 +693,7 @@ namespace FentaRen.PlugIns.Incentives
             listValues.Add("D/E/F"); // Cause of Injury Part (Letter)
             listValues.Add(NFIRSEnterFrm.GetItem("cbEMSProviderImpression", "ComboBox", GetStringRowValue(myRow, "ProviderImpression"))); // Provider Impression
             listValues.Add(GetStringRowValue(myRow, "Age")); // Age
-            // Unlike the firefighter row, the EMS gender keeps its code in the text. Any value
-            // other than "1" prints "2 Female".
-            listValues.Add(GetStringRowValue(myRow, "Gender") == "1" ? "1 Male" : "2 Female"); // Gender
+            listValues.Add(NFIRSEnterFrm.GetItem("cbEMSGender", "ComboBox", GetStringRowValue(myRow, "Gender"))); // Gender
             listValues.Add(NFIRSEnterFrm.GetItem("cbEMSRace", "ComboBox", GetStringRowValue(myRow, "Race"))); // Race
             listValues.Add(NFIRSEnterFrm.GetItem("cbEMSEthnicity", "ComboBox", GetStringRowValue(myRow, "Ethnicity"))); // Ethnicity
 

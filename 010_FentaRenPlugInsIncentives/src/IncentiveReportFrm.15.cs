@@ -295,9 +295,7 @@ namespace FentaRen.PlugIns.Incentives
             listValues.Add("D/E/F");
             listValues.Add(NFIRSEnterFrm.GetItem("cbEMSProviderImpression", "ComboBox", GetStringRowValue(myRow, "ProviderImpression")));
             listValues.Add(GetStringRowValue(myRow, "Age"));
-            // Only the value "1" is printed as "1 Male"; every other stored value prints "2
-            // Female".
-            listValues.Add(GetStringRowValue(myRow, "Gender") == "1" ? "1 Male" : "2 Female");
+            listValues.Add(NFIRSEnterFrm.GetItem("cbEMSGender", "ComboBox", GetStringRowValue(myRow, "Gender")));
             listValues.Add(NFIRSEnterFrm.GetItem("cbEMSRace", "ComboBox", GetStringRowValue(myRow, "Race")));
             listValues.Add(NFIRSEnterFrm.GetItem("cbEMSEthnicity", "ComboBox", GetStringRowValue(myRow, "Ethnicity")));
             
