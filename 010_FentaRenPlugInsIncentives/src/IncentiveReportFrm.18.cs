@@ -839,14 +839,14 @@ namespace FentaRen.PlugIns.Incentives
 
                         MessageBox.Show(sbFinal.ToString(), "File Creation Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        MessageBox.Show(ex.Message, "File Creation Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
-                        // Closes the file even after an error. Errors are not reported, so a
-                        // failed export can leave a partial file with no message.
+                        // Closes the file even after an error. Errors are reported, but a
+                        // failed export can still leave a partial file.
                         tw.Close();
                     }
                 }
