@@ -1754,8 +1754,8 @@ namespace FentaRen.PlugIns.Incentives
                             int a = 1;
                             foreach (CallRecord call in listCalls)
                             {
-                                // After a page break the heading is rebuilt, and rows are written
-                                // from index 0 to the end of the table.
+                                // After a page break the heading is added again as the next row
+                                // and written at the top of the new page.
                                 if (CheckForPageBreak(pdfDoc, cb, sReportTitle, sPersonnelName, iSelectedFFID))
                                 {
                                     // Headings
@@ -1790,7 +1790,8 @@ namespace FentaRen.PlugIns.Incentives
                                     cellInnerTable.Colspan = iNumFF;
                                     table.AddCell(cellInnerTable);
                                     // put headings here
-                                    iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(0, 1, iLeft, iTop - iAdjustTop, cb);
+                                    i += 1;
+                                    iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(i - 1, -1, iLeft, iTop - iAdjustTop, cb);
                                 }
                                 if (i % 2 == 1)
                                     table.DefaultCell.GrayFill = 0.90f;
@@ -1802,10 +1803,12 @@ namespace FentaRen.PlugIns.Incentives
                                 table.AddCell(new Phrase(GetNumFirefightersOnCall(call).ToString(), f6Normal));
                                 table.AddCell(new Phrase(GetNumAAFirefightersOnCall(call), f6Normal));
                                 // Each call row needs one cell per apparatus that goes on calls.
-                                // Apparatus that do not go on calls still add an empty cell here,
-                                // so the row has one cell per listed apparatus.
+                                // Apparatus that do not go on calls are skipped, so the row has
+                                // one cell per apparatus column.
                                 foreach (Apparatus apparatus in listApparatus)
                                 {
+                                    if (apparatus.bDoesNotGoOnCalls)
+                                        continue;
                                     string sCheck = "";
                                     if (apparatus.bDoesNotGoOnCalls == false && ApparatusOnCall(call, apparatus.ID))
                                     {
