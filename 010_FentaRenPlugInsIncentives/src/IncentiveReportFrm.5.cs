@@ -422,11 +422,11 @@ namespace FentaRen.PlugIns.Incentives
             {
                 sResult = string.Format("{0:D2}d:{1:D2}h:{2:D2}m:{3:D2}s", timespan.Days, timespan.Hours, timespan.Minutes, timespan.Seconds);
             }
-            else if (iMinutes > (60)) // one hour in minutes(s)
+            else if (iMinutes >= (60)) // one hour in minutes(s)
             {
                 sResult = string.Format("{0:D2}h:{1:D2}m:{2:D2}s", timespan.Hours, timespan.Minutes, timespan.Seconds);
             }
-            else if (iMinutes > (60))
+            else if (iMinutes > (0))
             {
                 sResult = string.Format("{0:D2}m:{1:D2}s", timespan.Minutes, timespan.Seconds);
             }
