@@ -73,10 +73,10 @@ namespace FentaRen.PlugIns.Incentives
                 // of showing "-001".
                 tblColumnHeader.AddCell(new Phrase(myCall.m_iArrivalTime == -1 ? "" : myCall.m_iArrivalTime.ToString().PadLeft(4, '0'), fetc));
                 tblColumnHeader.AddCell(new Phrase(myCall.m_iInServiceTime.ToString().PadLeft(4, '0'), fetc));
-                // This branch runs only on myCall != null, but it also reads myOtherCallInfo with
-                // no null check of its own.
-                tblColumnHeader.AddCell(new Phrase(myOtherCallInfo.sOccName, fetc));
-                tblColumnHeader.AddCell(new Phrase(myOtherCallInfo.sOwnerName, fetc));
+                // This branch runs only on myCall != null, and it also reads myOtherCallInfo, which
+                // may be null, so those cells fall back to blank values.
+                tblColumnHeader.AddCell(new Phrase(myOtherCallInfo != null ? myOtherCallInfo.sOccName : "", fetc));
+                tblColumnHeader.AddCell(new Phrase(myOtherCallInfo != null ? myOtherCallInfo.sOwnerName : "", fetc));
             }
             else
             {
