@@ -64,7 +64,7 @@ namespace FentaRen.PlugIns.Incentives
                ExposureNumber + "^" +
                RecordType + "^" +
                TransactionType + "^" +
-               iNumResidentialUnits.ToString() + "^" +
+               (iNumResidentialUnits == -1 ? "" : iNumResidentialUnits.ToString()) + "^" +
                (bNotResidential ? "Y" : "N") + "^" +
                (iNumBldgsInvolved == -1 ? "" : iNumBldgsInvolved.ToString()) + "^" +
                (iAcresBurned == -1 ? "" : iAcresBurned.ToString()) + "^" +
