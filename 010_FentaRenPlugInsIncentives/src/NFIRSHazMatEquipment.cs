@@ -3,8 +3,8 @@ using System;
 namespace FentaRen.PlugIns.Incentives
 {
   /// <summary>
-  /// Builds the hazardous material equipment line, record type 1730. The year is written without a
-  /// -1 check, so an unset year appears as "-1".
+  /// Builds the hazardous material equipment line, record type 1730. The year is written as an
+  /// empty field when it is -1.
   /// </summary>
   public class NFIRSHazMatEquipment : NFIRSRecord
   {
@@ -36,7 +36,7 @@ namespace FentaRen.PlugIns.Incentives
                sBrand + "^" +
                sModel + "^" +
                sSerialNumber + "^" +
-               iYear.ToString() + "^";
+               (iYear == -1 ? String.Empty : iYear.ToString()) + "^";
     }
 
     #region Properties

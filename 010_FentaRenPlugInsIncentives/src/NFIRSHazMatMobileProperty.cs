@@ -4,7 +4,7 @@ namespace FentaRen.PlugIns.Incentives
 {
   /// <summary>
   /// Builds the hazardous material mobile property line, record type 1720. The year is written
-  /// without a -1 check.
+  /// as an empty field when it is -1.
   /// </summary>
   public class NFIRSHazMatMobileProperty : NFIRSRecord
   {
@@ -38,7 +38,7 @@ namespace FentaRen.PlugIns.Incentives
                sType + "^" +
                sMake + "^" +
                sModel + "^" +
-               iYear.ToString() + "^" +
+               (iYear == -1 ? String.Empty : iYear.ToString()) + "^" +
                sLicensePlate + "^" +
                sState + "^" +
                sDOTNumber + "^";
