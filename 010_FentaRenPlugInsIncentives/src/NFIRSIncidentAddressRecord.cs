@@ -39,7 +39,7 @@ namespace FentaRen.PlugIns.Incentives
 			// Every field, including the last, is followed by a caret, so the line always ends in
 			// "^".
 			Output = FDID + "^" + FDState + "^" + AlarmDate + "^" + IncidentNumber + "^" + ExposureNumber + "^" + RecordType + "^" + TransactionType + "^" + sCensusTract + "^" + iLocationType.ToString() + "^"
-				+ sStreetNumber + "^" + sStreetPrefix + "^" + sStreet + "^" + sStreetType + "^" + sStreetSuffix + "^" + sApt + "^" + sCity + "^" + sState + "^" + iZip.ToString() + "^" + sCrossStreet + "^";
+				+ sStreetNumber + "^" + sStreetPrefix + "^" + sStreet + "^" + sStreetType + "^" + sStreetSuffix + "^" + sApt + "^" + sCity + "^" + sState + "^" + (iZip < 0 ? iZip.ToString() : iZip.ToString(iZip > 99999 ? "D9" : "D5")) + "^" + sCrossStreet + "^";
 
 		}
 		public string RecordType

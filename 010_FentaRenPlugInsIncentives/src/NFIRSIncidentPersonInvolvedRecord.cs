@@ -44,7 +44,7 @@ namespace FentaRen.PlugIns.Incentives
 			Output = FDID + "^" + FDState + "^" + AlarmDate + "^" + IncidentNumber + "^" + ExposureNumber + "^" + RecordType + "^" + TransactionType + "^" +
 				sNamePrefix + "^" + sFirstName + "^" + sMI + "^" + sLastName + "^" + sNameSuffix + "^" + sBusinessName + "^" + (sPhone == "0" ? "" : sPhone) + "^" +
 				sStreetNumber + "^" + sStreetPrefix + "^" + sStreetName + "^" + sStreetType + "^" + sStreetSuffix + "^" + sPOBox + "^" + sApt + "^" +
-				sCity + "^" + sState + "^" + (iZip == -1 ? "" : iZip.ToString()) + "^";
+				sCity + "^" + sState + "^" + (iZip == -1 ? "" : iZip.ToString(iZip > 99999 ? "D9" : "D5")) + "^";
 		}
 		/// <summary>
 		/// iSequence is written as given; iPersonSequenceNumber is not used by this method.
@@ -55,7 +55,7 @@ namespace FentaRen.PlugIns.Incentives
 			Output = FDID + "^" + FDState + "^" + AlarmDate + "^" + IncidentNumber + "^" + ExposureNumber + "^" + RecordType + "^" + TransactionType + "^" + iSequence.ToString() + "^" +
 				sNamePrefix + "^" + sFirstName + "^" + sMI + "^" + sLastName + "^" + sNameSuffix + "^" + sBusinessName + "^" + (sPhone == "0" ? "" : sPhone) + "^" +
 				sStreetNumber + "^" + sStreetPrefix + "^" + sStreetName + "^" + sStreetType + "^" + sStreetSuffix + "^" + sPOBox + "^" + sApt + "^" +
-				sCity + "^" + sState + "^" + (iZip == -1 ? "" : iZip.ToString()) + "^";
+				sCity + "^" + sState + "^" + (iZip == -1 ? "" : iZip.ToString(iZip > 99999 ? "D9" : "D5")) + "^";
 		}
 		public string RecordType
 		{
