@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace FentaRen.PlugIns.Incentives
 {
 	/// <summary>
-	/// Plain holder for wildland fire details; it builds no line. Most numbers use -1 for unset;
-	/// coordinates, township and acres use 0.
+	/// Plain holder for wildland fire details; it builds no line. Most numbers use -1 for unset,
+	/// the air temperature -99; coordinates, township and acres use 0.
 	/// </summary>
 	public class NFIRSWildlandFireInfo
 	{
@@ -29,7 +29,7 @@ namespace FentaRen.PlugIns.Incentives
 		public string sWeatherType = string.Empty;
 		public string sWindDirection = string.Empty;
 		public int iWindSpeed = -1;
-		public int iAirTemp = -1;
+		public int iAirTemp = -99;
 		public int iRelativeHumidity = -1;
 		public int iFuelMoisture = -1;
 		public string sFireDangerRating = string.Empty;
