@@ -9,6 +9,7 @@ using System.Timers;
 using System.Text;
 using System.Net.Sockets;
 using System.Resources;
+using System.Globalization;
 
 using FentaRen.Logging;
 using System.Security.Cryptography.X509Certificates;
@@ -52,8 +53,8 @@ namespace FentaRen.PlugIns.Incentives
                 System.Text.StringBuilder sbSQL = new System.Text.StringBuilder( );
 
                 // Each provider needs its own date literal. MySQL gets an ISO date, SQL Server a
-                // quoted short date, and Access a short date between # signs. The short date
-                // follows the current culture, so on a US machine 2024-03-07 becomes 3/7/2024.
+                // quoted yyyyMMdd date, and Access an ISO date between # signs. These formats
+                // do not depend on the current culture.
                 if ( bIsMySQL )
                 {
                     sbSQL.AppendFormat( "SELECT ID, LogDate, Shift, Station FROM DailyLogs WHERE LogDate = '{0}' AND Station = '{1}'", dtTrainingEventDate.ToString( "yyyy-MM-dd" ), EscapeSQLValue( sStation ) );                    
@@ -61,9 +62,9 @@ namespace FentaRen.PlugIns.Incentives
                 else
                 {
                     if ( bIsSQLServer )
-                        sbSQL.AppendFormat( "SELECT ID, LogDate, Shift, Station FROM DailyLogs WHERE LogDate = '{0}' AND Station = '{1}'", dtTrainingEventDate.ToShortDateString( ), EscapeSQLValue( sStation ) );
+                        sbSQL.AppendFormat( "SELECT ID, LogDate, Shift, Station FROM DailyLogs WHERE LogDate = '{0}' AND Station = '{1}'", dtTrainingEventDate.ToString( "yyyyMMdd", CultureInfo.InvariantCulture ), EscapeSQLValue( sStation ) );
                     else
-                        sbSQL.AppendFormat( "SELECT ID, LogDate, Shift, Station FROM DailyLogs WHERE LogDate = #{0}# AND Station = '{1}'", dtTrainingEventDate.ToShortDateString( ), EscapeSQLValue( sStation ) );
+                        sbSQL.AppendFormat( "SELECT ID, LogDate, Shift, Station FROM DailyLogs WHERE LogDate = #{0}# AND Station = '{1}'", dtTrainingEventDate.ToString( "yyyy-MM-dd", CultureInfo.InvariantCulture ), EscapeSQLValue( sStation ) );
                    
                 }
 
@@ -212,7 +213,7 @@ namespace FentaRen.PlugIns.Incentives
                 // first, which only matters if both provider flags are set.
                 if ( bIsSQLServer)
                 {
-                    string sExecute = "INSERT INTO DailyLogs (LogDate, Station, Shift) VALUES ('" + dtDate.ToShortDateString( ) + "', '" + EscapeSQLValue( sStation ) + "', '')";
+                    string sExecute = "INSERT INTO DailyLogs (LogDate, Station, Shift) VALUES ('" + dtDate.ToString( "yyyyMMdd", CultureInfo.InvariantCulture ) + "', '" + EscapeSQLValue( sStation ) + "', '')";
                     ExecuteSQL( sExecute );
                 }
                 else if ( bIsMySQL )
@@ -223,7 +224,7 @@ namespace FentaRen.PlugIns.Incentives
 
                 else
                 {
-                    string sExecute = "INSERT INTO DailyLogs (LogDate, Station, Shift) VALUES (#" + dtDate.ToShortDateString( ) + "#, '" + EscapeSQLValue( sStation ) + "', '')";
+                    string sExecute = "INSERT INTO DailyLogs (LogDate, Station, Shift) VALUES (#" + dtDate.ToString( "yyyy-MM-dd", CultureInfo.InvariantCulture ) + "#, '" + EscapeSQLValue( sStation ) + "', '')";
                     ExecuteSQL( sExecute );
                 }
                 
@@ -256,9 +257,9 @@ namespace FentaRen.PlugIns.Incentives
                 else
                 {
                     if ( bIsSQLServer )
-                        sbSQL.AppendFormat( "SELECT TOP 1 ID FROM DailyLogs WHERE LogDate = '{0}' AND Station = '{1}' AND Shift ='{2}'", dtTrainingEventDate.ToShortDateString( ), EscapeSQLValue( sStation ), EscapeSQLValue( sShift ) );
+                        sbSQL.AppendFormat( "SELECT TOP 1 ID FROM DailyLogs WHERE LogDate = '{0}' AND Station = '{1}' AND Shift ='{2}'", dtTrainingEventDate.ToString( "yyyyMMdd", CultureInfo.InvariantCulture ), EscapeSQLValue( sStation ), EscapeSQLValue( sShift ) );
                     else
-                        sbSQL.AppendFormat( "SELECT TOP 1 ID FROM DailyLogs WHERE LogDate = #{0}# AND Station = '{1}' AND Shift = '{2}'", dtTrainingEventDate.ToShortDateString( ), EscapeSQLValue( sStation ), EscapeSQLValue( sShift ) );
+                        sbSQL.AppendFormat( "SELECT TOP 1 ID FROM DailyLogs WHERE LogDate = #{0}# AND Station = '{1}' AND Shift = '{2}'", dtTrainingEventDate.ToString( "yyyy-MM-dd", CultureInfo.InvariantCulture ), EscapeSQLValue( sStation ), EscapeSQLValue( sShift ) );
                     
                 }
 
@@ -322,7 +323,7 @@ namespace FentaRen.PlugIns.Incentives
                 System.Text.StringBuilder sbSQL = new System.Text.StringBuilder( );
                 // TimeStamp is bracketed for Access and SQL Server so it is read as a column name.
                 // MySQL cannot take brackets, so the name goes in bare.
-                sbSQL.AppendFormat( "INSERT INTO Audit ({0}, Item, Description, FSSModule, UserID) VALUES ('{1}', '{2}', '{3}', '{4}', {5})", bIsMySQL ? "TimeStamp" : "[TimeStamp]" ,  bIsMySQL ? DateTime.Now.ToString("yyyy-MM-dd") : DateTime.Now.ToShortDateString(), EscapeSQLValue( sItem ), EscapeSQLValue( sDescription ), "Incident Reporting", iUserID );
+                sbSQL.AppendFormat( "INSERT INTO Audit ({0}, Item, Description, FSSModule, UserID) VALUES ('{1}', '{2}', '{3}', '{4}', {5})", bIsMySQL ? "TimeStamp" : "[TimeStamp]" ,  bIsMySQL ? DateTime.Now.ToString("yyyy-MM-dd") : DateTime.Now.ToString(bIsSQLServer ? "yyyyMMdd" : "yyyy-MM-dd", CultureInfo.InvariantCulture), EscapeSQLValue( sItem ), EscapeSQLValue( sDescription ), "Incident Reporting", iUserID );
                 ExecuteSQL( sbSQL.ToString( ) );
 
             }
@@ -432,7 +433,7 @@ namespace FentaRen.PlugIns.Incentives
                             {
                                 // The statement is retried only when the connection is closed or
                                 // the ping fails. If the connection looks healthy, the original
-                                // error is dropped and the method returns as if it had succeeded.
+                                // error is rethrown.
                                 if ( m_MySQLconn.State != ConnectionState.Open || !m_MySQLconn.Ping( ) )
                                 {
                                     //The connection is closed, or PING fails, the let's reconnect 
@@ -446,6 +447,10 @@ namespace FentaRen.PlugIns.Incentives
                                         mySqlcmd.Connection = m_MySQLconn;
                                         mySqlcmd.ExecuteNonQuery( );
                                     }
+                                }
+                                else
+                                {
+                                    throw exc;
                                 }
                             }
                             catch(Exception exc2)
