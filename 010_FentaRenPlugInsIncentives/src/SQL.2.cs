@@ -12,7 +12,7 @@ namespace FentaRen.PlugIns.Incentives
     {
         #region call reports
         /// <summary>
-        /// Used to Get the active Firefighters, of all stations or of one station
+        /// Used to Get the Firefighters (active only unless bIncludeInactive), of all stations or of one station
         /// </summary>
         /// <param name="listCompany"></param>
         /// <param name="iStationAssignentID"></param>
@@ -40,13 +40,13 @@ namespace FentaRen.PlugIns.Incentives
                         // Only the exact text "Department ID" sorts by FFID. Any other value,
                         // including null or a different case, sorts by LastName. Only these two
                         // fixed column names ever reach ORDER BY.
-                        sbSQL.AppendFormat("SELECT * FROM Firefighters WHERE IsActive = 1 ORDER BY {0}", (sSortBy == "Department ID" ? "FFID" : "LastName"));
+                        sbSQL.AppendFormat("SELECT * FROM Firefighters " + (bIncludeInactive ? "" : "WHERE IsActive = 1 ") + "ORDER BY {0}", (sSortBy == "Department ID" ? "FFID" : "LastName"));
                     }
                     else
                     {
                         // Access form of the same query. IsActive is a Yes/No field there, so it
                         // is compared with YES instead of 1.
-                        sbSQL.AppendFormat("SELECT * FROM Firefighters WHERE IsActive = YES ORDER BY {0}", (sSortBy == "Department ID" ? "FFID" : "LastName"));
+                        sbSQL.AppendFormat("SELECT * FROM Firefighters " + (bIncludeInactive ? "" : "WHERE IsActive = YES ") + "ORDER BY {0}", (sSortBy == "Department ID" ? "FFID" : "LastName"));
                     }
                 }
                 else
@@ -54,14 +54,14 @@ namespace FentaRen.PlugIns.Incentives
                     if (bIsSQLServer || bIsMySQL)
                     {
                         // The station ID is an int, so the formatted text can only be a number.
-                        sbSQL.AppendFormat("SELECT * FROM Firefighters WHERE IsActive = 1 AND StationAssignment = {0} ORDER BY {1}",
+                        sbSQL.AppendFormat("SELECT * FROM Firefighters WHERE " + (bIncludeInactive ? "" : "IsActive = 1 AND ") + "StationAssignment = {0} ORDER BY {1}",
                                         iStationAssignentID, (sSortBy == "Department ID" ? "FFID" : "LastName"));
                     }
                     else
                     {
                         // Access form of the single-station query, with the same sort rule as
                         // above.
-                        sbSQL.AppendFormat("SELECT * FROM Firefighters WHERE IsActive = YES AND StationAssignment = {0} ORDER BY {1}",
+                        sbSQL.AppendFormat("SELECT * FROM Firefighters WHERE " + (bIncludeInactive ? "" : "IsActive = YES AND ") + "StationAssignment = {0} ORDER BY {1}",
                                         iStationAssignentID, (sSortBy == "Department ID" ? "FFID" : "LastName"));
                     }
                 }

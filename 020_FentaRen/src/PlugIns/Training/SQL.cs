@@ -263,8 +263,8 @@ namespace FentaRen.PlugIns.Training
         }
 
         /// <summary>
-        /// The active members of one station (or of all, with -1) for the LOSAP report, sorted by
-        /// department ID when sSortBy is exactly "Department ID", else by last name.
+        /// The active members (with bIncludeInactive, all) of one station (or of all, with -1) for
+        /// the LOSAP report, sorted by department ID when sSortBy is exactly "Department ID", else by last name.
         /// </summary>
         public bool GetCompany(ref List<Firefighter> listCompany, int iStationAssignmentID, string sSortBy, bool bIncludeInactive)
         {
@@ -273,7 +273,7 @@ namespace FentaRen.PlugIns.Training
             {
                 StringBuilder sb = new StringBuilder();
                 sb.AppendFormat("SELECT Firefighters.*, Ranks.RankName, Ranks.ID AS RankID, Passwords.Password FROM (Firefighters INNER JOIN Ranks ON Firefighters.FFRankID = Ranks.ID) " +
-                    "LEFT JOIN Passwords ON Firefighters.FirefighterID = Passwords.FirefighterID WHERE IsActive = {0}{1} ORDER BY {2}", bIsSQLServer || bIsMySQL ? "1" : "YES",
+                    "LEFT JOIN Passwords ON Firefighters.FirefighterID = Passwords.FirefighterID WHERE {0}{1} ORDER BY {2}", bIncludeInactive ? "1 = 1" : (bIsSQLServer || bIsMySQL ? "IsActive = 1" : "IsActive = YES"),
                     iStationAssignmentID == -1 ? "" : " AND StationAssignment = @StationAssignment", sSortBy == "Department ID" ? "FFID" : "LastName");
                 foreach (DataRow dr in GetTable(sb.ToString(), "Firefighters", new string[] { "@StationAssignment" }, new object[] { iStationAssignmentID }).Rows)
                 {
