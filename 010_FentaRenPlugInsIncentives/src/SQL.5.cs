@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
+using System.Globalization;
 using FentaRen.Emailsender;
 
 namespace FentaRen.PlugIns.Incentives
@@ -30,15 +31,15 @@ namespace FentaRen.PlugIns.Incentives
                 {
                     // {0} becomes " TOP n" right after SELECT, or nothing when iTopCalls is -1.
                     // The lower date bound is 1753 because SQL Server's datetime type starts at
-                    // that year. The upper bound uses the current culture's short date format, so
-                    // the server must parse it in that form. The BETWEEN spans the whole range,
+                    // that year. The upper bound is written as yyyyMMdd, which the server reads
+                    // the same way under any date format setting. The BETWEEN spans the whole range,
                     // which leaves out only rows whose CallDate is NULL.
                     if (bCanadian == true)
                         cmdStr.AppendFormat("SELECT{0} Calls.*, CallTypes.Type, CallTypes.NonEmergency, CallTypes.IncludeInManHoursReport, CallTypes.LOSAPType, Calls.Description AS CallDescription, Locations.Latitude AS LocLat, Locations.Longitude AS LocLong, Locations.LocationName, Canadian_Codes.Description AS NFIRSCode, Canadian_Codes.Code FROM Canadian_Codes RIGHT JOIN (Locations RIGHT JOIN (Calls INNER JOIN CallTypes ON Calls.CallTypeID = CallTypes.CallTypeID) ON Locations.LocationID = Calls.LocationID) ON Canadian_Codes.ID = Calls.IncidentTypeID WHERE {1} AND Calls.CallID NOT IN (SELECT CallID FROM NFIRSBasic) {2} Calls.CallDate BETWEEN '{3}' AND '{4}' ORDER BY CallDate DESC, CallTime DESC, Calls.CallTypeID, Calls.CallIncidentNumber DESC",
-                                                    iTopCalls == -1 ? "" : " TOP " + iTopCalls, sCallTypesClause, sCallTypesClause.Length > 0 ? "AND " : "", "1/1/1753", DateTime.MaxValue.ToShortDateString());
+                                                    iTopCalls == -1 ? "" : " TOP " + iTopCalls, sCallTypesClause, sCallTypesClause.Length > 0 ? "AND " : "", "1/1/1753", DateTime.MaxValue.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
                     else
                         cmdStr.AppendFormat("SELECT{0} Calls.*, CallTypes.Type, CallTypes.NonEmergency, CallTypes.IncludeInManHoursReport, CallTypes.LOSAPType, Calls.Description AS CallDescription, Locations.Latitude AS LocLat, Locations.Longitude AS LocLong, Locations.LocationName, NFIRS_Codes.Description AS NFIRSCode, NFIRS_Codes.Code FROM NFIRS_Codes RIGHT JOIN (Locations RIGHT JOIN (Calls INNER JOIN CallTypes ON Calls.CallTypeID = CallTypes.CallTypeID) ON Locations.LocationID = Calls.LocationID) ON NFIRS_Codes.ID = Calls.IncidentTypeID WHERE {1} AND Calls.CallID NOT IN (SELECT CallID FROM NFIRSBasic) {2} Calls.CallDate BETWEEN '{3}' AND '{4}' ORDER BY CallDate DESC, CallTime DESC, Calls.CallTypeID, Calls.CallIncidentNumber DESC",
-                                                    iTopCalls == -1 ? "" : " TOP " + iTopCalls, sCallTypesClause, sCallTypesClause.Length > 0 ? "AND " : "", "1/1/1753", DateTime.MaxValue.ToShortDateString());
+                                                    iTopCalls == -1 ? "" : " TOP " + iTopCalls, sCallTypesClause, sCallTypesClause.Length > 0 ? "AND " : "", "1/1/1753", DateTime.MaxValue.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
                 }
                 else if (bIsMySQL)
                 {
