@@ -56,13 +56,13 @@ namespace FentaRen.PlugIns.Incentives
 						{
 							DateTime dt = System.DateTime.Now;
 							dt = dt.AddDays(-iNumDaysEditIncidents);
-							// ToShortDateString uses the current culture's date format and drops
+							// The yyyyMMdd form reads the same under any date format setting and drops
 							// the time. For example, a limit of 7 run on March 10 gives the range
 							// March 3 to March 10, and both ends are included by BETWEEN.
-							sDateNumDaysAgo = dt.ToShortDateString();
+							sDateNumDaysAgo = dt.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
 							dt = DateTime.Now;
-							sDateNow = dt.ToShortDateString();
+							sDateNow = dt.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
 							// The INNER JOIN to the code table drops calls with no matching
 							// IncidentTypeID. The LEFT JOIN keeps calls that have no NFIRSBasic
@@ -92,10 +92,10 @@ namespace FentaRen.PlugIns.Incentives
 						{
 							DateTime dt = System.DateTime.Now;
 							dt = dt.AddDays(-iNumDaysEditIncidents);
-							sDateNumDaysAgo = dt.ToShortDateString();
+							sDateNumDaysAgo = dt.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
 							dt = DateTime.Now;
-							sDateNow = dt.ToShortDateString();
+							sDateNow = dt.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
 							// This is the Access path, where the date strings are wrapped in #
 							// rather than quotes.
@@ -160,10 +160,10 @@ namespace FentaRen.PlugIns.Incentives
 						{
 							DateTime dt = System.DateTime.Now;
 							dt = dt.AddDays(-iNumDaysEditIncidents);
-							sDateNumDaysAgo = dt.ToShortDateString();
+							sDateNumDaysAgo = dt.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
 							dt = DateTime.Now;
-							sDateNow = dt.ToShortDateString();
+							sDateNow = dt.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
 							sbSQL.AppendFormat("SELECT Calls.CallID, Calls.CallDate, Calls.CallTime, Calls.BoxOrAlarm, CallTypes.Type, Calls.StationAssignmentID, Calls.CallIncidentNumber, Calls.Description, Calls.ExportedToNFIRS, Calls.StreetNumber, Calls.StreetPrefix, Calls.Address, Calls.StreetType, Calls.StreetSuffix, Calls.Apt, NFIRS_Codes.Code, NFIRS_Codes.Description AS TypeDescription, NFIRSBasic.ID AS NFIRS " +
 								"FROM ((Calls INNER JOIN CallTypes ON Calls.CallTypeID = CallTypes.CallTypeID) LEFT JOIN NFIRSBasic ON Calls.CallID = NFIRSBasic.CallID) INNER JOIN NFIRS_Codes ON Calls.IncidentTypeID = NFIRS_Codes.ID " +
@@ -188,10 +188,10 @@ namespace FentaRen.PlugIns.Incentives
 						{
 							DateTime dt = System.DateTime.Now;
 							dt = dt.AddDays(-iNumDaysEditIncidents);
-							sDateNumDaysAgo = dt.ToShortDateString();
+							sDateNumDaysAgo = dt.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
 							dt = DateTime.Now;
-							sDateNow = dt.ToShortDateString();
+							sDateNow = dt.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
 							sbSQL.AppendFormat("SELECT Calls.CallID, Calls.CallDate, Calls.CallTime, Calls.BoxOrAlarm, CallTypes.Type, Calls.StationAssignmentID, Calls.CallIncidentNumber, Calls.Description, Calls.ExportedToNFIRS, NFIRS_Codes.Code, NFIRS_Codes.Description AS TypeDescription, Calls.StreetNumber, Calls.StreetPrefix, Calls.Address, Calls.StreetType, Calls.StreetSuffix, Calls.Apt, NFIRSBasic.ID AS NFIRS " +
 								"FROM ((Calls INNER JOIN CallTypes ON Calls.CallTypeID = CallTypes.CallTypeID) LEFT JOIN NFIRSBasic ON Calls.CallID = NFIRSBasic.CallID) INNER JOIN NFIRS_Codes ON Calls.IncidentTypeID = NFIRS_Codes.ID " +
