@@ -196,8 +196,8 @@ namespace FentaRen.PlugIns.Inventory
                     GetText(myII.SerialNumber, 50),
                     GetText(myII.Size, 25),
                     GetText(myII.Location,50),
-                    myII.Cost,
-                    myII.PurchaseDate == DateTime.MinValue ? "NULL" : "'" + (bIsMySQL ? myII.PurchaseDate.ToString("yyyy-MM-dd") : myII.PurchaseDate.ToShortDateString()) + "'",
+                    myII.Cost.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                    myII.PurchaseDate == DateTime.MinValue ? "NULL" : "'" + myII.PurchaseDate.ToString(bIsSQLServer ? "yyyyMMdd" : "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "'",
                     GetText(myII.Description,255));
                 this.myDB.ExecuteSQL(sb.ToString());
 

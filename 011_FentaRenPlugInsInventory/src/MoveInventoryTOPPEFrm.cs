@@ -184,12 +184,11 @@ namespace FentaRen.PlugIns.Inventory
             StringBuilder values = new StringBuilder();
             // The PPE type has its quotes doubled because extra types come from the caller's list.
             // A MinValue date and a cost of 0 or less become NULL, and cost has two decimals (7
-            // becomes 7.00). MySQL receives yyyy-MM-dd and other servers the current culture's
-            // short date.
+            // becomes 7.00). SQL Server receives yyyyMMdd and the other servers yyyy-MM-dd.
             values.AppendFormat("INSERT INTO PPE (PPEName, PPEType, Location, SerialNumber, PPESize, PurchaseDate, Cost) VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', {5}, {6})",
                GetText(myII.Item, 128), cbPPEType.Text.Replace("'", "''"), GetText(myII.Location, 128), GetText(myII.SerialNumber, 50), GetText(myII.Size, 50),
-               myII.PurchaseDate == DateTime.MinValue ? "NULL" : (bIsMySQL ? "'" + myII.PurchaseDate.ToString("yyyy-MM-dd") + "'" : "'" + myII.PurchaseDate.ToShortDateString() + "'"),
-               myII.Cost > 0 ? myII.Cost.ToString("F2") : "NULL");
+               myII.PurchaseDate == DateTime.MinValue ? "NULL" : "'" + myII.PurchaseDate.ToString(bIsSQLServer ? "yyyyMMdd" : "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "'",
+               myII.Cost > 0 ? myII.Cost.ToString("F2", System.Globalization.CultureInfo.InvariantCulture) : "NULL");
 
             // The stock change follows only after the insert returns. If the insert throws,
             // Inventory is left as it was.

@@ -165,12 +165,12 @@ namespace FentaRen.PlugIns.Inventory
          {
             StringBuilder values = new StringBuilder();
             // A MinValue purchase date and a cost of 0 or less are written as NULL. Cost has two
-            // decimals, so 12.5 becomes 12.50. MySQL gets yyyy-MM-dd and other servers get the
-            // current culture's short date.
+            // decimals, so 12.5 becomes 12.50. SQL Server gets yyyyMMdd and the other servers get
+            // yyyy-MM-dd.
             values.AppendFormat("INSERT INTO SCBAs (SCBANumber, SCBAType, Location, SerialNumber, PurchaseDate, Cost) VALUES ('{0}', '{1}', '{2}', '{3}', {4}, {5})",
                GetText(myII.Item, 128), cbSCBAType.Text, GetText(myII.Location, 128), GetText(myII.SerialNumber, 50),
-               myII.PurchaseDate == DateTime.MinValue ? "NULL" : (bIsMySQL ? "'" + myII.PurchaseDate.ToString("yyyy-MM-dd") + "'" : "'" + myII.PurchaseDate.ToShortDateString() + "'"),
-               myII.Cost > 0 ? myII.Cost.ToString("F2") : "NULL");
+               myII.PurchaseDate == DateTime.MinValue ? "NULL" : "'" + myII.PurchaseDate.ToString(bIsSQLServer ? "yyyyMMdd" : "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "'",
+               myII.Cost > 0 ? myII.Cost.ToString("F2", System.Globalization.CultureInfo.InvariantCulture) : "NULL");
 
             // The stock change runs only after this insert returns, so an insert that throws
             // leaves Inventory unchanged.
