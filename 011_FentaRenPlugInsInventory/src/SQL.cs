@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text;
 
 namespace FentaRen.PlugIns.Inventory
@@ -73,12 +74,12 @@ namespace FentaRen.PlugIns.Inventory
                 StringBuilder sbSQL = new StringBuilder();
                 // The column is bracketed as [TimeStamp] for SQL Server and Access, which treat
                 // TimeStamp as a keyword. MySQL gets the bare name. Only the date is stored, never
-                // the time of day. MySQL receives ISO form, for example 2024-03-05. The other
-                // engines get the machine's local short date, which the server or Jet must then
-                // parse.
+                // the time of day. MySQL and Access receive ISO form, for example 2024-03-05.
+                // SQL Server gets the unseparated form 20240305, which it reads the same under
+                // any language setting.
                 sbSQL.AppendFormat("INSERT INTO Audit ({0}, Item, Description, FSSModule, UserID) VALUES ('{1}', '{2}', '{3}', '{4}', {5})",
                                     (bIsMySQL ? "TimeStamp" : "[TimeStamp]"),
-                                    (bIsMySQL ? DateTime.Now.ToString("yyyy-MM-dd") : DateTime.Now.ToShortDateString()),
+                                    (bIsSQLServer ? DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture) : DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)),
                                     EscapeString(sItem),
                                     EscapeString(sDescription),
                                     "Inventory",
@@ -1184,6 +1185,10 @@ namespace FentaRen.PlugIns.Inventory
 
                                         cmd.ExecuteNonQuery();
                                     }
+                                }
+                                else
+                                {
+                                    throw exc;
                                 }
                             }
                             catch (Exception exc2)
