@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Globalization;
 
 using FentaRen.Logging;
 using MySql.Data.MySqlClient;
@@ -1087,9 +1088,9 @@ namespace FentaRen.PlugIns.PPE
                 {
                     if (bIsSQLServer)
                     {
-                        // SQL Server receives the short date in the current culture's format
-                        // inside quotes, so the server has to read that same format.
-                        sb.AppendFormat(@"SELECT * FROM PPEInspections WHERE PPEInspections.InspectionDate BETWEEN '{0} 00:00:00' AND '{1} 23:59:59' ORDER BY PPEInspections.PPEID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
+                        // SQL Server receives the unseparated yyyyMMdd date inside quotes, which
+                        // it reads the same way under any language setting.
+                        sb.AppendFormat(@"SELECT * FROM PPEInspections WHERE PPEInspections.InspectionDate BETWEEN '{0} 00:00:00' AND '{1} 23:59:59' ORDER BY PPEInspections.PPEID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToString("yyyyMMdd", CultureInfo.InvariantCulture), DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
                     }
                     else if (bIsMySQL)
                     {
@@ -1100,7 +1101,7 @@ namespace FentaRen.PlugIns.PPE
                     else
                     {
                         // Access date literals are written between # marks rather than quotes.
-                        sb.AppendFormat(@"SELECT * FROM PPEInspections WHERE PPEInspections.InspectionDate BETWEEN #{0} 00:00:00# AND #{1} 23:59:59# ORDER BY PPEInspections.PPEID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToShortDateString(), DateTime.Now.ToShortDateString());
+                        sb.AppendFormat(@"SELECT * FROM PPEInspections WHERE PPEInspections.InspectionDate BETWEEN #{0} 00:00:00# AND #{1} 23:59:59# ORDER BY PPEInspections.PPEID, InspectionDate DESC", DateTime.Now.AddDays(-iNumInspectionDays).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
                     }
                 }
                 else
@@ -1610,8 +1611,8 @@ namespace FentaRen.PlugIns.PPE
         }
 
         /// <summary>
-        /// Writes one audit row tagged with module "PPE". The timestamp holds only the date, in ISO
-        /// form for MySQL and as the culture's short date elsewhere.
+        /// Writes one audit row tagged with module "PPE". The timestamp holds only the date, as
+        /// yyyyMMdd for SQL Server and in ISO form elsewhere.
         /// </summary>
         public bool InsertAuditRecord(string sItem, string sDescription, int iUserID)
         {
@@ -1623,7 +1624,7 @@ namespace FentaRen.PlugIns.PPE
                 // TimeStamp is bracketed for Access and SQL Server so that it is read as a column
                 // name. MySQL does not accept brackets, so it gets the bare name. The item and
                 // description have their quotes doubled before they go inside the literals.
-                sb.AppendFormat("INSERT INTO Audit ({0}, Item, Description, FSSModule, UserID) VALUES ('{1}', '{2}', '{3}', '{4}', {5})", bIsMySQL ? "TimeStamp" : "[TimeStamp]", bIsMySQL ? DateTime.Now.ToString("yyyy-MM-dd") : DateTime.Now.ToShortDateString(), sItem.Replace("'", "''"), sDescription.Replace("'", "''"), "PPE", iUserID);
+                sb.AppendFormat("INSERT INTO Audit ({0}, Item, Description, FSSModule, UserID) VALUES ('{1}', '{2}', '{3}', '{4}', {5})", bIsMySQL ? "TimeStamp" : "[TimeStamp]", DateTime.Now.ToString(bIsSQLServer ? "yyyyMMdd" : "yyyy-MM-dd", CultureInfo.InvariantCulture), EscapeSQLValue(sItem), EscapeSQLValue(sDescription), "PPE", iUserID);
                 ExecuteSQL(sb.ToString());
             }
             catch (Exception ex)
@@ -1698,6 +1699,10 @@ namespace FentaRen.PlugIns.PPE
                                         myCmd.Connection = m_MySQLconn;
                                         myCmd.ExecuteNonQuery();
                                     }
+                                }
+                                else
+                                {
+                                    throw ex;
                                 }
                             }
                             catch (Exception ex2)
