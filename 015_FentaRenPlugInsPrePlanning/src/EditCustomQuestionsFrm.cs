@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
@@ -168,7 +169,17 @@ namespace FentaRen.PlugIns.PrePlanning
 
         private void tvCustomQuestions_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                tsbSave.Enabled = false;
+                tvCustomQuestions.SelectedNode = tvCustomQuestions.Nodes.Cast<TreeNode>().Concat(tvCustomQuestions.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
 
             m_node = tvCustomQuestions.SelectedNode;
             CheckNode();

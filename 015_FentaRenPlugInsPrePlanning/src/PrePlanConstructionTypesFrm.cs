@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -180,7 +181,17 @@ namespace FentaRen.PlugIns.PrePlanning
             // Pending edits are saved before m_node changes. lblID2 still holds the ID of the
             // record being left, so the update goes to that record and not to the newly picked
             // one.
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                tsbSave.Enabled = false;
+                tvConstructionTypes.SelectedNode = tvConstructionTypes.Nodes.Cast<TreeNode>().Concat(tvConstructionTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
 
             m_node = tvConstructionTypes.SelectedNode;
             CheckNode();

@@ -194,7 +194,17 @@ namespace FentaRen.PlugIns.PrePlanning
             // Pending edits are saved before m_node moves. lblID2 still shows the previously
             // selected row at this point, so the save applies to that row, not the newly clicked
             // one.
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                tsbSave.Enabled = false;
+                tvExtinguishmentTypes.SelectedNode = tvExtinguishmentTypes.Nodes.Cast<TreeNode>().Concat(tvExtinguishmentTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
             m_node = tvExtinguishmentTypes.SelectedNode;
             CheckNode();
         }

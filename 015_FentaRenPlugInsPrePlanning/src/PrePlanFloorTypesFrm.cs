@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -169,7 +170,17 @@ namespace FentaRen.PlugIns.PrePlanning
 
 		private void tvFloorTypes_AfterSelect( object sender, TreeViewEventArgs e)
 		{
+			TreeNode picked = e.Node;
+			int iLevel = picked.Level;
+			object oTag = picked.Tag;
 			SaveData();
+			// A save rebuilds the tree, so the picked node is looked up again in the new tree.
+			if (picked.TreeView == null)
+			{
+				tsbSave.Enabled = false;
+				tvFloorTypes.SelectedNode = tvFloorTypes.Nodes.Cast<TreeNode>().Concat(tvFloorTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+					.FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+			}
 			m_node = tvFloorTypes.SelectedNode;
 			CheckNode();
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text;
@@ -206,7 +207,17 @@ namespace FentaRen.PlugIns.PrePlanning
         {
             // This has to run before m_node and the edit boxes change. SaveLocationTypeInfo reads
             // lblID2 and tbName, which still hold the previously selected item.
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                tsbSave.Enabled = false;
+                tvLocationTypes.SelectedNode = tvLocationTypes.Nodes.Cast<TreeNode>().Concat(tvLocationTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
             m_node = tvLocationTypes.SelectedNode;
             CheckNode();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Text;
@@ -98,7 +99,17 @@ namespace FentaRen.PlugIns.PrePlanning
         {
             // Runs before m_node and the edit boxes change, so a pending edit is offered for
             // saving while lblID2 still holds the previous item's ID.
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                tsbSave.Enabled = false;
+                tvOccupancyTypes.SelectedNode = tvOccupancyTypes.Nodes.Cast<TreeNode>().Concat(tvOccupancyTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
 
             m_node = tvOccupancyTypes.SelectedNode;
 

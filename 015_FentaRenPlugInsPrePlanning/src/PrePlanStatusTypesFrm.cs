@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
@@ -201,7 +202,17 @@ namespace FentaRen.PlugIns.PrePlanning
         private void tvStatusTypes_AfterSelect(object sender, TreeViewEventArgs e)
         {
             // if app has unsaved data, call the save method
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                tsbSave.Enabled = false;
+                tvStatusTypes.SelectedNode = tvStatusTypes.Nodes.Cast<TreeNode>().Concat(tvStatusTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
 
             // SaveData runs before m_node changes, so the pending edit is still saved against the
             // previously selected entry.

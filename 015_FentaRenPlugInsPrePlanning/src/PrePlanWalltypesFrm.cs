@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -176,7 +177,17 @@ namespace FentaRen.PlugIns.PrePlanning
             // Saving runs before m_node and the edit boxes change. A pending edit is therefore
             // written against the row still shown in lblID2 and tbName, not the newly selected
             // one.
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             this.SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                this.tsbSave.Enabled = false;
+                this.tvWallTypes.SelectedNode = this.tvWallTypes.Nodes.Cast<TreeNode>().Concat(this.tvWallTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
             m_node = tvWallTypes.SelectedNode;
             this.CheckNode();
         }
