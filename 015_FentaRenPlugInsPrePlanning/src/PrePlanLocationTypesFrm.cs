@@ -395,8 +395,8 @@ namespace FentaRen.PlugIns.PrePlanning
             try
             {
                 StringBuilder sb = new StringBuilder();
-                // The type is found by the name in tbName, not by the ID in lblID2.
-                if (AreThereLocationsWithThisType(tbName.Text))
+                // The type is found by the name of the selected tree node, not by the edited text in tbName.
+                if (AreThereLocationsWithThisType(m_node.Text))
                 {
                     sb.AppendFormat("You cannot delete the Location Type {0}, because there are locations that are assigned that type.",
                         tbName.Text);
