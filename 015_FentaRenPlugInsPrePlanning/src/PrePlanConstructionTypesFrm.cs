@@ -403,8 +403,12 @@ namespace FentaRen.PlugIns.PrePlanning
 
         private void PrePlanConstructionTypesFrm_Resize(object sender, EventArgs e)
         {
-            // The tree pane goes back to 250 pixels on every resize, undoing any splitter drag.
-            splitContainer2.SplitterDistance = 250;
+            // The tree pane goes back to 250 pixels on each resize that leaves room for it, undoing
+            // any splitter drag.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -358,8 +358,11 @@ namespace FentaRen.PlugIns.PrePlanning
 
         private void PrePlanExtinguishmentTypesFrm_Resize(object sender, EventArgs e)
         {
-            // Every resize resets the tree pane to 250 pixels wide.
-            splitContainer2.SplitterDistance = 250;
+            // Each resize that leaves room for it resets the tree pane to 250 pixels wide.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
         protected override void Dispose(bool disposing)

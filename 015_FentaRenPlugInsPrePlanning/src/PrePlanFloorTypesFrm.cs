@@ -357,7 +357,10 @@ namespace FentaRen.PlugIns.PrePlanning
 
 		private void PrePlanFloorTypesFrm_Resize_1( object sender, EventArgs e)
 		{
-			splitContainer2.SplitterDistance = 250;
+			if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+			{
+				splitContainer2.SplitterDistance = 250;
+			}
 		}
 
 		#endregion

@@ -433,9 +433,12 @@ namespace FentaRen.PlugIns.PrePlanning
 		#region Miscellaneous events
 		private void PrePlanLocationTypesFrm_Resize(object sender, System.EventArgs e)
 		{
-            // This resets on every resize, so the tree pane keeps a fixed 250-pixel width and the
-            // edit pane takes the rest.
-            splitContainer2.SplitterDistance = 250;
+            // This resets on each resize that leaves room for it, so the tree pane keeps a fixed
+            // 250-pixel width and the edit pane takes the rest.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
 		}
 
 		#endregion

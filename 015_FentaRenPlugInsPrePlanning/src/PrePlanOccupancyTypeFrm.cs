@@ -170,9 +170,12 @@ namespace FentaRen.PlugIns.PrePlanning
 
         private void PrePlanOccupancyTypeFrm_Resize(object sender, EventArgs e)
         {
-            // Every resize restores the 250-pixel tree pane from the designer, so the user cannot
-            // keep a dragged splitter position.
-            splitContainer2.SplitterDistance = 250;
+            // Each resize that leaves room for it restores the 250-pixel tree pane from the designer,
+            // so the user cannot keep a dragged splitter position.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
         #endregion
 

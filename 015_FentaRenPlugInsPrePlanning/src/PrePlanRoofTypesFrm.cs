@@ -319,7 +319,10 @@ namespace FentaRen.PlugIns.PrePlanning
 
         private void PrePlanRoofTypesFrm_Resize(object sender, EventArgs e)
         {
-            splitContainer2.SplitterDistance = 250;
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -437,9 +437,12 @@ namespace FentaRen.PlugIns.PrePlanning
 
         private void PrePlanStatusTypesFrm_Resize(object sender, EventArgs e)
         {
-            // The split is reset on every resize, keeping the tree at the same 250-pixel width the
-            // designer sets.
-            splitContainer2.SplitterDistance = 250;
+            // The split is reset on each resize that leaves room for it, keeping the tree at the
+            // same 250-pixel width the designer sets.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
 
 

@@ -333,8 +333,11 @@ namespace FentaRen.PlugIns.PrePlanning
         private void PrePlanWallTypesFrm_Resize(object sender, EventArgs e)
         {
             // This is wired to Panel2's Resize, so the tree pane returns to 250 pixels whenever
-            // that panel resizes.
-            splitContainer2.SplitterDistance = 250;
+            // that panel resizes and leaves room for it.
+            if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250)
+            {
+                splitContainer2.SplitterDistance = 250;
+            }
         }
     }
 }

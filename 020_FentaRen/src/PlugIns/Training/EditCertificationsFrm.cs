@@ -134,8 +134,12 @@ namespace FentaRen.PlugIns.Training
 
         private void EditCertificationsFrm_Resize(object sender, EventArgs e)
         {
-            // Resets the split on every resize so the tree pane stays 250 pixels wide.
-            this.splitContainer1.SplitterDistance = 250;
+            // Resets the split on each resize that leaves room for it so the tree pane stays 250
+            // pixels wide.
+            if (this.splitContainer1.Width - this.splitContainer1.Panel2MinSize - this.splitContainer1.SplitterWidth >= 250)
+            {
+                this.splitContainer1.SplitterDistance = 250;
+            }
         }
 
         /// <summary>

@@ -379,9 +379,12 @@ namespace FentaRen.PlugIns.Training
         }
         private void EditTrainingSubjectsFrm_Resize(object sender, EventArgs e)
         {
-            // The splitter is reset to 250 on every resize, overriding the designer's 333 and any
-            // user drag.
-            splitContainer1.SplitterDistance = 250;
+            // The splitter is reset to 250 on each resize that leaves room for it, overriding the
+            // designer's 333 and any user drag.
+            if (splitContainer1.Width - splitContainer1.Panel2MinSize - splitContainer1.SplitterWidth >= 250)
+            {
+                splitContainer1.SplitterDistance = 250;
+            }
         }
         #endregion
 

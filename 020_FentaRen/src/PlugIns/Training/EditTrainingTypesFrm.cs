@@ -530,9 +530,11 @@ namespace FentaRen.PlugIns.Training {
 			}
 		}
 		private void EditTrainingTypesFrm_Resize(object sender, System.EventArgs e) {
-			// The splitter is reset to 250 on every resize, overriding any user drag and the
-			// designer's 348.
-			splitContainer2.SplitterDistance = 250;
+			// The splitter is reset to 250 on each resize that leaves room for it, overriding any
+			// user drag and the designer's 348.
+			if (splitContainer2.Width - splitContainer2.Panel2MinSize - splitContainer2.SplitterWidth >= 250) {
+				splitContainer2.SplitterDistance = 250;
+			}
 		}
 		private void mtbPoints_TextChanged(object sender, System.EventArgs e) {
 			if (mtbPoints.Text.Length > 0) {
