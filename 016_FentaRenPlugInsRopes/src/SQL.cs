@@ -1097,8 +1097,8 @@ namespace FentaRen.PlugIns.Ropes
                     {
                         // The first attempt allows 600 seconds. A MySQL syntax error is rethrown
                         // and ends in the outer catch with a message box. Any other error is
-                        // retried once, with 90 seconds, only when the connection is closed or
-                        // does not answer a ping.
+                        // retried once, with 90 seconds, when the connection is closed or does
+                        // not answer a ping, and otherwise ends in the outer catch as well.
                         ExecuteMySQLAudit(sbSQL.ToString(), sItem, sDescription, 600);
                     }
                     catch (Exception exMy)
@@ -1114,6 +1114,8 @@ namespace FentaRen.PlugIns.Ropes
                             m_MySQLconn.Open();
                             ExecuteMySQLAudit(sbSQL.ToString(), sItem, sDescription, 90);
                         }
+                        else
+                            throw;
                     }
                 }
                 else
@@ -1218,6 +1220,8 @@ namespace FentaRen.PlugIns.Ropes
                                         cmdEx.ExecuteNonQuery();
                                     }
                                 }
+                                else
+                                    throw ex;
                             }
                             catch (Exception ex2)
                             {
