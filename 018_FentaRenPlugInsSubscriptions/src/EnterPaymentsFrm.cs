@@ -843,6 +843,8 @@ namespace FentaRen.PlugIns.Subscriptions
 
 			mtbCheckNumber.Text = string.Empty;
 			cbPaymentType.SelectedIndex = -1;
+			tbID.Text = string.Empty;
+			btnAccept.Enabled = false;
 		}
 
 		private void btnClear_Click(object sender, EventArgs e)
