@@ -898,7 +898,7 @@ namespace FentaRen.PlugIns.Subscriptions
                             {
                                 // Other errors get one retry, and only when the connection is
                                 // closed or fails Ping. If the link is still alive, the original
-                                // error is dropped and the statement is treated as done. Open on a
+                                // error is passed up to the caller. Open on a
                                 // connection in Broken state can throw, and that exception is
                                 // passed up.
                                 if (m_MySQLconn.State != ConnectionState.Open || m_MySQLconn.Ping() == false)
@@ -911,6 +911,10 @@ namespace FentaRen.PlugIns.Subscriptions
                                         command.Connection = m_MySQLconn;
                                         command.ExecuteNonQuery();
                                     }
+                                }
+                                else
+                                {
+                                    throw exx;
                                 }
                             }
                             catch (Exception exx2)
