@@ -196,7 +196,7 @@ namespace FentaRen.PlugIns.Training
 
         /// <summary>
         /// Reloads the group list from the database before searching. This lets a group inserted
-        /// just before this call be found. The match is on exact text, and the result is -1 for an
+        /// just before this call be found. The match ignores case, and the result is -1 for an
         /// empty name or no match.
         /// </summary>
         private int GetGroupID(string sGroupName)
@@ -209,7 +209,7 @@ namespace FentaRen.PlugIns.Training
                 this.myDB.GetCertificationGroups(ref this.listCertificationGroups);
                 foreach (CertificationGroup cg in this.listCertificationGroups)
                 {
-                    if (cg.GroupName == sGroupName)
+                    if (cg.GroupName.ToUpper() == sGroupName.ToUpper())
                     {
                         iGroupID = cg.CertificationGroupID;
                         break;
@@ -483,10 +483,10 @@ namespace FentaRen.PlugIns.Training
         {
             this.lblID2.Text = myCertification.CertificationID.ToString();
             this.tbName.Text = myCertification.Description;
-            // For a group ID with no known name, FindString("") lands on the blank first item.
+            // For a group ID with no known name, FindStringExact("") lands on the blank first item.
             if (myCertification.GroupID != -1)
             {
-                this.cbGroupName.SelectedIndex = this.cbGroupName.FindString(this.GetCertifiationGroupName(myCertification.GroupID));
+                this.cbGroupName.SelectedIndex = this.cbGroupName.FindStringExact(this.GetCertifiationGroupName(myCertification.GroupID));
             }
             else
             {
