@@ -327,8 +327,8 @@ namespace FentaRen.PlugIns.Training
                 this.cbApparatus.Items.Add(a.ApparatusName);
             }
 
-            // The firefighter picker lists only one group. When inactive members count as reserve,
-            // it lists only non-active members; otherwise it lists only active ones.
+            // When inactive members count as reserve, the firefighter picker lists active and
+            // reserve members; otherwise it lists only active ones.
             foreach (Firefighter f in listFFs)
             {
                 bool bOK = true;
@@ -336,7 +336,7 @@ namespace FentaRen.PlugIns.Training
 				{
 					if (f.IsActive)
 					{
-						bOK = false;
+						bOK = true;
 					}
 				}
 				else
