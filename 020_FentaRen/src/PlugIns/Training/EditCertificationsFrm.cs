@@ -3,6 +3,7 @@ namespace FentaRen.PlugIns.Training
     using FentaRen.Logging;
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.ComponentModel;
     using System.Data.OleDb;
     using System.Data.SqlClient;
@@ -829,7 +830,17 @@ namespace FentaRen.PlugIns.Training
         /// </summary>
         private void tvCertifications_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             this.SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                this.tsbSave.Enabled = false;
+                this.tvCertifications.SelectedNode = this.tvCertifications.Nodes.Cast<TreeNode>().Concat(this.tvCertifications.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
             this.m_node = this.tvCertifications.SelectedNode;
             this.CheckNode();
         }

@@ -321,7 +321,17 @@ namespace FentaRen.PlugIns.Training
         {
             // Pending edits are offered for saving before m_node moves, while lblID2 and the boxes
             // still belong to the previously selected subject.
+            TreeNode picked = e.Node;
+            int iLevel = picked.Level;
+            object oTag = picked.Tag;
             SaveData();
+            // A save rebuilds the tree, so the picked node is looked up again in the new tree.
+            if (picked.TreeView == null)
+            {
+                tsbSave.Enabled = false;
+                tvSubjects.SelectedNode = tvSubjects.Nodes.Cast<TreeNode>().Concat(tvSubjects.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                    .FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+            }
             m_node = tvSubjects.SelectedNode;
             CheckNode();
         }

@@ -1,6 +1,7 @@
 namespace FentaRen.PlugIns.Training {
 	using System;
 	using System.Collections.Generic;
+	using System.Linq;
 	using System.ComponentModel;
 	using System.Data;
 	using System.Data.OleDb;
@@ -463,7 +464,16 @@ namespace FentaRen.PlugIns.Training {
 		/// selected one.
 		/// </summary>
 		private void tvTrainingTypes_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {
+			TreeNode picked = e.Node;
+			int iLevel = picked.Level;
+			object oTag = picked.Tag;
 			SaveData();
+			// A save rebuilds the tree, so the picked node is looked up again in the new tree.
+			if (picked.TreeView == null) {
+				tsbSave.Enabled = false;
+				tvTrainingTypes.SelectedNode = tvTrainingTypes.Nodes.Cast<TreeNode>().Concat(tvTrainingTypes.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+					.FirstOrDefault(n => n.Level == iLevel && Equals(n.Tag, oTag));
+			}
 			m_node = tvTrainingTypes.SelectedNode;
 			CheckNode();
 		}
