@@ -497,8 +497,8 @@ namespace FentaRen.PlugIns.Training {
 		private bool AreThereTraingingEventsWithThisType(string sTrainingType) {
 			bool bRetValue = false;
 
-			// Get the Type ID
-			if (myDB.CheckForTrainingEventsWithThisType(GetTrainingTypeID(sTrainingType)) == 1)
+			// Get the Type ID of the selected entry, the one Delete removes
+			if (myDB.CheckForTrainingEventsWithThisType(int.Parse(lblID2.Text)) == 1)
 				bRetValue = true;
 			return bRetValue;
 		}
