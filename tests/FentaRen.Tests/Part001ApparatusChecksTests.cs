@@ -443,5 +443,51 @@ namespace FentaRen.Tests
             Assert.Equal(@"Default: open C:\Checklists first.", Find<RichTextBox>(frm, "richTextBox2").Text.Trim());
             frm.Close();
         }
+
+        [Fact]
+        public void AddParticipantsTakesOnlyThePersonnelLeftTicked()
+        {
+            int iFF = NewFirefighter("Hal", "Lead");
+            NewFirefighter("Ivy", "Kept");
+            NewFirefighter("Jo", "Dropped");
+
+            Form frm = Open("NewTruckCheck", db.Connection, db.CWD, iFF);
+            ListBox lbParticipants = Find<ListBox>(frm, "lbParticipants");
+            // Space on a node ticks or clears it, as the user's key does.
+            Action<Form, string[]> tickAndAdd = (dialog, texts) =>
+            {
+                TreeView tv = (TreeView)Screens.AllControls(dialog).First(c => c.Name == "tvPersonnel");
+                foreach (string sText in texts)
+                {
+                    tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text.EndsWith(sText));
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tv, new object[] { new KeyEventArgs(Keys.Space) });
+                }
+                PressButton(dialog, "Add");
+            };
+
+            // A root ticked and cleared again adds nobody.
+            ClickAnswering(Find<Button>(frm, "btnAddParticipants").PerformClick, dialog => tickAndAdd(dialog, new[] { "Personnel", "Personnel" }));
+            Assert.Equal(new object[] { "Hal Lead" }, lbParticipants.Items.Cast<object>());
+            // A root ticked, then one of its members cleared, adds the others.
+            ClickAnswering(Find<Button>(frm, "btnAddParticipants").PerformClick, dialog => tickAndAdd(dialog, new[] { "Personnel", "Jo Dropped" }));
+            Assert.Contains("Ivy Kept", lbParticipants.Items.Cast<object>());
+            Assert.DoesNotContain("Jo Dropped", lbParticipants.Items.Cast<object>());
+            frm.Close();
+        }
+
+        [Fact]
+        public void ScheduleShowsAnApparatusAddedAfterTheScheduleWasMade()
+        {
+            int iGroup = Insert("INSERT INTO Groups (GroupName, Color) VALUES ('Green', '#00FF00')");
+            int iApparatus = NewApparatus("Engine 181");
+            db.Execute("INSERT INTO Schedule (TargetDate, GroupID, TruckCheckID) VALUES (@p0, @p1, @p2)", DateTime.Today, iGroup, iApparatus);
+            NewApparatus("Engine 182");
+
+            Form frm = Open("ScheduleFrm", db.Connection, false, db.CWD);
+            string sFile = frm.GetType().GetField("sbScheduleFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm).ToString();
+            frm.Close();
+            Assert.EndsWith("</html>\n", File.ReadAllText(sFile));
+        }
     }
 }
