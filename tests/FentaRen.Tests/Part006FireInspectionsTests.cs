@@ -233,6 +233,34 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void InspectionFileWithoutExtensionIsListedAndItsEmptiedCaptionReplaced()
+        {
+            int iInspection = Inspection(Location("Feed Mill", "3", "Depot", -1), DateTime.Today, -1);
+            Directory.CreateDirectory(db.CWD + "InspectionFiles");
+            File.WriteAllText(Path.Combine(db.CWD + "InspectionFiles", "FireInspectionFile_" + iInspection + "_1"), "notes");
+            // The stock picture shown for a file that is not a picture.
+            using (Bitmap bmp = new Bitmap(40, 30))
+                bmp.Save(Path.Combine(db.CWD, "File.JPG"));
+
+            Form frm = Screens.Open(Dll, Ns + "ViewInspectionFilesFrm", db.Connection, db.CWD, iInspection, "Inspection Files");
+            Assert.EndsWith("FireInspectionFile_" + iInspection + "_1", Screens.Find<Label>(frm, "lblFileName").Text);
+            // A right click opens the caption dialog for a file that is not a picture.
+            PictureBox pictureBox = Screens.Find<PictureBox>(frm, "pictureBox1");
+            MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (string sCaption in new[] { "Stair plan", "", "Stair plan, north" })
+            {
+                Answering(() => onMouseDown.Invoke(pictureBox, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) }), viewer =>
+                {
+                    Screens.Find<TextBox>(viewer, "tbCaption").Text = sCaption;
+                    Screens.Find<Button>(viewer, "btnSaveCaption").PerformClick();
+                });
+            }
+            Assert.Equal("Stair plan, north", db.Scalar("SELECT Caption FROM InspectionFileCaptions WHERE FireInspectionID = @p0 AND FileID = 1", iInspection));
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM InspectionFileCaptions"));
+            frm.Close();
+        }
+
+        [Fact]
         public void InspectionTemplateAndItsQuestionsAreEditedAndDeleted()
         {
             Form frm = Screens.Open(Dll, Ns + "EditInspectionTemplateFrm", db.Connection, db.CWD);
