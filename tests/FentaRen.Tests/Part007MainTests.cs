@@ -40,21 +40,6 @@ namespace FentaRen.Tests
             return args.ToArray();
         }
 
-        /// <summary>Clicks OK on the message boxes that the action shows; returns their count.</summary>
-        private static int DismissingMessageBoxes(Action action)
-        {
-            int iShown = 0;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open.GetType().Name.Contains("MessageBox")) { iShown++; open.Close(); }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-            return iShown;
-        }
-
         private Form OpenLogin(string sUser, string sPassword)
         {
             Form login = Screens.Open("FentaRen.exe", "FentaRen.LoginFrm", db.Connection);
@@ -75,7 +60,7 @@ namespace FentaRen.Tests
             Assert.Equal(2, login.GetType().GetField("iFirefighterID").GetValue(login));
 
             Form refused = OpenLogin("102 Bob Baker", "wrong");
-            Assert.Equal(1, DismissingMessageBoxes(() => Screens.Find<Button>(refused, "btnOk").PerformClick()));
+            Assert.Equal(1, Screens.DismissingMessageBoxes(() => Screens.Find<Button>(refused, "btnOk").PerformClick()));
             Assert.NotEqual(DialogResult.OK, refused.DialogResult);
             Assert.Equal("", Screens.Find<TextBox>(refused, "tbPassword").Text);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -97,6 +98,34 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void DailyLogDeletingAPassOnNoteEnablesSave()
+        {
+            db.Execute("INSERT INTO DailyLogs (LogDate, Shift, Station) VALUES (@p0, 'C', '')", DateTime.Today);
+            Form frm = Screens.Open("FentaRen.exe", "FentaRen.DailyLogFrm", db.Connection, db.CWD, false);
+            TreeView tvDailyLogs = Find<TreeView>(frm, "tvDailyLogs");
+            tvDailyLogs.SelectedNode = tvDailyLogs.Nodes[1].Nodes.Cast<TreeNode>().First(n => n.Text.Contains("Shift C"));
+            ListBox lbPassOnLog = Find<ListBox>(frm, "lbPassOnLog");
+            lbPassOnLog.Items.Add("Pump 2 is out of service");
+            lbPassOnLog.SelectedIndex = 0;
+            ToolStripItem tsbSave = Find<ToolStrip>(frm, "toolStrip1").Items["tsbSave"];
+            Assert.False(tsbSave.Enabled);
+
+            lbPassOnLog.ContextMenuStrip.Items["tsmDeletePassOnLog"].PerformClick();
+            Assert.Empty(lbPassOnLog.Items);
+            Assert.True(tsbSave.Enabled);
+            frm.Close();
+        }
+
+        [Fact]
+        public void DailyLogReportOfADayWithNoSavedLogSaysSo()
+        {
+            Form frm = Screens.Open("FentaRen.exe", "FentaRen.DailyLogFrm", db.Connection, db.CWD, false);
+            Find<TextBox>(frm, "tbShift").Text = "Z";
+            Assert.Equal(1, Screens.DismissingMessageBoxes(() => Find<ToolStrip>(frm, "toolStrip1").Items["tsbCreateReport"].PerformClick()));
+            frm.Close();
+        }
+
+        [Fact]
         public void DailyLogSeesADuplicateOnlyForTheSameDayShiftAndStation()
         {
             db.Execute("INSERT INTO DailyLogs (LogDate, Shift, Station) VALUES ('2023-07-01', 'A', 'Station 7')");
@@ -124,6 +153,29 @@ namespace FentaRen.Tests
 
             Assert.Equal(4, Convert.ToInt32(db.Scalar("SELECT DisplayOrder FROM Ranks WHERE RankName = 'Engineer'")));
             frm.Close();
+        }
+
+        [Fact]
+        public void ManageRanksSavesARateTypedWithADecimalComma()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Form frm = Screens.Open("FentaRen.exe", "FentaRen.EditRankFrm", db.Connection, db.CWD, 1);
+                Find<TextBox>(frm, "tbRank").Text = "Captain";
+                Find<TextBox>(frm, "tbPersonnelFlatRate").Text = "7,5";
+                Find<TextBox>(frm, "tbPersonnelPerHourRate").Text = "12,25";
+                Assert.Equal(0, Screens.DismissingMessageBoxes(() => Call(frm, "InsertNewRank", "Captain")));
+                frm.Close();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+
+            Assert.Equal(7.5, Convert.ToDouble(db.Scalar("SELECT FlatRate FROM Ranks WHERE RankName = 'Captain'")));
+            Assert.Equal(12.25, Convert.ToDouble(db.Scalar("SELECT PerHourRate FROM Ranks WHERE RankName = 'Captain'")));
         }
 
         [Fact]
@@ -162,6 +214,55 @@ namespace FentaRen.Tests
             Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM EmergencyContacts WHERE FFID = @p0", iFFID));
             TreeView tvPersonnel = Find<TreeView>(frm, "tvPersonnel");
             Assert.Contains(tvPersonnel.Nodes.Cast<TreeNode>().First(n => n.Text == "Inactive").Nodes.Cast<TreeNode>(), n => n.Text == "777 Cy Okafor");
+            frm.Close();
+        }
+
+        private Form OpenPersonnel()
+        {
+            return Screens.Open("FentaRen.exe", "FentaRen.Edit_FirefightersFrm", db.Connection, db.CWD,
+                false, false, false, false, true, true, 1, true);
+        }
+
+        [Fact]
+        public void ManagePersonnelShowsAMembersFileThatHasNoExtension()
+        {
+            int iFFID = AddMembers();
+            Directory.CreateDirectory(Path.Combine(db.CWD, "FFFiles"));
+            string sFile = Path.Combine(db.CWD, "FFFiles", "FFFile_" + iFFID + "_1");
+            File.WriteAllText(sFile, "notes");
+            // The icon a file that is no image shows, kept in the working folder.
+            using (System.Drawing.Bitmap icon = new System.Drawing.Bitmap(8, 8))
+                icon.Save(Path.Combine(db.CWD, "File.JPG"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            Form frm = OpenPersonnel();
+            Call(frm, "SelectFirefighter", iFFID);
+
+            Assert.Equal(sFile, Find<Label>(frm, "lblFileName").Text);
+            frm.Close();
+        }
+
+        [Fact]
+        public void ManagePersonnelKeepsTheIDOfALeaveJustAddedSoItCanBeDeleted()
+        {
+            int iFFID = AddMembers();
+            Form frm = OpenPersonnel();
+            Call(frm, "SelectFirefighter", iFFID);
+            TabControl tabs = Find<TabControl>(frm, "tabControl1");
+            tabs.SelectedTab = tabs.TabPages["tpLeave"];
+            Find<ComboBox>(frm, "cbLOAReason").Text = "Jury duty";
+            Find<Button>(frm, "btnAddLeaveOfAbsence").PerformClick();
+
+            DataGridViewRow row = Find<DataGridView>(frm, "dgvLeaveOfAbsence").Rows.Cast<DataGridViewRow>()
+                .Last(r => Convert.ToString(r.Cells["LOAReason"].Value) == "Jury duty");
+            Assert.Equal(Convert.ToInt32(db.Scalar("SELECT MAX(ID) FROM LeaveOfAbsence WHERE FFID = @p0", iFFID)), Convert.ToInt32(row.Cells["LOAID"].Value));
+            frm.Close();
+        }
+
+        [Fact]
+        public void ManagePersonnelCountsServiceDaysByTheMonthBeforeTheEnd()
+        {
+            int iFFID = AddMembers();
+            Form frm = OpenPersonnel();
+            Assert.Equal("1 year, 1 month, 23 days", Call(frm, "GetTotalService", new DateTime(2020, 1, 15), new DateTime(2021, 3, 10), iFFID, false));
             frm.Close();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -46,6 +47,21 @@ namespace FentaRen.Tests
                 foreach (Control child in AllControls(c))
                     yield return child;
             }
+        }
+
+        /// <summary>Clicks OK on the message boxes that the action shows; returns their count.</summary>
+        public static int DismissingMessageBoxes(Action action)
+        {
+            int iShown = 0;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.GetType().Name.Contains("MessageBox")) { iShown++; open.Close(); }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+            return iShown;
         }
     }
 }
