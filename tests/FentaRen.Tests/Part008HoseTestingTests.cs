@@ -97,13 +97,19 @@ namespace FentaRen.Tests
             return Convert.ToInt32(db.Scalar("SELECT LAST_INSERT_ID()"));
         }
 
+        /// <summary>Each lookup screen: its form, tree, name box, table, column and two values.</summary>
+        public static readonly object[][] LookupLists =
+        {
+            new object[] { "HoseSizesFrm", "tvHoseSizes", "tbName", "HoseSizes", "HoseSize", "1.75", "2.5" },
+            new object[] { "HoseLengthsFrm", "tvHoseLengths", "mtbName", "HoseLengths", "HoseLength", "50", "100" },
+            new object[] { "HoseConditionsFrm", "tvHoseConditions", "tbName", "HoseConditions", "HoseCondition", "Passed", "Failed" },
+            new object[] { "HoseTestPressuresFrm", "tvHoseTestPressures", "mtbName", "HoseTestPressures", "HoseTestPressure", "200", "250" },
+            new object[] { "HoseTestTimesFrm", "tvHoseTestTimes", "mtbName", "HoseTestTimes", "HoseTestTime", "5", "10" },
+            new object[] { "HoseTestColorsFrm", "tvHoseTestColors", "tbName", "HoseColors", "Color", "Red", "Yellow" },
+        };
+
         [Theory]
-        [InlineData("HoseSizesFrm", "tvHoseSizes", "tbName", "HoseSizes", "HoseSize", "1.75", "2.5")]
-        [InlineData("HoseLengthsFrm", "tvHoseLengths", "mtbName", "HoseLengths", "HoseLength", "50", "100")]
-        [InlineData("HoseConditionsFrm", "tvHoseConditions", "tbName", "HoseConditions", "HoseCondition", "Passed", "Failed")]
-        [InlineData("HoseTestPressuresFrm", "tvHoseTestPressures", "mtbName", "HoseTestPressures", "HoseTestPressure", "200", "250")]
-        [InlineData("HoseTestTimesFrm", "tvHoseTestTimes", "mtbName", "HoseTestTimes", "HoseTestTime", "5", "10")]
-        [InlineData("HoseTestColorsFrm", "tvHoseTestColors", "tbName", "HoseColors", "Color", "Red", "Yellow")]
+        [MemberData(nameof(LookupLists))]
         public void LookupListIsAddedEditedAndDeleted(string sForm, string sTree, string sBox, string sTable, string sColumn, string sValue, string sEdited)
         {
             Form frm = Screens.Open(Dll, Ns + sForm, db.Connection, db.CWD);
@@ -122,6 +128,25 @@ namespace FentaRen.Tests
             Select(tv, sEdited);
             Answering(() => Click(frm, "tsbDelete"), Reply(DialogResult.Yes));
             Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM " + sTable));
+            frm.Close();
+        }
+
+        [Theory]
+        [MemberData(nameof(LookupLists))]
+        public void EditSavedOnPickingAnotherEntryShowsThePickedEntry(string sForm, string sTree, string sBox, string sTable, string sColumn, string sValue, string sOther)
+        {
+            db.Execute("INSERT INTO " + sTable + " (" + sColumn + ") VALUES (@p0), (@p1)", sValue, sOther);
+            Form frm = Screens.Open(Dll, Ns + sForm, db.Connection, db.CWD);
+            TreeView tv = Screens.Find<TreeView>(frm, sTree);
+            TextBox tb = Screens.Find<TextBox>(frm, sBox);
+
+            Select(tv, sValue);
+            tb.Text = sValue + "1";
+            Answering(() => Select(tv, sOther), Reply(DialogResult.Yes));
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM " + sTable + " WHERE " + sColumn + " = @p0", sValue + "1"));
+            Assert.Same(tv, tv.SelectedNode.TreeView);
+            Assert.StartsWith(sOther, tv.SelectedNode.Text);
+            Assert.StartsWith(sOther, tb.Text);
             frm.Close();
         }
 
