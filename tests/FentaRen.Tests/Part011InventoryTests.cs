@@ -238,13 +238,33 @@ namespace FentaRen.Tests
         }
 
         [Fact]
-        public void QuotesAndBackslashesLandAsTypedInEveryMove()
+        public void AFractionalCostMovesWhereTheDecimalPointIsAComma()
         {
-            const string sName = @"O'Neil's Kit\B";
             int iEngine = Insert("INSERT INTO Apparatus (Apparatus_Name) VALUES ('Engine 1')");
             Insert("INSERT INTO Apparatus_Compartments (Apparatus_id, Apparatus_Compartments_Name) VALUES (@p0, 'D1')", iEngine);
-            Item(sName, 3);
-            Form frm = OpenInventory(false);
+            int iID = Item("Hood", 3);
+            db.Execute("UPDATE Inventory SET Cost = 12.5");
+            System.Globalization.CultureInfo old = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Form frm = OpenInventory(false);
+                MoveToEach(frm, "Hood");
+                frm.Close();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = old;
+            }
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Equipment WHERE Equipment_Name = 'Hood' AND Cost = 12.5"));
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM PPE WHERE PPEName = 'Hood' AND Cost = 12.5"));
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM SCBAs WHERE SCBANumber = 'Hood' AND Cost = 12.5"));
+            Assert.Equal(0L, Quantity(iID));
+        }
+
+        /// <summary>Moves the item to Engine 1's compartment D1, to PPE of the given type and to a Mask SCBA.</summary>
+        private void MoveToEach(Form frm, string sPPEType)
+        {
             Move(frm, "tsbMoveToApparatus", dlg =>
             {
                 Screens.Find<ComboBox>(dlg, "cbApparatus").SelectedItem = "Engine 1";
@@ -253,7 +273,7 @@ namespace FentaRen.Tests
             });
             Move(frm, "tsbMoveToPPE", dlg =>
             {
-                Screens.Find<ComboBox>(dlg, "cbPPEType").SelectedItem = "Coat";
+                Screens.Find<ComboBox>(dlg, "cbPPEType").SelectedItem = sPPEType;
                 ClickMove(dlg, Reply(DialogResult.OK));
             });
             Move(frm, "tsbMoveToSCBAs", dlg =>
@@ -261,6 +281,17 @@ namespace FentaRen.Tests
                 Screens.Find<ComboBox>(dlg, "cbSCBAType").SelectedItem = "Mask";
                 ClickMove(dlg, Reply(DialogResult.OK));
             });
+        }
+
+        [Fact]
+        public void QuotesAndBackslashesLandAsTypedInEveryMove()
+        {
+            const string sName = @"O'Neil's Kit\B";
+            int iEngine = Insert("INSERT INTO Apparatus (Apparatus_Name) VALUES ('Engine 1')");
+            Insert("INSERT INTO Apparatus_Compartments (Apparatus_id, Apparatus_Compartments_Name) VALUES (@p0, 'D1')", iEngine);
+            Item(sName, 3);
+            Form frm = OpenInventory(false);
+            MoveToEach(frm, "Coat");
             Assert.Equal(sName, db.Scalar("SELECT Equipment_Name FROM Equipment"));
             Assert.Equal(sName, db.Scalar("SELECT PPEName FROM PPE"));
             Assert.Equal(sName, db.Scalar("SELECT SCBANumber FROM SCBAs"));
