@@ -71,6 +71,18 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void AuditKeepsANameWithABackslashAsTyped()
+        {
+            const string sName = @"Coat A\B";
+            Form frm = OpenPPE();
+            Screens.Find<TextBox>(frm, "tbName").Text = sName;
+            Screens.Find<ComboBox>(frm, "cbType").Text = "Coat";
+            Click(frm, "tsbSave");
+            frm.Close();
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM Audit WHERE Item = @p0 AND Description = 'Added PPE'", sName));
+        }
+
+        [Fact]
         public void ReportWritesItsPdf()
         {
             db.Execute("INSERT INTO PPE (PPEName, PPEType) VALUES ('Helmet 4', 'Helmet')");
