@@ -229,6 +229,50 @@ namespace FentaRen.Tests
             Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM ConstructionTypes WHERE Type = 'Brick'"));
         }
 
+        [Theory]
+        [InlineData("PrePlanConstructionTypesFrm", "tvConstructionTypes", "ConstructionTypes")]
+        [InlineData("PrePlanRoofTypesFrm", "tvRoofTypes", "RoofTypes")]
+        [InlineData("PrePlanOccupancyTypeFrm", "tvOccupancyTypes", "OccupancyTypes")]
+        [InlineData("PrePlanWallTypesFrm", "tvWallTypes", "WallTypes")]
+        [InlineData("PrePlanFloorTypesFrm", "tvFloorTypes", "FloorTypes")]
+        [InlineData("PrePlanExtinguishmentTypesFrm", "tvExtinguishmentTypes", "ExtinguishmentTypes")]
+        [InlineData("PrePlanLocationTypesFrm", "tvLocationTypes", "LocationTypes")]
+        public void LeavingAnEditedTypeShowsTheTypePicked(string sForm, string sTree, string sTable)
+        {
+            db.Execute("DELETE FROM " + sTable);
+            db.Execute("INSERT INTO " + sTable + " (Type) VALUES ('Adobe'), ('Brick')");
+
+            using (Form frm = Screens.Open(Dll, Ns + sForm, db.Connection, db.CWD))
+            {
+                TreeView tv = Find<TreeView>(frm, sTree);
+                Select(frm, sTree, "Adobe");
+                Find<TextBox>(frm, "tbName").Text = "Adobe block";
+                Answering("Yes", () => Select(frm, sTree, "Brick"));
+
+                Assert.Same(tv, tv.SelectedNode.TreeView);
+                Assert.Equal("Brick", tv.SelectedNode.Text);
+                Assert.Equal("Brick", Find<TextBox>(frm, "tbName").Text);
+            }
+        }
+
+        [Fact]
+        public void LocationTypeInUseIsNotDeletedWithItsNameEdited()
+        {
+            db.Execute("DELETE FROM LocationTypes");
+            db.Execute("INSERT INTO LocationTypes (Type) VALUES ('Farm')");
+            AddLocation("Feed Mill", "Depot");
+            db.Execute("UPDATE Locations SET LocationTypeID = (SELECT MAX(ID) FROM LocationTypes)");
+
+            using (Form frm = Screens.Open(Dll, Ns + "PrePlanLocationTypesFrm", db.Connection, db.CWD))
+            {
+                Select(frm, "tvLocationTypes", "Farm");
+                Find<TextBox>(frm, "tbName").Text = "Farms";
+                Assert.Contains("cannot delete", Assert.Single(Answering("Yes", () => Click(frm, "tsbDelete"))));
+            }
+
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM LocationTypes"));
+        }
+
         [Fact]
         public void LocationTypesAndLocationsInUseAreNotDeleted()
         {

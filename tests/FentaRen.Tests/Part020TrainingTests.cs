@@ -347,5 +347,39 @@ namespace FentaRen.Tests
             frm.Close();
             Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM TrainingTypes WHERE TrainingTypeID = @p0", iType));
         }
+
+        /// <summary>
+        /// The type in use stays, also when its name box was edited before Delete.
+        /// </summary>
+        [Fact]
+        public void TypeInUseWithItsNameEditedIsNotDeleted()
+        {
+            InsertEvent();
+            Form frm = Screens.Open(Dll, Ns + "EditTrainingTypesFrm", db.Connection, db.CWD);
+            Select(frm, "tvTrainingTypes", "Drill");
+            Screens.Find<TextBox>(frm, "tbName").Text = "Drills";
+            Answering(() => Click(frm, "tsbDelete"), DialogResult.Yes);
+            frm.Close();
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM TrainingTypes WHERE TrainingTypeID = @p0", iType));
+        }
+
+        /// <summary>
+        /// With inactive members counted as reserve, the activity picker still lists the active ones.
+        /// </summary>
+        [Fact]
+        public void ActivityPickerListsActiveMembersWhenInactiveIsReserve()
+        {
+            db.Execute("DELETE FROM AppSettings WHERE SettingName = 'InActiveIsReserve'; INSERT INTO AppSettings (SettingName, SettingValue) VALUES ('InActiveIsReserve', 'True')");
+            try
+            {
+                Form frm = Screens.Open(Dll, Ns + "EditTrainingEventsFrm", db.Connection, 7, db.CWD);
+                Assert.Contains("John Smith", Screens.Find<ComboBox>(frm, "cbFirefighter").Items.Cast<string>());
+                frm.Close();
+            }
+            finally
+            {
+                db.Execute("DELETE FROM AppSettings WHERE SettingName = 'InActiveIsReserve'");
+            }
+        }
     }
 }
