@@ -693,6 +693,50 @@ namespace FentaRen.Tests
         }
 
         /// <summary>
+        /// A minute above 59 typed in a Basic tab time is refused as it is typed, as the alarm
+        /// minute is, so validating the call asks for the time instead of failing.
+        /// </summary>
+        [Fact]
+        public void BasicTimes_RefuseAMinuteAbove59()
+        {
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            EnterCancelledCall(frm, "2413");
+            Assert.Contains("Minute must be between 0 and 59", Assert.Single(Answering(() => Type(frm, "mtbLastUnitMinute", "75"))));
+            Assert.Contains("Last Unit Cleared Time is required", Assert.Single(Answering(() => ClickTool(frm, "tsbSave"))));
+            Assert.Equal(0L, Count("SELECT COUNT(*) FROM Calls WHERE CallIncidentNumber = 2413"));
+            frm.Close();
+        }
+
+        /// <summary>
+        /// Persons involved of a reopened call are deleted one after the other from the Basic
+        /// (cont.) grid; the call saves again with the one left, numbered 1.
+        /// </summary>
+        [Fact]
+        public void InvolvedPersons_DeletedOneAfterTheOtherLeaveTheRest()
+        {
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            EnterCancelledCall(frm, "2414");
+            Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
+            frm.Close();
+            int iCallID = Convert.ToInt32(db.Scalar("SELECT CallID FROM NFIRSBasic WHERE IncidentNumber = 2414"));
+            db.Execute("INSERT INTO NFIRSPersonInvolved (ID, CallID, SequenceNumber, Type, IsOwner, FirstName, LastName) VALUES " +
+                "(71, @p0, 1, '1 Person', 0, 'Al', 'Ames'), (72, @p0, 2, '1 Person', 0, 'Bea', 'Bell'), (73, @p0, 3, '1 Person', 0, 'Cy', 'Cole')", iCallID);
+
+            frm = OpenEditEnteredCalls(true, true, true, false);
+            PickCall(frm, 2414);
+            Wait(1200);
+            ShowTab(frm, "tpBasicCont");
+            DataGridView dgv = Screens.Find<DataGridView>(frm, "dgvEntitiesInvolved");
+            var onClick = typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            for (int i = 0; i < 2; i++)
+                Assert.Single(Answering(() => onClick.Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, 0) }), DialogResult.Yes));
+            Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
+            frm.Close();
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSPersonInvolved WHERE CallID = @p0", iCallID));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM NFIRSPersonInvolved WHERE CallID = @p0 AND LastName = 'Cole' AND SequenceNumber = 1", iCallID));
+        }
+
+        /// <summary>
         /// Print NFIRS reads the saved modules back into the NFIRS-1 report.
         /// </summary>
         [Fact]
