@@ -385,5 +385,41 @@ namespace FentaRen.Tests
             Assert.Contains("(1)", sText);
             frm.Close();
         }
+
+        /// <summary>
+        /// The average call length, alarm to in service, of the 22:00 call: half an hour, then an
+        /// hour.
+        /// </summary>
+        [Fact]
+        public void AverageResponseShowsTheCallLengthInMinutes()
+        {
+            Form frm = Open();
+            Action set = () => Screens.Find<Control>(frm, "mtbStartTimeHour").Text = "21";
+            db.Execute("UPDATE Calls SET InServiceTime = 2230 WHERE CallID = @p0", iCall2);
+            Assert.Contains("(30m:00s)", Report(frm, "lnklblAvgResponse", set));
+            db.Execute("UPDATE Calls SET InServiceTime = 2300 WHERE CallID = @p0", iCall2);
+            Assert.Contains("(01h:00m:00s)", Report(frm, "lnklblAvgResponse", set));
+            frm.Close();
+        }
+
+        /// <summary>
+        /// The ISO fire alarms report, long enough for a second page: each call once, with an X
+        /// under the engine; a utility that does not go on calls has no column.
+        /// </summary>
+        [Fact]
+        public void ISOFireAlarmsListsEachCallOnceOverPages()
+        {
+            db.Execute("INSERT INTO Apparatus (Apparatus_Name, Description, StationAssignment, DoesNotGoOnCalls, OutOfService) VALUES ('Utility 1', '', @p0, 1, 0)", iStation);
+            // The report counts the incident type with ID 6.
+            for (int i = 0; i < 80; i++)
+                Attend(InsertCall("2025-05-01", 800 + i, 805 + i, 815 + i, 1000, iFire, 10 + i, 6), iBob, 1, false, 0);
+            Form frm = Open();
+            string sText = Report(frm, "lnklblISOFireAlarmReport");
+            Assert.Contains("(80)", sText);
+            Assert.Equal(80, sText.Split(new[] { "(X)" }, StringSplitOptions.None).Length - 1);
+            // Named Incident_Report_..., as the single incident report that another test reads.
+            File.Delete(Directory.GetFiles(db.CWD, "*.PDF")[0]);
+            frm.Close();
+        }
     }
 }

@@ -167,6 +167,24 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void QuickCallApparatusDraggedInGetsItsApparatusHours()
+        {
+            Form frm = OpenQuickCall();
+            TreeView tvAttendees = Screens.Find<TreeView>(frm, "tvAttendees");
+            // Dropped below the list's last node, on no node.
+            TreeNode engine = FindNode(Screens.Find<TreeView>(frm, "tvApparatus").Nodes, "Engine 1");
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tvAttendees,
+                new object[] { new DragEventArgs(new DataObject(engine), 0, -10000, -10000, DragDropEffects.Move, DragDropEffects.Move) });
+            tvAttendees.SelectedNode = FindNode(tvAttendees.Nodes, "Engine 1");
+            DoubleClick(Screens.Find<TreeView>(frm, "tvPersonnel"), "Bob Brown");
+
+            Answering(() => Click(frm, "tsbSubmit"), DialogResult.OK);
+
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM CallHistory WHERE FFID = @p0 AND ApparatusID = @p1 AND Hours = 2 AND ApparatusHours = 1.92", iBob, iEngine));
+            frm.Close();
+        }
+
+        [Fact]
         public void QuickCallAddressIsAddedToThePrePlansAndPicked()
         {
             db.Execute("DELETE FROM Locations");

@@ -278,6 +278,44 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void ChooseQuickIncident_RefusesAStationNode()
+        {
+            var call = new CallRecord { m_iCallRecordID = 7, m_dtAlarmDate = DateTime.Today, m_iStationAssignmentID = iStation, m_sCallType = "Fire", m_iIncidentNumber = 2404 };
+            var station = new StationAssignment { iID = iStation, sAssignment = "Station 1" };
+            Form dlg = Screens.Open(Dll, Ns + "ChooseQuickIncident", new List<CallRecord> { call }, new List<StationAssignment> { station }, string.Empty);
+            TreeView tv = Screens.Find<TreeView>(dlg, "tvCalls");
+            tv.SelectedNode = tv.Nodes[0].Nodes[0];
+            List<string> messages = Answering(() => Screens.Find<Button>(dlg, "btnOk").PerformClick(), DialogResult.OK);
+            Assert.Equal(new[] { "Invalid Selection: Select an incident" }, messages);
+            Assert.Equal(-1, dlg.GetType().GetField("IncidentID").GetValue(dlg));
+            dlg.Close();
+        }
+
+        /// <summary>
+        /// Add Multiple Personnel: a station ticked and unticked again (with the space bar, as a
+        /// user does) leaves its members unticked, so Add adds nobody.
+        /// </summary>
+        [Fact]
+        public void AddMultiplePersonnel_StationUntickedAddsNobody()
+        {
+            var sql = new FentaRen.PlugIns.Incentives.SQL(db.Connection);
+            var listFFs = new List<Firefighter>();
+            sql.GetFirefightersByRank(ref listFFs, false, 0, false, false);
+            var listStations = new List<StationAssignment>();
+            sql.GetStationAssignments(ref listStations);
+            Form frm = Screens.Open(Dll, Ns + "AddMultiplePersonnelFrm", listFFs, listStations, new FentaRen.AppSettings.Settings(db.Connection),
+                new List<FentaRen.PlugIns.Incentives.NFIRSApparatus>(), new List<FentaRen.PlugIns.Incentives.NFIRSPersonnel>());
+            TreeView tv = Screens.Find<TreeView>(frm, "tvPersonnel");
+            tv.SelectedNode = tv.Nodes[0];
+            var onKeyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            onKeyDown.Invoke(tv, new object[] { new KeyEventArgs(Keys.Space) });
+            Assert.True(tv.Nodes[0].Nodes[0].Checked);
+            onKeyDown.Invoke(tv, new object[] { new KeyEventArgs(Keys.Space) });
+            Screens.Find<Button>(frm, "btnAdd").PerformClick();
+            Assert.Empty((List<int>)frm.GetType().GetField("listFFIDs").GetValue(frm));
+        }
+
+        [Fact]
         public void EditEnteredCalls_PickedQuickCallIsCompletedAsAnIncident()
         {
             int iCallID = InsertQuickCall(2402);
