@@ -256,6 +256,29 @@ namespace FentaRen.Tests
             frm.Close();
         }
 
+        /// <summary>
+        /// With "Include Inactive Personnel" the LOSAP spreadsheet lists the inactive members too.
+        /// </summary>
+        [Fact]
+        public void LOSAPExportListsInactiveMembersWhenIncluded()
+        {
+            db.Execute("UPDATE Firefighters SET IsActive = 0 WHERE FFID = '102'");
+            db.Execute("INSERT INTO AppSettings (SettingName, SettingValue) VALUES ('LOSAPReport', 'True'), ('LOSAPPercent', '100'), ('LOSAPPoints', '25')");
+            foreach (string sFile in Directory.GetFiles(db.CWD, "LOSAP_Report_*.csv"))
+                File.Delete(sFile);
+            Form frm = Open();
+            Report(frm, "lnklblLOSAPReport", () =>
+            {
+                Screens.Find<ComboBox>(frm, "cbSortBy").SelectedIndex = 1;
+                Screens.Find<ComboBox>(frm, "cbStationAssignment").SelectedIndex = 1;
+                Screens.Find<CheckBox>(frm, "cbShowInactive").Checked = true;
+            });
+            Answering(() => Screens.Find<Button>(frm, "btnExport").PerformClick(), (Action<Form>)Save, DialogResult.OK);
+            string[] asCSV = File.ReadAllLines(Directory.GetFiles(db.CWD, "LOSAP_Report_*.csv")[0]);
+            Assert.Contains(asCSV, s => s.StartsWith("\"Brown, Bob\""));
+            frm.Close();
+        }
+
         [Fact]
         public void SingleIncidentShortAndNFIRS()
         {
@@ -335,6 +358,31 @@ namespace FentaRen.Tests
             Screens.Find<RadioButton>(frm, "rbNoActivity").Checked = true;
             Answering(() => Screens.Find<Button>(frm, "btnGo").PerformClick(), (Action<Form>)Save, DialogResult.OK, DialogResult.OK);
             Assert.Contains("^0000000^0^1000^3^", File.ReadAllText(Directory.GetFiles(db.CWD, "NFIRS_NoActivity_Report_*.txt")[0]));
+            frm.Close();
+        }
+
+        /// <summary>
+        /// The NFIRS file keeps a zip's leading zero and leaves an unset number of residential units
+        /// blank.
+        /// </summary>
+        [Fact]
+        public void NFIRSFileKeepsTheZipsLeadingZeroAndLeavesUnsetUnitsBlank()
+        {
+            db.Execute("DELETE FROM NFIRSFire");
+            db.Execute("INSERT INTO NFIRSBasic (CallID, IncidentDate, IncidentNumber, Exposure, AlarmDateTime, MutualAid, StreetNumber, StreetName, City, State, Zip) " +
+                "VALUES (@p0, '2025-03-10', 1, 0, '2025-03-10 09:30', 'N', '12', 'Main', 'Hamden', 'CT', '06510')", iCall1);
+            db.Execute("INSERT INTO NFIRSFire (CallID, AreaOfFireOrigin) VALUES (@p0, '14')", iCall1);
+            db.Execute("INSERT INTO AppSettings (SettingName, SettingValue) VALUES ('FDID', '12345'), ('State', 'NY')");
+            File.Delete(db.CWD + "NFIRS_Report_20250101_to_20251231.txt");
+            Form frm = Open();
+            ClickLink(frm, "lnklblNFIRS");
+            Screens.Find<DateTimePicker>(frm, "dtStartDate").Value = new DateTime(2025, 1, 1);
+            Screens.Find<DateTimePicker>(frm, "dtEndDate").Value = new DateTime(2025, 12, 31);
+            Answering(() => Screens.Find<Button>(frm, "btnGo").PerformClick(), (Action<Form>)Save, DialogResult.OK, DialogResult.OK);
+            string[] asLines = File.ReadAllLines(db.CWD + "NFIRS_Report_20250101_to_20251231.txt");
+            File.Delete(db.CWD + "NFIRS_Report_20250101_to_20251231.txt");
+            Assert.Contains(asLines, s => s.Contains("^1010^") && s.Contains("^Hamden^CT^06510^"));
+            Assert.Contains(asLines, s => s.Contains("^1100^^^N^"));
             frm.Close();
         }
 
