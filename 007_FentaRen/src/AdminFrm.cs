@@ -31,8 +31,8 @@ namespace FentaRen
       document.AddAuthor("FentaRen");
       document.Open();
       PdfContentByte directContent = writer.DirectContent;
-      this.bf = BaseFont.CreateFont("Helvetica", "Cp1252", false);
-      this.bfHeading = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
+      this.bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+      this.bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
       try
       {
         this.iTop = document.Top;
@@ -52,9 +52,9 @@ namespace FentaRen
         table.SetWidths(listWidths.ToArray());
         table.TotalWidth = this.iRight - this.iLeft;
         table.WidthPercentage = 100f;
-        table.DefaultCell.HorizontalAlignment = 1;
-        table.DefaultCell.VerticalAlignment = 5;
-        Font boldFont = FontFactory.GetFont("Helvetica", 8f, 1, new BaseColor(0, 0, 0));
+        table.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
+        table.DefaultCell.VerticalAlignment = Element.ALIGN_MIDDLE;
+        Font boldFont = FontFactory.GetFont("Helvetica", 8f, iTextSharp.text.Font.BOLD, new BaseColor(0, 0, 0));
         Font normalFont = FontFactory.GetFont("Helvetica", 8f);
         foreach (DataGridViewColumn column in this.dgvQuery.Columns)
           table.AddCell(new iTextSharp.text.Phrase(column.Name, boldFont));

@@ -143,8 +143,8 @@ namespace FentaRen
 
 				PdfContentByte cb = writer.DirectContent;
 
-				bf       = BaseFont.CreateFont("Helvetica", "Cp1252", false);
-				bfHeading = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
+				bf       = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+				bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
 				List<Firefighter> Firefighters = new List<Firefighter>();
 
 				if (myReportMode == ReportMode.PERSONNEL)
