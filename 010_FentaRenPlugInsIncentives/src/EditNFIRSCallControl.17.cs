@@ -29,7 +29,7 @@ namespace FentaRen.PlugIns.Incentives
             // position. WidthPercentage only matters if the table is added to the document flow.
             pdfActionText.TotalWidth = iRight - iLeft;
             pdfActionText.WidthPercentage = 100;
-            pdfActionText.DefaultCell.HorizontalAlignment = 1;
+            pdfActionText.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
             pdfActionText.DefaultCell.VerticalAlignment = Element.ALIGN_TOP;
             pdfActionText.DefaultCell.BorderWidth = 0;
 
@@ -44,7 +44,7 @@ namespace FentaRen.PlugIns.Incentives
 
             int iColumnCount = 0;
 
-            pdfActionText.DefaultCell.HorizontalAlignment = 0;
+            pdfActionText.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfActionText.AddCell(new Phrase("Primary Action:", fontBold));
             // An unknown or unset action ID gives an empty string from GetActionString, so the
             // cell prints blank rather than failing.
@@ -217,7 +217,7 @@ iAdjustTop = iAdjustTop + 20;
             pdfVehicleInfo = new PdfPTable(4);
             pdfVehicleInfo.TotalWidth = iRight - iLeft;
             pdfVehicleInfo.WidthPercentage = 100;
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 1;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
             pdfVehicleInfo.DefaultCell.VerticalAlignment = Element.ALIGN_TOP;
             pdfVehicleInfo.DefaultCell.BorderWidth = 0;
 
@@ -234,17 +234,17 @@ iAdjustTop = iAdjustTop + 20;
 
             int iColumnCount = 0;
 
-            // Alignment 2 is right-aligned and 0 is left-aligned. The default cell is switched
+            // Labels are right-aligned and values left-aligned: the default cell is switched
             // before each AddCell so labels sit against their values.
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Type:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             // GetItem is called with the combo box name and its type to get the display text for
             // the stored value.
             pdfVehicleInfo.AddCell(new Phrase(this.GetItem("cbMobilePropertyType", "ComboBox", vci.sMobilePropertyType), fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Year:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             // A year of -1 means none was entered, so it prints blank.
             pdfVehicleInfo.AddCell(new Phrase(((vci.iMobilePropertyYear == -1)? "":vci.iMobilePropertyYear.ToString()), fontRegular));
             iColumnCount = iColumnCount + 1;
@@ -254,111 +254,111 @@ iAdjustTop = iAdjustTop + 20;
             // continuation heading drawn.
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Make:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(this.GetItem("cbMobilePropertyMake", "ComboBox", vci.sMobilePropertyMake), fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("License Plate Number:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sMobilePropertyLicensePlateNumber, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Model:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sMobilePropertyModel, fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Issued By State/Province:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sMobilePropertyIssuedByState, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Owner's Name:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sOwnersName, fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("VIN:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sMobilePropertyMobileVIN, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Insurance Company:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sInsuranceCompany, fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("DOT Number:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sDOTNumber, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Policy Holder Name:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sInsurancePolicyHolderName, fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Trucking Company:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sTruckingCompany, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Policy Number:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sInsurancePolicyNumber, fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Trucking Company Address:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sTruckingCompanyAddress, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Driver's Name:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sDriversName, fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Driver's License Number:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sDriversLicenseNumber, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Address/City/State/Zip:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sDriversAddress, fontRegular));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase("Issued By State/Province:", fontBold));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             pdfVehicleInfo.AddCell(new Phrase(vci.sDriversLicenseState, fontRegular));
             iColumnCount = iColumnCount + 1;
             iAdjustTop = (int)iTop - (int)pdfVehicleInfo.WriteSelectedRows(iColumnCount - 1, -1, iLeft,
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             // A PdfPCell built explicitly ignores DefaultCell settings, so the right alignment set
             // just above has no effect on this cell.
             PdfPCell ActionCell = new PdfPCell(new Phrase("Supplies Used:", fontBold));
@@ -397,18 +397,18 @@ iAdjustTop = iAdjustTop + 20;
                 (iTop - iAdjustTop), cbDetail);
             if (CheckForPageBreak(document, cbDetail, sFireDepartment, myCall))
                 WriteRoundRectangle(document, cbDetail, "Vehicle " + iVehicleNumber.ToString() + " - Continued");
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             // Each checkbox cell takes one column and its caption spans three, so each row fills
             // all 4 columns.
             pdfVehicleInfo.AddCell(new Phrase(vci.bAssessedOrTreated ? "4" : "o", fontSymbol));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             ActionCell = new PdfPCell(new Phrase("Check if anyone from this vehicle was assessed or treated by a licensed EMT from your department", fontBold));
             ActionCell.Colspan = 3;
             ActionCell.Border = 0;
             pdfVehicleInfo.AddCell(ActionCell);
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 2;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             pdfVehicleInfo.AddCell(new Phrase(vci.bTransported ? "4" : "o", fontSymbol));
-            pdfVehicleInfo.DefaultCell.HorizontalAlignment = 0;
+            pdfVehicleInfo.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             ActionCell = new PdfPCell(new Phrase("Check if anyone from this vehicle was transported by EMS", fontBold));
             ActionCell.Colspan = 3;
             ActionCell.Border = 0;

@@ -87,8 +87,8 @@ namespace FentaRen.PlugIns.Incentives
 
                 // Both are standard Type 1 fonts in Cp1252 and are not embedded, so only
                 // characters in that code page print.
-                bf = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica", "Cp1252", false);
-                bfHeading = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
+                bf = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA, iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
+                bfHeading = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA_BOLD, iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
 
                 if (this.myAppSettings.ShowOtherTabNFIRS)
                 {

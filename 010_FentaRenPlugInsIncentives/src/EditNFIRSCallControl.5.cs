@@ -81,8 +81,8 @@ namespace FentaRen.PlugIns.Incentives
                 PdfContentByte pcbContent = writer.DirectContent;
                 // The built-in Helvetica fonts use CP1252 and are not embedded, so characters
                 // outside that code page will not render.
-                bf = BaseFont.CreateFont("Helvetica", BaseFont.CP1252, false);
-                bfHeading = BaseFont.CreateFont("Helvetica-Bold", BaseFont.CP1252, false);
+                bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                 string sFDID = myAppSettings.FDID;
                 string sState = myAppSettings.State;
                 WritePageHeaderOther(doc, pcbContent, myAppSettings.TitleBarText, cCall);

@@ -152,8 +152,7 @@ namespace FentaRen.PlugIns.Incentives
 			table = new PdfPTable(4);
 			table.TotalWidth   = iRight - iLeft;
 			table.WidthPercentage = 100f;
-			// Alignment 0 is left alignment, the same as ALIGN_LEFT used in the H2 block.
-			table.DefaultCell.HorizontalAlignment = 0;
+			table.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
 			table.DefaultCell.VerticalAlignment  = PdfPCell.ALIGN_TOP;
 			table.DefaultCell.BorderWidth        = 0.5f;
 			table.DefaultCell.Border             = PdfPCell.RECTANGLE;
@@ -215,7 +214,7 @@ namespace FentaRen.PlugIns.Incentives
 			table = new PdfPTable(4);
 			table.TotalWidth   = iRight - iLeft;
 			table.WidthPercentage = 100f;
-			table.DefaultCell.HorizontalAlignment = 0;
+			table.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
 			table.DefaultCell.VerticalAlignment   = PdfPCell.ALIGN_TOP;
 			table.DefaultCell.BorderWidth         = 0.5f;
 			table.DefaultCell.Border              = PdfPCell.RECTANGLE;
@@ -470,7 +469,7 @@ namespace FentaRen.PlugIns.Incentives
 			table = new PdfPTable(2);
 			table.TotalWidth   = iRight - iLeft;
 			table.WidthPercentage = 100f;
-			table.DefaultCell.HorizontalAlignment = 0;
+			table.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
 			table.DefaultCell.VerticalAlignment   = PdfPCell.ALIGN_TOP;
 			table.DefaultCell.BorderWidth         = 0.5f;
 			table.DefaultCell.Border              = PdfPCell.RECTANGLE;
@@ -553,7 +552,7 @@ namespace FentaRen.PlugIns.Incentives
 			table = new PdfPTable(2);
 			table.TotalWidth   = iRight - iLeft;
 			table.WidthPercentage = 100f;
-			table.DefaultCell.HorizontalAlignment = 0;
+			table.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
 			table.DefaultCell.VerticalAlignment   = PdfPCell.ALIGN_TOP;
 			table.DefaultCell.BorderWidth         = 0.5f;
 			table.DefaultCell.Border              = PdfPCell.RECTANGLE;

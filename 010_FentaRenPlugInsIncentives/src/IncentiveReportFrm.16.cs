@@ -163,7 +163,7 @@ namespace FentaRen.PlugIns.Incentives
             // placed with absolute positions and not through the document flow.
             tblConsequences.TotalWidth = iRight - iLeft;
             tblConsequences.WidthPercentage = 100;
-            tblConsequences.DefaultCell.HorizontalAlignment = 0;
+            tblConsequences.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             tblConsequences.DefaultCell.VerticalAlignment = Element.ALIGN_TOP;
             tblConsequences.DefaultCell.BorderWidth = 0.5f;
             tblConsequences.DefaultCell.Border = PdfPCell.BOX;
@@ -270,7 +270,7 @@ namespace FentaRen.PlugIns.Incentives
             tblConsequences = new PdfPTable(2);
             tblConsequences.TotalWidth = iRight - iLeft;
             tblConsequences.WidthPercentage = 100;
-            tblConsequences.DefaultCell.HorizontalAlignment = 0;
+            tblConsequences.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             tblConsequences.DefaultCell.VerticalAlignment = Element.ALIGN_TOP;
             tblConsequences.DefaultCell.BorderWidth = 0.5f;
             tblConsequences.DefaultCell.Border = PdfPCell.BOX;
@@ -341,7 +341,7 @@ namespace FentaRen.PlugIns.Incentives
             tblConsequences = new PdfPTable(2);
             tblConsequences.TotalWidth = iRight - iLeft;
             tblConsequences.WidthPercentage = 100;
-            tblConsequences.DefaultCell.HorizontalAlignment = 0;
+            tblConsequences.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             tblConsequences.DefaultCell.VerticalAlignment = Element.ALIGN_TOP;
             tblConsequences.DefaultCell.BorderWidth = 0.5f;
             tblConsequences.DefaultCell.Border = PdfPCell.BOX;

@@ -177,9 +177,9 @@ namespace FentaRen.PlugIns.Incentives
                         // between iLeft and iRight.
                         iCenter = (iRight - iLeft) / 2f;
                         PdfContentByte cb = writer.DirectContent;
-                        bf = BaseFont.CreateFont("Helvetica", "Cp1252", false);
-                        bfHeading = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
-                        bfSymbol = BaseFont.CreateFont("ZapfDingbats", "Cp1252", false);
+                        bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                        bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                        bfSymbol = BaseFont.CreateFont(BaseFont.ZAPFDINGBATS, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                         WritePageHeaderLOSAP(pdfDoc, cb, myAppSettings.TitleBarText, sStartDate, sEndDate, cbStationAssignment.Text, iTotalAlarms);
                         cb.SetFontAndSize(bf, 10);
 
@@ -1319,9 +1319,9 @@ namespace FentaRen.PlugIns.Incentives
                         Col3of5 = ColWidth5 * 3f - 90f;
                     }
                     PdfContentByte cb = writer.DirectContent;
-                    bf = BaseFont.CreateFont("Helvetica", "Cp1252", false);
-                    bfHeading = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
-                    bfSymbol = BaseFont.CreateFont("ZapfDingbats", "Cp1252", false);
+                    bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                    bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                    bfSymbol = BaseFont.CreateFont(BaseFont.ZAPFDINGBATS, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                     List<CallRecord> listCallsAttended = new List<CallRecord>();
                     List<AttendanceRecord> listAttendees = new List<AttendanceRecord>();
                     // iSelectedFFID stays -1 (no member) unless a member is chosen in a mode that
@@ -1516,7 +1516,7 @@ namespace FentaRen.PlugIns.Incentives
                                 {
                                     spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Incident Type", f8Bold));
                                     spacer.Colspan = 4;
-                                    spacer.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                    spacer.HorizontalAlignment = Element.ALIGN_LEFT;
                                     table.AddCell(spacer);
                                 }
                                 // The same table is reused for all five categories. iCount counts
@@ -1544,7 +1544,7 @@ namespace FentaRen.PlugIns.Incentives
                                             {
                                                 spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Incident Type", f8Bold));
                                                 spacer.Colspan = 4;
-                                                spacer.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                                spacer.HorizontalAlignment = Element.ALIGN_LEFT;
                                                 table.AddCell(spacer);
                                             }
                                             iCount += 1;
@@ -1569,7 +1569,7 @@ namespace FentaRen.PlugIns.Incentives
                                         {
                                             spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase(GetIncidentTypeNumber(call.m_iIncidentTypeID) + " " + call.m_sIncidentType, f8Normal));
                                             spacer.Colspan = 4;
-                                            spacer.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                            spacer.HorizontalAlignment = Element.ALIGN_LEFT;
                                             spacer.GrayFill = table.DefaultCell.GrayFill;
                                             table.AddCell(spacer);
                                         }
@@ -1603,10 +1603,10 @@ namespace FentaRen.PlugIns.Incentives
                         iTextSharp.text.Font f8Normal = iTextSharp.text.FontFactory.GetFont("Helvetica", 8);
                         // Headings
                         spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Incident Type", f8Bold));
-                        spacer.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                        spacer.HorizontalAlignment = Element.ALIGN_LEFT;
                         table.AddCell(spacer);
                         spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Total Incidents", f8Bold));
-                        spacer.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                        spacer.HorizontalAlignment = Element.ALIGN_RIGHT;
                         table.AddCell(spacer);
                         iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(0, 1, iLeft, iTop - iAdjustTop, cb);
                         table.HeaderRows = 1;
@@ -1616,10 +1616,10 @@ namespace FentaRen.PlugIns.Incentives
                             if (CheckForPageBreak(pdfDoc, cb, sReportTitle, sPersonnelName, iSelectedFFID))
                             {
                                 spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Incident Type", f8Bold));
-                                spacer.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                spacer.HorizontalAlignment = Element.ALIGN_LEFT;
                                 table.AddCell(spacer);
                                 spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Total Incidents", f8Bold));
-                                spacer.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                                spacer.HorizontalAlignment = Element.ALIGN_RIGHT;
                                 table.AddCell(spacer);
                                 iCount += 1;
                                 iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(iCount - 1, -1, iLeft, iTop - iAdjustTop, cb);
@@ -1627,14 +1627,14 @@ namespace FentaRen.PlugIns.Incentives
                             if (iCount % 2 == 1)
                                 table.DefaultCell.GrayFill = 0.90f;
                             spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase(incidentnumber + " " + GetIncidentTypeDescription(incidentnumber), f8Normal));
-                            spacer.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                            spacer.HorizontalAlignment = Element.ALIGN_LEFT;
                             spacer.GrayFill = table.DefaultCell.GrayFill;
                             table.AddCell(spacer);
                             // The count is looked up by both the ID found for the number and the
                             // number itself.
                             int iTotal = GetNumberOfCallsForThisIncidentTypeNumber(GetIncidentTypeIDFromNumber(incidentnumber), listCalls, incidentnumber);
                             spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase(iTotal.ToString(), f8Normal));
-                            spacer.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                            spacer.HorizontalAlignment = Element.ALIGN_RIGHT;
                             spacer.GrayFill = table.DefaultCell.GrayFill;
                             table.AddCell(spacer);
                             if (iCount % 2 == 1)
@@ -1647,27 +1647,27 @@ namespace FentaRen.PlugIns.Incentives
                         iAdjustTop += 20;
                         CheckForPageBreak(pdfDoc, cb, sReportTitle, sPersonnelName, iSelectedFFID);
                         spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Total Number of Incidents:", f8Bold));
-                        spacer.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                        spacer.HorizontalAlignment = Element.ALIGN_RIGHT;
                         spacer.Border = 0;
                         table.AddCell(spacer);
 
                         // Total incidents is every fetched call, whatever its incident type.
                         int iTotalIncidents = listCalls.Count;
                         spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase(iTotalIncidents.ToString(), f8Bold));
-                        spacer.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                        spacer.HorizontalAlignment = Element.ALIGN_RIGHT;
                         spacer.Border = 0;
                         table.AddCell(spacer);
                         iCount += 1;
                         iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(iCount - 1, -1, iLeft, iTop - iAdjustTop, cb);
 
                         spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase("Total Number of Incident Types:", f8Bold));
-                        spacer.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                        spacer.HorizontalAlignment = Element.ALIGN_RIGHT;
                         spacer.Border = 0;
                         table.AddCell(spacer);
 
                         int iTotalIncidentTypes = typenumbers.Count;
                         spacer = new iTextSharp.text.pdf.PdfPCell(new Phrase(iTotalIncidentTypes.ToString(), f8Bold));
-                        spacer.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
+                        spacer.HorizontalAlignment = Element.ALIGN_RIGHT;
                         spacer.Border = 0;
                         table.AddCell(spacer);
                         iCount += 1;
@@ -3460,7 +3460,7 @@ namespace FentaRen.PlugIns.Incentives
                                         cell.DefaultCell.BackgroundColor = BaseColor.BLACK;
                                         cell.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
                                         cell.AddCell(new Phrase("", font8));
-                                        cell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                                         table.AddCell(cell);
                                         table.AddCell(new Phrase(iTotal.ToString(), font8));
                                     }
@@ -3498,7 +3498,7 @@ namespace FentaRen.PlugIns.Incentives
                                         cell.DefaultCell.BackgroundColor = BaseColor.BLACK;
                                         cell.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
                                         cell.AddCell(new Phrase("", font8));
-                                        cell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                                         table.AddCell(cell);
                                         table.AddCell(new Phrase(iTotal.ToString(), font8));
                                     }
@@ -3546,7 +3546,7 @@ namespace FentaRen.PlugIns.Incentives
                                 cell.DefaultCell.BackgroundColor = BaseColor.BLACK;
                                 cell.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 cell.AddCell(new Phrase("", font8));
-                                cell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                cell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 table.AddCell(cell);
                                 table.AddCell(new Phrase(iTotal.ToString(), font8));
                             }
@@ -3582,7 +3582,7 @@ namespace FentaRen.PlugIns.Incentives
                                 cell.DefaultCell.BackgroundColor = BaseColor.BLACK;
                                 cell.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 cell.AddCell(new Phrase("", font8));
-                                cell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                cell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 table.AddCell(cell);
                                 table.AddCell(new Phrase(iTotal.ToString(), font8));
                             }
@@ -3623,7 +3623,7 @@ namespace FentaRen.PlugIns.Incentives
                                 cell.DefaultCell.BackgroundColor = BaseColor.BLACK;
                                 cell.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 cell.AddCell(new Phrase("", font8));
-                                cell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                cell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 table.AddCell(cell);
                                 table.AddCell(new Phrase(iTotal.ToString(), font8));
                             }
@@ -3659,7 +3659,7 @@ namespace FentaRen.PlugIns.Incentives
                                 cell.DefaultCell.BackgroundColor = BaseColor.BLACK;
                                 cell.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 cell.AddCell(new Phrase("", font8));
-                                cell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                                cell.HorizontalAlignment = Element.ALIGN_LEFT;
                                 table.AddCell(cell);
                                 table.AddCell(new Phrase(iTotal.ToString(), font8));
                             }
@@ -4141,7 +4141,7 @@ namespace FentaRen.PlugIns.Incentives
                                 {
                                     PdfPCell cell = new PdfPCell(new Phrase("Totals Calls with SCBA:", f8Bold));
                                     cell.Colspan = 2;
-                                    cell.HorizontalAlignment = 2;
+                                    cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                                     cell.GrayFill = table.DefaultCell.GrayFill;
                                     table.AddCell(cell);
                                     table.AddCell(new Phrase(iNumberOfCalls.ToString(), f8Bold));

@@ -74,8 +74,8 @@ namespace FentaRen.PlugIns.Incentives
                 PdfContentByte cb = writer.DirectContent;
                 // Plain and bold Helvetica are used with the Cp1252 encoding and are not embedded,
                 // so the PDF relies on the viewer's standard fonts.
-                this.bf = BaseFont.CreateFont("Helvetica", "Cp1252", false);
-                this.bfHeading = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
+                this.bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                this.bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                 string sFDID = this.myAppSettings.FDID;
                 string sState = this.myAppSettings.State;
                 this.WritePageHeaderOther(doc, cb, this.myAppSettings.TitleBarText, record);

@@ -30,7 +30,7 @@ namespace FentaRen.PlugIns.Incentives
             tblColumnHeader = new PdfPTable(8);
             tblColumnHeader.TotalWidth = iRight - iLeft;
             tblColumnHeader.WidthPercentage = 100f;
-            tblColumnHeader.DefaultCell.HorizontalAlignment = 1;
+            tblColumnHeader.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
             tblColumnHeader.DefaultCell.VerticalAlignment = Element.ALIGN_TOP;
             tblColumnHeader.DefaultCell.BorderWidth = 0;
 
@@ -704,7 +704,7 @@ namespace FentaRen.PlugIns.Incentives
             tblColumnHeader = new PdfPTable(2);
             tblColumnHeader.TotalWidth = iRight - iLeft;
             tblColumnHeader.WidthPercentage = 100f;
-            tblColumnHeader.DefaultCell.HorizontalAlignment = 1;
+            tblColumnHeader.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
             tblColumnHeader.DefaultCell.VerticalAlignment = Element.ALIGN_TOP;
             tblColumnHeader.DefaultCell.BorderWidth = 0;
 
@@ -745,7 +745,7 @@ namespace FentaRen.PlugIns.Incentives
 
                         // This sets the outer table's default alignment, not tblPersonnel's, so
                         // the personnel cells are not affected by it.
-                        tblColumnHeader.DefaultCell.HorizontalAlignment = 2;
+                        tblColumnHeader.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
 
                         // Each apparatus is listed once, matched by name, with the hours of the
                         // first attendee seen on it. Later attendees on the same apparatus do not
@@ -786,9 +786,9 @@ namespace FentaRen.PlugIns.Incentives
             // The total row fills all 4 personnel columns: two blanks, the label, then the sum.
             tblPersonnel.AddCell(new Phrase("", fetc));
             tblPersonnel.AddCell(new Phrase("", fetc));
-            tblColumnHeader.DefaultCell.HorizontalAlignment = 2;
+            tblColumnHeader.DefaultCell.HorizontalAlignment = Element.ALIGN_RIGHT;
             tblPersonnel.AddCell(new Phrase("Total Hours:", f));
-            tblColumnHeader.DefaultCell.HorizontalAlignment = 0;
+            tblColumnHeader.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
             tblPersonnel.AddCell(new Phrase(dTotalHours.ToString("F2"), fetc));
 
 
