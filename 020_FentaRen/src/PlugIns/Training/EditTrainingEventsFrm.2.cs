@@ -448,8 +448,8 @@ namespace FentaRen.PlugIns.Training
 				iRight = document.Right;
 				iCenter = (iRight - iLeft) / 2.0f;
 				iPageNo = 1;
-				bf = BaseFont.CreateFont("Helvetica", "Cp1252", false);
-				bfHeading = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
+				bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+				bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
 				PdfContentByte cb = writer.DirectContent;
 
 				cb.BeginText();

@@ -99,8 +99,8 @@ namespace FentaRen.PlugIns.Training
                 // absolute x. Anything that centres on it has to add iLeft itself.
                 iCenter = (iRight - iLeft) / 2.0f;
                 PdfContentByte cb = writer.DirectContent;
-                bf = BaseFont.CreateFont("Helvetica", "Cp1252", false);
-                bfHeading = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
+                bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                bfHeading = BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
 
                 string sStartDate = string.Empty, sEndDate = string.Empty;
 
