@@ -51,7 +51,7 @@ namespace FentaRen.PlugIns.Training
             // changed to "-", then a timestamp to the second, then the process id. The "/"
             // replacement keeps a title such as "A/B" from being read as a folder. The timestamp
             // and pid keep two runs, even two running at once, from picking the same name.
-            sbPDFName.AppendFormat("{0}{1}_{2}{3}_{4}.PDF", (object)m_sCWD, "Training_Report", sReportTitle.Replace(' ', '_').Replace('/', '-'),
+            sbPDFName.AppendFormat("{0}{1}_{2}{3}_{4}.PDF", m_sCWD, "Training_Report", sReportTitle.Replace(' ', '_').Replace('/', '-'),
                 DateTime.Now.ToString("MM-dd-yyyy_HHmmss"),
                 System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
             LogFile.WriteLog(m_sCWD, "Created training report: " + sbPDFName.ToString());
