@@ -80,7 +80,7 @@ namespace FentaRen
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
             // Assigning Child replaces whatever form a previous menu click placed in the host, so
             // only one add-on screen is shown at a time.
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)FireInspectionsreportfrm;
+            this.windowsFormsHost1.Child = FireInspectionsreportfrm;
         }
         /// <summary>
         /// Opens the fire inspection reports form from the FireInspections add-on. Its constructor
@@ -118,7 +118,7 @@ namespace FentaRen
             FireInspectionsreportfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)FireInspectionsreportfrm;
+            this.windowsFormsHost1.Child = FireInspectionsreportfrm;
         }
         /// <summary>
         /// Opens rope testing from the Ropes add-on. Unlike the other rope screens, it also
@@ -160,7 +160,7 @@ namespace FentaRen
             ropesfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ropesfrm;
+            this.windowsFormsHost1.Child = ropesfrm;
         }
         /// <summary>
         /// Opens the rope inspection template editor. It takes only the connection and sCWD.
@@ -195,7 +195,7 @@ namespace FentaRen
             ropesfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ropesfrm;
+            this.windowsFormsHost1.Child = ropesfrm;
         }
         /// <summary>
         /// Opens rope reports with the connection and sCWD.
@@ -230,7 +230,7 @@ namespace FentaRen
             ropesfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ropesfrm;
+            this.windowsFormsHost1.Child = ropesfrm;
         }
         /// <summary>
         /// Opens rope files with the connection and sCWD.
@@ -265,7 +265,7 @@ namespace FentaRen
             ropesfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ropesfrm;
+            this.windowsFormsHost1.Child = ropesfrm;
         }
         /// <summary>
         /// Opens SCBA testing from the SCBAs add-on. It passes the same extra values as rope
@@ -303,7 +303,7 @@ namespace FentaRen
             scbafrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)scbafrm;
+            this.windowsFormsHost1.Child = scbafrm;
         }
         /// <summary>
         /// Opens the SCBA inspection template editor with the connection and sCWD.
@@ -338,7 +338,7 @@ namespace FentaRen
             scbafrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)scbafrm;
+            this.windowsFormsHost1.Child = scbafrm;
         }
         /// <summary>
         /// Opens SCBA reports with the connection and sCWD.
@@ -373,7 +373,7 @@ namespace FentaRen
             scbafrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)scbafrm;
+            this.windowsFormsHost1.Child = scbafrm;
         }
         /// <summary>
         /// Opens SCBA files with the connection and sCWD.
@@ -408,7 +408,7 @@ namespace FentaRen
             scbafrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)scbafrm;
+            this.windowsFormsHost1.Child = scbafrm;
         }
         /// <summary>
         /// Opens dues subscription editing from the Subscriptions add-on. It passes the logged-in
@@ -446,7 +446,7 @@ namespace FentaRen
             subscriptionsfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)subscriptionsfrm;
+            this.windowsFormsHost1.Child = subscriptionsfrm;
         }
         /// <summary>
         /// Opens subscription reports with the connection and sCWD.
@@ -481,7 +481,7 @@ namespace FentaRen
             subscriptionsfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)subscriptionsfrm;
+            this.windowsFormsHost1.Child = subscriptionsfrm;
         }
         /// <summary>
         /// Opens ladder inspections from the Ladders add-on. It passes only the expiration-tracking
@@ -517,7 +517,7 @@ namespace FentaRen
             laddersfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)laddersfrm;
+            this.windowsFormsHost1.Child = laddersfrm;
         }
         /// <summary>
         /// Opens ladder reports with the connection and sCWD.
@@ -552,7 +552,7 @@ namespace FentaRen
             laddersfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)laddersfrm;
+            this.windowsFormsHost1.Child = laddersfrm;
         }
         /// <summary>
         /// Opens ladder files with the connection and sCWD.
@@ -589,7 +589,7 @@ namespace FentaRen
             laddersfrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)laddersfrm;
+            this.windowsFormsHost1.Child = laddersfrm;
         }
         /// <summary>
         /// Opens PPE testing from the PPE add-on. It passes the expiration-tracking flag and the
@@ -627,7 +627,7 @@ namespace FentaRen
             ppefrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ppefrm;
+            this.windowsFormsHost1.Child = ppefrm;
         }
         /// <summary>
         /// Opens PPE reports with the connection and sCWD.
@@ -662,7 +662,7 @@ namespace FentaRen
             ppefrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ppefrm;
+            this.windowsFormsHost1.Child = ppefrm;
         }
         /// <summary>
         /// Opens PPE files with the connection and sCWD.
@@ -697,7 +697,7 @@ namespace FentaRen
             ppefrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ppefrm;
+            this.windowsFormsHost1.Child = ppefrm;
         }
         /// <summary>
         /// Opens user permission editing. Unlike the add-on screens, this form is compiled into
@@ -736,7 +736,7 @@ namespace FentaRen
             ppefrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ppefrm;
+            this.windowsFormsHost1.Child = ppefrm;
         }
         /// <summary>
         /// Opens permission group editing. It is hosted the same way as user permissions and
@@ -773,7 +773,7 @@ namespace FentaRen
             ppefrm.Dock = DockStyle.Fill;
             this.windowsFormsHost1.Height = EmptyGrid.ActualHeight - 10;
             this.windowsFormsHost1.Width = EmptyGrid.ActualWidth - 10;
-            this.windowsFormsHost1.Child = (System.Windows.Forms.Control)ppefrm;
+            this.windowsFormsHost1.Child = ppefrm;
         }
     }
 }
