@@ -1222,9 +1222,8 @@ namespace FentaRen.PlugIns.HoseTesting
                         cmd.CommandTimeout = 30;
                         cmd.CommandText = sSQL;
                         cmd.Connection = m_dbSQLconn;
-                        object o = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                         cmd.Dispose();
-                        o = null;
                     }
                 }
                 else if (bIsMySQL)
@@ -1236,9 +1235,8 @@ namespace FentaRen.PlugIns.HoseTesting
                             cmd.CommandTimeout = 600;
                             cmd.CommandText = sSQL;
                             cmd.Connection = m_MySQLconn;
-                            object o = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                             cmd.Dispose();
-                            o = null;
                         }
                     }
                     catch (System.Exception ex)
@@ -1268,9 +1266,8 @@ namespace FentaRen.PlugIns.HoseTesting
                                         cmd.CommandTimeout = 90;
                                         cmd.CommandText = sSQL;
                                         cmd.Connection = m_MySQLconn;
-                                        object o = cmd.ExecuteNonQuery();
+                                        cmd.ExecuteNonQuery();
                                         cmd.Dispose();
-                                        o = null;
                                     }
                                 }
                                 else
@@ -1292,9 +1289,8 @@ namespace FentaRen.PlugIns.HoseTesting
                         cmd.CommandTimeout = 30;
                         cmd.CommandText = sSQL;
                         cmd.Connection = m_dbconn;
-                        object o = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                         cmd.Dispose();
-                        o = null;
                     }
                 }
             }
