@@ -314,7 +314,7 @@ namespace FentaRen.PlugIns.Incentives
 
             double dInvoiceTotal = 0;
             //INCIDENT
-            if (myAppSettings.invoiceOptions.IncidentRateType == 1)
+            if (myAppSettings.invoiceOptions.IncidentRateType == EnumIncidentRateType.FlatRate)
             {
                 //FLAT RATE
                 table.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -327,7 +327,7 @@ namespace FentaRen.PlugIns.Incentives
                 iAdjust++;
                 iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(iAdjust - 1, -1, iLeft, iTop - iAdjustTop, cbDetail);
             }
-            else if (myAppSettings.invoiceOptions.IncidentRateType == 2)
+            else if (myAppSettings.invoiceOptions.IncidentRateType == EnumIncidentRateType.EachHour)
             {
                 //HOURLY RATE
                 double dIncidentHours = GetIncidentHoursForInvoice(myCall);
