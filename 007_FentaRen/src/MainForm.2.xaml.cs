@@ -313,10 +313,10 @@ namespace FentaRen
                 }
 
                 // These starting values mean "no data": DateTime.MinValue for dates and -1 for
-                // counts and times. They stay unchanged for every module that is not installed,
+                // counts and numbers. They stay unchanged for every module that is not installed,
                 // and SplashScreenFrm gets them along with the installed flags.
                 System.DateTime lastCallDate = System.DateTime.MinValue;
-                int lastCallTime = -1;
+                int lastIncidentNumber = -1;
                 string lastCallType = string.Empty;
                 int numCallsThisYear = -1;
 
@@ -328,7 +328,7 @@ namespace FentaRen
                 System.DateTime lastHoseTest = System.DateTime.MinValue;
                 System.DateTime lastHydrantCheck = System.DateTime.MinValue;
 
-                int totalInventoryItemsThisYear = -1;
+                int totalInventoryItems = -1;
                 
                 System.DateTime lastLadderCheck = System.DateTime.MinValue;
 
@@ -370,13 +370,13 @@ namespace FentaRen
                 }
                 if (bIncentivesInstalled){
                     // Last-call details and the yearly call count depend on the Incentives module.
-                    // Without it, lastCallDate stays MinValue, lastCallTime stays -1 and
+                    // Without it, lastCallDate stays MinValue, lastIncidentNumber stays -1 and
                     // lastCallType stays empty.
-                    myDB.GetLastCallInformation(ref lastCallDate, ref lastCallTime, ref lastCallType);
+                    myDB.GetLastCallInformation(ref lastCallDate, ref lastIncidentNumber, ref lastCallType);
                     numCallsThisYear = myDB.GetNumCallsThisYear();
                 }
                 if (bInventoryInstalled){
-                    totalInventoryItemsThisYear = myDB.GetTotalNumberOfInventoryItems();
+                    totalInventoryItems = myDB.GetTotalNumberOfInventoryItems();
                 }
                 if (bLaddersInstalled){
                     lastLadderCheck = myDB.GetLastDate("LadderInspections", "InspectionDate");
@@ -406,7 +406,7 @@ namespace FentaRen
                 // the wrong module. The installed flags follow the same order as the figures.
                 SplashScreenFrm mainSplash = new SplashScreenFrm(apparatusInformation,
                     lastCallDate,
-                    lastCallTime,
+                    lastIncidentNumber,
                     lastCallType,
                     numCallsThisYear,
                     lastTrainingDate,
@@ -417,7 +417,7 @@ namespace FentaRen
                     lastFireInspectionCheck,
                     lastHoseTest,
                     lastHydrantCheck,
-                    totalInventoryItemsThisYear,
+                    totalInventoryItems,
                     lastLadderCheck,
                     ppeLastCheck,
                     totalPreplanningItems,

@@ -180,7 +180,7 @@ namespace FentaRen
                     // can tell these apart.
                     DateTime dtLastRunDate = DateTime.MinValue;
                     int iLastRunNumber = -1;
-                    string sLastRunNumber = string.Empty;
+                    string sLastCallType = string.Empty;
                     int iNumRunsThisYear = -1;
                     int iNumActiveFF = -1;
                     DateTime dtLastTruckCheck = DateTime.MinValue;
@@ -232,7 +232,7 @@ namespace FentaRen
 
                     if (bIncentivesInstalled)
                     {
-                        myDB.GetLastCallInformation(ref dtLastRunDate, ref iLastRunNumber, ref sLastRunNumber);
+                        myDB.GetLastCallInformation(ref dtLastRunDate, ref iLastRunNumber, ref sLastCallType);
                         iNumRunsThisYear = myDB.GetNumCallsThisYear();
                     }
 
@@ -276,7 +276,7 @@ namespace FentaRen
                         dtLastTraining = myDB.GetLastDate("TrainingEvents", "TrainingEventDate");
                     }
 
-                    SplashScreenFrm SplashScreen = new SplashScreenFrm(ApparatusList, dtLastRunDate, iLastRunNumber, sLastRunNumber, iNumRunsThisYear, dtLastTraining, iNumActiveFF, dtLastTruckCheck, iNumExpiredItems, dtLastFEInspection, dtLastFireInspection, dtLastHoseInspection, dtLastHydrantInspection, iTotalNumInventoryItems, dtLastLadderInspection, dtLastPPEInspection, iTotalNumberOfLocations, dtLastSCBAInspection, dtLastDuesPaid, dtLastRopeInspection, bApparatusChecksInstalled, bExpirationDateTrackingInstalled, bFireExtinguishersInstalled, bFireInspectionsInstalled, bHoseTestingInstalled, bHydrantTestingInstalled, bIncentivesInstalled, bInventoryInstalled, bLaddersInstalled, bPPEInstalled, bPrePlanningInstalled, bRopesInstalled, bSCBAsInstalled, bSubscriptionsInstalled, bTrainingInstalled);
+                    SplashScreenFrm SplashScreen = new SplashScreenFrm(ApparatusList, dtLastRunDate, iLastRunNumber, sLastCallType, iNumRunsThisYear, dtLastTraining, iNumActiveFF, dtLastTruckCheck, iNumExpiredItems, dtLastFEInspection, dtLastFireInspection, dtLastHoseInspection, dtLastHydrantInspection, iTotalNumInventoryItems, dtLastLadderInspection, dtLastPPEInspection, iTotalNumberOfLocations, dtLastSCBAInspection, dtLastDuesPaid, dtLastRopeInspection, bApparatusChecksInstalled, bExpirationDateTrackingInstalled, bFireExtinguishersInstalled, bFireInspectionsInstalled, bHoseTestingInstalled, bHydrantTestingInstalled, bIncentivesInstalled, bInventoryInstalled, bLaddersInstalled, bPPEInstalled, bPrePlanningInstalled, bRopesInstalled, bSCBAsInstalled, bSubscriptionsInstalled, bTrainingInstalled);
                     // Dashboard clicks are routed to ClickedOnSomething so the main window can
                     // react to them.
                     SplashScreen.ClickedOnSomething += new SplashScreenFrm.ClickerHandler(ClickedOnSomething);
