@@ -1397,7 +1397,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
             iAdjustTop = iAdjustTop + iLineHeight;
         }
 
-        private void WriteColumnToWidth(iTextSharp.text.Document document, PdfContentByte cbDetail, string sLongString, float lX, int iHuh, int iWidth, bool bBreak, string sApparatus, string sDescription, string sDateChecked)
+        private void WriteColumnToWidth(iTextSharp.text.Document document, PdfContentByte cbDetail, string sLongString, float lX, int iRotation, int iWidth, bool bBreak, string sApparatus, string sDescription, string sDateChecked)
         {
             // Splitting on both '\n' and '\r' turns a "\r\n" pair into two entries, one of them
             // empty. An empty entry still advances 20 points.
@@ -1421,7 +1421,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                         {
                             cbDetail.BeginText();
                             cbDetail.SetFontAndSize(bf, 10); // 10 point Arial
-                            cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbString.ToString().Trim(), lX, iTop - iAdjustTop, iHuh);
+                            cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbString.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
                             cbDetail.EndText();
                             iAdjustTop = iAdjustTop + 12;
                             if (bBreak)
@@ -1436,7 +1436,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                     {
                         cbDetail.BeginText();
                         cbDetail.SetFontAndSize(bf, 10); // 10 point Arial
-                        cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbString.ToString().Trim(), lX, iTop - iAdjustTop, iHuh);
+                        cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbString.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
                         cbDetail.EndText();
                         iAdjustTop = iAdjustTop + 12;
 
@@ -1452,7 +1452,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                 {
                     cbDetail.BeginText();
                     cbDetail.SetFontAndSize(bf, 10); // 10 point Arial
-                    cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sline, lX, iTop - iAdjustTop, iHuh);
+                    cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sline, lX, iTop - iAdjustTop, iRotation);
                     cbDetail.EndText();
                     // Short lines advance 20 points and wrapped lines advance 12, so paragraphs
                     // sit further apart than wrapped lines within one paragraph.

@@ -1700,7 +1700,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
 			iAdjustTop += iLineHeight+2;
 		}
 
-		private void WriteColumnToWidth(Document document, PdfContentByte cbDetail, string sLongString, float lX, int iHuh, int iWidth, bool bBreak, string sApparatus)
+		private void WriteColumnToWidth(Document document, PdfContentByte cbDetail, string sLongString, float lX, int iRotation, int iWidth, bool bBreak, string sApparatus)
 		{
             // A paragraph within iWidth characters is drawn on one line and followed by a 20-point
             // gap; longer ones are wrapped by words at 12 points per line.
@@ -1724,7 +1724,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                         {
                             cbDetail.BeginText();
                             cbDetail.SetFontAndSize(bf, 10);
-                            cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbParty.ToString().Trim(), lX, iTop - iAdjustTop, iHuh);
+                            cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbParty.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
                             cbDetail.EndText();
 
                             iAdjustTop += 12;
@@ -1743,7 +1743,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                     {
                         cbDetail.BeginText();
                         cbDetail.SetFontAndSize(bf, 10);
-                        cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbParty.ToString().Trim(), lX, iTop - iAdjustTop, iHuh);
+                        cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbParty.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
                         cbDetail.EndText();
 
                         iAdjustTop += 12;
@@ -1759,7 +1759,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                 {
                     cbDetail.BeginText();
                     cbDetail.SetFontAndSize(bf, 10);
-                    cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sParagraph, lX, iTop - iAdjustTop, iHuh);
+                    cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sParagraph, lX, iTop - iAdjustTop, iRotation);
                     cbDetail.EndText();
 
                     iAdjustTop += 20;
