@@ -1707,7 +1707,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
             string[] sParagraphs = sLongString.Split(new char[] { '\n', '\r' });
             int iProcessedLineLen = 0;
 
-            StringBuilder sbParty = new StringBuilder();
+            StringBuilder sbLine = new StringBuilder();
             foreach (string sParagraph in sParagraphs)
             {
                 if (sParagraph.Length > iWidth)
@@ -1717,14 +1717,14 @@ namespace FentaRen.PlugIns.ApparatusChecks
                     foreach (string sWord in sWords)
                     {
                         iProcessedLineLen = iProcessedLineLen + sWord.Length + 1;
-                        sbParty.AppendFormat("{0} ", sWord);
+                        sbLine.AppendFormat("{0} ", sWord);
                         // Counts characters, not measured width, and breaks after the word that
                         // reaches the limit, so a wrapped line can run a word past iWidth.
                         if (iProcessedLineLen >= iWidth)
                         {
                             cbDetail.BeginText();
                             cbDetail.SetFontAndSize(bf, 10);
-                            cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbParty.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
+                            cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbLine.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
                             cbDetail.EndText();
 
                             iAdjustTop += 12;
@@ -1735,15 +1735,15 @@ namespace FentaRen.PlugIns.ApparatusChecks
                             }
 
                             iProcessedLineLen = 0;
-                            sbParty.Length = 0;
+                            sbLine.Length = 0;
                         }
                     }
                     // Flushes the words left after the last full line.
-                    if (sbParty.Length > 0)
+                    if (sbLine.Length > 0)
                     {
                         cbDetail.BeginText();
                         cbDetail.SetFontAndSize(bf, 10);
-                        cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbParty.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
+                        cbDetail.ShowTextAligned(PdfContentByte.ALIGN_LEFT, sbLine.ToString().Trim(), lX, iTop - iAdjustTop, iRotation);
                         cbDetail.EndText();
 
                         iAdjustTop += 12;
@@ -1752,7 +1752,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                         {
                             CheckForPageBreak(document, cbDetail, sApparatus, "");
                         }
-                        sbParty.Length = 0;
+                        sbLine.Length = 0;
                     }
                 }
                 else
