@@ -450,7 +450,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
 
             document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4.Rotate());
 
-            PdfWriter oWriterElp = PdfWriter.GetInstance(document, new FileStream(myPdfFileName, FileMode.Create));
+            PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(myPdfFileName, FileMode.Create));
 
             document.AddTitle(sReportTitle);
             document.AddAuthor("Example Software");
@@ -466,7 +466,7 @@ namespace FentaRen.PlugIns.ApparatusChecks
                 iCenter = (iRight - iLeft) / 2.0f;
                 Col1of5 = 100;
 
-                PdfContentByte cbDetail = oWriterElp.DirectContent;
+                PdfContentByte cbDetail = writer.DirectContent;
 
                 //Set the font for the content to be written.
                 bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
