@@ -113,36 +113,36 @@ namespace FentaRen
                     table1.SetWidths(widths1);
                     iTextSharp.text.Font fontf = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.pdf.BaseFont.HELVETICA, 8, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
                     iTextSharp.text.Font fontn = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.pdf.BaseFont.HELVETICA, 8);
-                    Int32 i1 = 0;
-                    // The trailing true/false on each row alternates the shading, and i1 is passed
+                    Int32 iRow = 0;
+                    // The trailing true/false on each row alternates the shading, and iRow is passed
                     // by reference so the helper can track the row count across page breaks.
-                    WritePeronnelRow(this.myAppSettings.Australia ? "DFES #:" : "Department ID:", this.tbDeptID.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
-                    WritePeronnelRow("Radio ID:", this.tbRadioID.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
-                    WritePeronnelRow("Station:", this.cbStationAssignment.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
-                    WritePeronnelRow("Address:", this.tbAddress.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
-                    WritePeronnelRow("Address2:", this.tbAddress2.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
-                    WritePeronnelRow("City:", this.tbCity.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
+                    WritePeronnelRow(this.myAppSettings.Australia ? "DFES #:" : "Department ID:", this.tbDeptID.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
+                    WritePeronnelRow("Radio ID:", this.tbRadioID.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
+                    WritePeronnelRow("Station:", this.cbStationAssignment.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
+                    WritePeronnelRow("Address:", this.tbAddress.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
+                    WritePeronnelRow("Address2:", this.tbAddress2.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
+                    WritePeronnelRow("City:", this.tbCity.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
                     // The state or province row is omitted entirely for New Zealand, which shifts
                     // the shading pattern of the rows after it.
                     if (!this.myAppSettings.NewZealand)
                     {
-                        WritePeronnelRow(this.myAppSettings.Canadian ? "Province:" : "State:", this.cbState.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
+                        WritePeronnelRow(this.myAppSettings.Canadian ? "Province:" : "State:", this.cbState.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
                     }
-                    WritePeronnelRow(sZip, this.tbZip.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
-                    WritePeronnelRow("Rank:", this.cbRank.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
-                    WritePeronnelRow("Email:", this.tbEmail.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
-                    WritePeronnelRow("Secondary Email:", this.tbSecondaryEmail.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
-                    WritePeronnelRow("Home Phone:", this.tbPhone1.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
-                    WritePeronnelRow("Mobile Phone:", this.tbPhone2.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
-                    WritePeronnelRow("Carrier:", this.cbCarrier.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
+                    WritePeronnelRow(sZip, this.tbZip.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
+                    WritePeronnelRow("Rank:", this.cbRank.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
+                    WritePeronnelRow("Email:", this.tbEmail.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
+                    WritePeronnelRow("Secondary Email:", this.tbSecondaryEmail.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
+                    WritePeronnelRow("Home Phone:", this.tbPhone1.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
+                    WritePeronnelRow("Mobile Phone:", this.tbPhone2.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
+                    WritePeronnelRow("Carrier:", this.cbCarrier.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
                     WritePeronnelRow((myAppSettings.Australia ? "FFRS PIN" :
                         (myAppSettings.NewZealand ? "NZQA:" :
                         (this.myAppSettings.Canadian ? "SIN:" : "SSN:"))),
-                        (m_bCanViewSensitiveInfo ? this.tbSSN.Text : ""), table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
-                    WritePeronnelRow("Marital Status:", this.cbMaritalStatus.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
+                        (m_bCanViewSensitiveInfo ? this.tbSSN.Text : ""), table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
+                    WritePeronnelRow("Marital Status:", this.cbMaritalStatus.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
                     // When nothing is selected in the tag colour list, an empty value is printed
                     // instead of any leftover text.
-                    WritePeronnelRow("FF Tag Color:", this.cbFFTag.SelectedIndex == -1 ? "" : this.cbFFTag.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
+                    WritePeronnelRow("FF Tag Color:", this.cbFFTag.SelectedIndex == -1 ? "" : this.cbFFTag.Text, table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
                     string sDOBDate = string.Empty;
                     // A date picker with very short text is treated as having no date, so the age
                     // text is computed only when a real date is shown.
@@ -150,7 +150,7 @@ namespace FentaRen
                     {
                         sDOBDate = GetTotalService(dtDOB.Value, DateTime.MinValue, -1, false);
                     }
-                    WritePeronnelRow("Date of Birth:", this.dtDOB.Text.Length > 3 ? this.dtDOB.Value.ToShortDateString() + "  " + sDOBDate : "", table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
+                    WritePeronnelRow("Date of Birth:", this.dtDOB.Text.Length > 3 ? this.dtDOB.Value.ToShortDateString() + "  " + sDOBDate : "", table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
                     string sISTotalService = string.Empty;
                     if (this.dtInService.Text.Length > 3)
                     {
@@ -159,10 +159,10 @@ namespace FentaRen
                         // length test of more than 4 rather than 3.
                         sISTotalService = GetTotalService(dtInService.Value, this.dtpInactiveDate.Text.Length > 4 ? this.dtpInactiveDate.Value : DateTime.MinValue, Convert.ToInt32(this.lblID2.Text), true);
                     }
-                    WritePeronnelRow("In Service:", this.dtInService.Text.Length > 3 ? this.dtInService.Value.ToShortDateString() + "  " + sISTotalService : "", table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref i1);
+                    WritePeronnelRow("In Service:", this.dtInService.Text.Length > 3 ? this.dtInService.Value.ToShortDateString() + "  " + sISTotalService : "", table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", true, ref iRow);
                     if (this.dtpInactiveDate.Text.Length > 4)
                     {
-                        WritePeronnelRow("Inactive:", this.dtpInactiveDate.Value.ToShortDateString(), table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref i1);
+                        WritePeronnelRow("Inactive:", this.dtpInactiveDate.Value.ToShortDateString(), table1, doc, cb, fontf, fontn, sDisplayName, sAddr, sCSZ, "General Cont.", false, ref iRow);
                     }
 
                     // Leaves a 20 point gap between sections; list sections use 20 and the short
@@ -172,11 +172,11 @@ namespace FentaRen
                     //  Certifications
                     WriteRoundRectangle(doc, cb, "Certifications");
 
-                    List<Certification> list1 = new List<Certification>();
+                    List<Certification> listCertifications = new List<Certification>();
                     // The certifications are filled into the list by reference for this record id;
                     // an empty list prints a single placeholder line instead of a table.
-                    this.myDB.GetUserCertifications(ref list1, Convert.ToInt32(this.lblID2.Text));
-                    if (list1.Count > 0)
+                    this.myDB.GetUserCertifications(ref listCertifications, Convert.ToInt32(this.lblID2.Text));
+                    if (listCertifications.Count > 0)
                     {
                         iTextSharp.text.pdf.PdfPTable table2 = null;
                         table2 = new iTextSharp.text.pdf.PdfPTable(4);
@@ -200,8 +200,8 @@ namespace FentaRen
                         // output, which is why the header cells are added again by hand after each
                         // page break below.
                         table2.HeaderRows = 1;
-                        i1 = 1;
-                        foreach (Certification cert in list1)
+                        iRow = 1;
+                        foreach (Certification cert in listCertifications)
                         {
                             // CheckForPageBreak returns true when it started a new page; the
                             // column headings are then repeated at the top of that page.
@@ -212,28 +212,28 @@ namespace FentaRen
                                 table2.AddCell(new iTextSharp.text.Phrase("Number", fontf));
                                 table2.AddCell(new iTextSharp.text.Phrase("Issued Date", fontf));
                                 table2.AddCell(new iTextSharp.text.Phrase("Expiration Date", fontf));
-                                i1++;
-                                // Writes only the header row just added after the page break; i1
-                                // counts rows already in the table, so i1 - 1 is the index of the
+                                iRow++;
+                                // Writes only the header row just added after the page break; iRow
+                                // counts rows already in the table, so iRow - 1 is the index of the
                                 // newest row and -1 means through the end.
-                                iAdjustTop = (int)iTop - (int)table2.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                                iAdjustTop = (int)iTop - (int)table2.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
                             }
                             // Odd row indexes are shaded: the default cell fill is switched to
                             // light grey only for the cells of this row and restored to white
                             // right after, so the setting never carries into the next row.
-                            if (i1 % 2 == 1)
+                            if (iRow % 2 == 1)
                                 table2.DefaultCell.GrayFill = .9f;
                             table2.AddCell(new iTextSharp.text.Phrase(cert.Description, fontn));
                             table2.AddCell(new iTextSharp.text.Phrase(cert.CertNumber, fontn));
                             table2.AddCell(new iTextSharp.text.Phrase(cert.CertDate, fontn));
                             table2.AddCell(new iTextSharp.text.Phrase(cert.CertExpire, fontn));
-                            if (i1 % 2 == 1)
+                            if (iRow % 2 == 1)
                                 table2.DefaultCell.GrayFill = 1f;
-                            i1++;
+                            iRow++;
                             // Only the row just added is written; earlier rows stay in the table
                             // but are never drawn twice because the start index moves forward with
-                            // i1.
-                            iAdjustTop = (int)iTop - (int)table2.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                            // iRow.
+                            iAdjustTop = (int)iTop - (int)table2.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
                         }
                         iAdjustTop += 20;
                     }
@@ -248,11 +248,11 @@ namespace FentaRen
                     {
                         WriteRoundRectangle(doc, cb, "Immunizations");
                     }
-                    List<Immunization> list2 = new List<Immunization>();
-                    this.myDB.GetImmunizations(ref list2, Convert.ToInt32(this.lblID2.Text));
-                    if (list2.Count > 0)
+                    List<Immunization> listImmunizations = new List<Immunization>();
+                    this.myDB.GetImmunizations(ref listImmunizations, Convert.ToInt32(this.lblID2.Text));
+                    if (listImmunizations.Count > 0)
                     {
-                        foreach (Immunization item in list2)
+                        foreach (Immunization item in listImmunizations)
                         {
                             // Each immunization is checked before it is written, so a long list
                             // continues on a new page titled as a continuation.
@@ -285,7 +285,7 @@ namespace FentaRen
                     table3.SetWidths(widths7);
                     iTextSharp.text.Font fontEMF = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.pdf.BaseFont.HELVETICA, 8, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
                     iTextSharp.text.Font fontEMN = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.pdf.BaseFont.HELVETICA, 8);
-                    i1 = 0;
+                    iRow = 0;
 
                     table3.AddCell(new iTextSharp.text.Phrase("Name:", fontEMF));
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergName1.Text, fontEMN));
@@ -293,8 +293,8 @@ namespace FentaRen
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergName2.Text, fontEMN));
                     table3.AddCell(new iTextSharp.text.Phrase("Name:", fontEMF));
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergName3.Text, fontEMN));
-                    i1++;
-                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                    iRow++;
+                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
 
                     // Checks before each grid row so a row never starts below the bottom margin; a
                     // row already started is drawn whole.
@@ -305,8 +305,8 @@ namespace FentaRen
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergRelationship2.Text, fontEMN));
                     table3.AddCell(new iTextSharp.text.Phrase("Relationship:", fontEMF));
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergRelationship3.Text, fontEMN));
-                    i1++;
-                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                    iRow++;
+                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
 
                     CheckForPageBreak(doc, cb, sDisplayName, sAddr, sCSZ, Convert.ToInt32(this.lblID2.Text), "Emergency Contacts Cont.");
                     table3.AddCell(new iTextSharp.text.Phrase("Home Phone:", fontEMF));
@@ -315,8 +315,8 @@ namespace FentaRen
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergHomePhone2.Text, fontEMN));
                     table3.AddCell(new iTextSharp.text.Phrase("Home Phone:", fontEMF));
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergHomePhone3.Text, fontEMN));
-                    i1++;
-                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                    iRow++;
+                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
 
                     CheckForPageBreak(doc, cb, sDisplayName, sAddr, sCSZ, Convert.ToInt32(this.lblID2.Text), "Emergency Contacts Cont.");
                     table3.AddCell(new iTextSharp.text.Phrase("Mobile Phone:", fontEMF));
@@ -325,8 +325,8 @@ namespace FentaRen
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergMobilePhone2.Text, fontEMN));
                     table3.AddCell(new iTextSharp.text.Phrase("Mobile Phone:", fontEMF));
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergMobilePhone3.Text, fontEMN));
-                    i1++;
-                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                    iRow++;
+                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
 
                     CheckForPageBreak(doc, cb, sDisplayName, sAddr, sCSZ, Convert.ToInt32(this.lblID2.Text), "Emergency Contacts Cont.");
                     table3.AddCell(new iTextSharp.text.Phrase("Work Phone:", fontEMF));
@@ -335,8 +335,8 @@ namespace FentaRen
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergWorkPhone2.Text, fontEMN));
                     table3.AddCell(new iTextSharp.text.Phrase("Work Phone:", fontEMF));
                     table3.AddCell(new iTextSharp.text.Phrase(this.tbEmergWorkPhone3.Text, fontEMN));
-                    i1++;
-                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                    iRow++;
+                    iAdjustTop = (int)iTop - (int)table3.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
 
                     iAdjustTop += 20;
 
@@ -548,7 +548,7 @@ namespace FentaRen
                         table6.AddCell(new iTextSharp.text.Phrase("Issued Date", fontf));
                         iAdjustTop = (int)iTop - (int)table6.WriteSelectedRows(0, 1, iLeft, iTop - iAdjustTop, cb);
                         table6.HeaderRows = 1;
-                        i1 = 1;
+                        iRow = 1;
                         foreach (DataGridViewRow dgvr in dgvPersonalInventory.Rows)
                         {
                             if (CheckForPageBreak(doc, cb, sDisplayName, sAddr, sCSZ, Convert.ToInt32(this.lblID2.Text), "Personal Inventory Cont."))
@@ -563,10 +563,10 @@ namespace FentaRen
                                 table6.AddCell(new iTextSharp.text.Phrase("Cost", fontf));
                                 table6.AddCell(new iTextSharp.text.Phrase("Purchase Date", fontf));
                                 table6.AddCell(new iTextSharp.text.Phrase("Issued Date", fontf));
-                                i1++;
-                                iAdjustTop = (int)iTop - (int)table6.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                                iRow++;
+                                iAdjustTop = (int)iTop - (int)table6.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
                             }
-                            if (i1 % 2 == 1)
+                            if (iRow % 2 == 1)
                                 table6.DefaultCell.GrayFill = .9f;
                             // Each named column must exist in the grid and each cell must hold a
                             // value; a null value makes ToString throw and stops the whole report.
@@ -579,10 +579,10 @@ namespace FentaRen
                             table6.AddCell(new iTextSharp.text.Phrase(dgvr.Cells["Cost"].Value.ToString(), fontn));
                             table6.AddCell(new iTextSharp.text.Phrase(dgvr.Cells["PurchaseDate"].Value.ToString(), fontn));
                             table6.AddCell(new iTextSharp.text.Phrase(dgvr.Cells["PIIssuedDate"].Value.ToString(), fontn));
-                            if (i1 % 2 == 1)
+                            if (iRow % 2 == 1)
                                 table6.DefaultCell.GrayFill = 1f;
-                            i1++;
-                            iAdjustTop = (int)iTop - (int)table6.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                            iRow++;
+                            iAdjustTop = (int)iTop - (int)table6.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
                         }
                         iAdjustTop += 20;
                     }
@@ -617,7 +617,7 @@ namespace FentaRen
                         table7.AddCell(new iTextSharp.text.Phrase("Answer", fontf));
                         iAdjustTop = (int)iTop - (int)table7.WriteSelectedRows(0, 1, iLeft, iTop - iAdjustTop, cb);
                         table7.HeaderRows = 1;
-                        i1 = 1;
+                        iRow = 1;
                         foreach (CustomQuestion item in listCustomQuestions)
                         {
                             if (CheckForPageBreak(doc, cb, sDisplayName, sAddr, sCSZ, Convert.ToInt32(this.lblID2.Text), "Custom Questions Cont."))
@@ -625,18 +625,18 @@ namespace FentaRen
                                 // re-write the headers
                                 table7.AddCell(new iTextSharp.text.Phrase("Question", fontf));
                                 table7.AddCell(new iTextSharp.text.Phrase("Answer", fontf));
-                                i1++;
-                                iAdjustTop = (int)iTop - (int)table7.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                                iRow++;
+                                iAdjustTop = (int)iTop - (int)table7.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
                             }
-                            if (i1 % 2 == 1)
+                            if (iRow % 2 == 1)
                                 table7.DefaultCell.GrayFill = .9f;
                             table7.AddCell(new iTextSharp.text.Phrase(item.Question, fontn));
                             // Each answer is looked up separately by question id and record id.
                             table7.AddCell(new iTextSharp.text.Phrase(GetCustomQuestionAnswer(item.ID, Convert.ToInt32(this.lblID2.Text)), fontn));
-                            if (i1 % 2 == 1)
+                            if (iRow % 2 == 1)
                                 table7.DefaultCell.GrayFill = 1f;
-                            i1++;
-                            iAdjustTop = (int)iTop - (int)table7.WriteSelectedRows(i1 - 1, -1, iLeft, iTop - iAdjustTop, cb);
+                            iRow++;
+                            iAdjustTop = (int)iTop - (int)table7.WriteSelectedRows(iRow - 1, -1, iLeft, iTop - iAdjustTop, cb);
                         }
 
                         iAdjustTop += 20;
