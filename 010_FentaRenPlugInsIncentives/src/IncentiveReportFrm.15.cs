@@ -491,8 +491,8 @@ namespace FentaRen.PlugIns.Incentives
             // site with no matching type entry is read as an empty type.
             for (int iCount = 0; iCount < strInjuryBodySites.GetLength(0); iCount++)
             {
-                string strItem1 = NFIRSEnterFrm.GetItem("cbEMSBodySite1", "ComboBox", strInjuryBodySites[iCount]);
-                string strItem2 = NFIRSEnterFrm.GetItem("cbEMSInjuryType1", "ComboBox", iCount < strInjuryTypes.Length ? strInjuryTypes[iCount] : "");
+                string strBodySite = NFIRSEnterFrm.GetItem("cbEMSBodySite1", "ComboBox", strInjuryBodySites[iCount]);
+                string strInjuryType = NFIRSEnterFrm.GetItem("cbEMSInjuryType1", "ComboBox", iCount < strInjuryTypes.Length ? strInjuryTypes[iCount] : "");
                 if (bfirst)
                 {
                     table.AddCell(new iTextSharp.text.Phrase("H1/H2", fontBold10));
@@ -506,10 +506,10 @@ namespace FentaRen.PlugIns.Incentives
                     table.DefaultCell.Border =
                         iTextSharp.text.Rectangle.LEFT_BORDER + iTextSharp.text.Rectangle.TOP_BORDER + iTextSharp.text.Rectangle.RIGHT_BORDER + iTextSharp.text.Rectangle.BOTTOM_BORDER;
                 }
-                table.AddCell(new iTextSharp.text.Phrase(strItem1, font8));
+                table.AddCell(new iTextSharp.text.Phrase(strBodySite, font8));
                 // Both values go into one row, so a single row counter still advances by one per
                 // value row and one per caption row.
-                table.AddCell(new iTextSharp.text.Phrase(strItem2, font8));
+                table.AddCell(new iTextSharp.text.Phrase(strInjuryType, font8));
                 iPhraseCount++;
                 //Write the table and save the y position
                 iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(iPhraseCount - 1, -1, iLeft, ((iTop - iAdjustTop)), cbDetail);
