@@ -1748,10 +1748,10 @@ namespace FentaRen.PlugIns.Incentives
                             table.AddCell(cellInnerTable);
                             // put headings here
                             iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(0, 1, iLeft, iTop - iAdjustTop, cb);
-                            // i drives the banding and the write index; a is the call number
-                            // printed in the "#" column.
+                            // i drives the banding and the write index; iCallNumber is the
+                            // call number printed in the "#" column.
                             int i = 1;
-                            int a = 1;
+                            int iCallNumber = 1;
                             foreach (CallRecord call in listCalls)
                             {
                                 // After a page break the heading is added again as the next row
@@ -1795,7 +1795,7 @@ namespace FentaRen.PlugIns.Incentives
                                 }
                                 if (i % 2 == 1)
                                     table.DefaultCell.GrayFill = 0.90f;
-                                table.AddCell(new Phrase(a.ToString(), f6Normal));
+                                table.AddCell(new Phrase(iCallNumber.ToString(), f6Normal));
                                 table.AddCell(new Phrase(call.m_dtAlarmDate.ToShortDateString(), f6Normal));
                                 // The alarm time is an int such as 930, padded to four digits:
                                 // "0930".
@@ -1819,7 +1819,7 @@ namespace FentaRen.PlugIns.Incentives
                                 if (i % 2 == 1)
                                     table.DefaultCell.GrayFill = 1.0f;
                                 i += 1;
-                                a += 1;
+                                iCallNumber += 1;
                                 iAdjustTop = (int)iTop - (int)table.WriteSelectedRows(i - 1, -1, iLeft, iTop - iAdjustTop, cb);
                             }
                         }
