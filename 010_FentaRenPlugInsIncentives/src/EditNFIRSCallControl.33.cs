@@ -160,15 +160,15 @@ namespace FentaRen.PlugIns.Incentives
 	    if (mtbAlarmHour.Text.Length == 2 && mtbAlarmMinute.Text.Length == 2 &&
 		    mtbInServiceHour.Text.Length == 2 && mtbInServiceMinute.Text.Length == 2)
 	    {
-            string m = mtbAlarmHour.Text + mtbAlarmMinute.Text;
-            string n = mtbInServiceHour.Text + mtbInServiceMinute.Text;
+            string sAlarmTime = mtbAlarmHour.Text + mtbAlarmMinute.Text;
+            string sInServiceTime = mtbInServiceHour.Text + mtbInServiceMinute.Text;
 
 		    // Each timestamp takes its date from the picker and its hour and minute from the
 		    // masked boxes. Changing either source must call this method again.
 		    var dateA = new DateTime(dtpAlarm.Value.Year, dtpAlarm.Value.Month, dtpAlarm.Value.Day,
-	            Convert.ToInt32(m.Substring(0, 2)), Convert.ToInt32(m.Substring(2, 2)), 0);
+	            Convert.ToInt32(sAlarmTime.Substring(0, 2)), Convert.ToInt32(sAlarmTime.Substring(2, 2)), 0);
 		    var dateB = new DateTime(dtpInService.Value.Year, dtpInService.Value.Month, dtpInService.Value.Day,
-                Convert.ToInt32(n.Substring(0, 2)), Convert.ToInt32(n.Substring(2, 2)), 0);
+                Convert.ToInt32(sInServiceTime.Substring(0, 2)), Convert.ToInt32(sInServiceTime.Substring(2, 2)), 0);
 		    // Alarm 23:30 on one day and in service 01:15 the next day gives 1 h 45 min, shown as
 		    // "1.75". Days are folded in as 24 hours each, so multi-day incidents keep counting.
 		    var dateDifference = dateB - dateA;
