@@ -2606,9 +2606,9 @@ namespace FentaRen.PlugIns.Incentives
                                         }
                                         else if (iSeconds > 86400)
                                         {
-                                            StringBuilder negative2 = new StringBuilder();
-                                            negative2.AppendFormat("Call #{0}, a {1} on {2}, has a response time greater than one day, check the times", call.m_iIncidentNumber, call.m_sCallType, call.m_dtAlarmDate.ToShortDateString());
-                                            MessageBox.Show(negative2.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            StringBuilder overOneDay = new StringBuilder();
+                                            overOneDay.AppendFormat("Call #{0}, a {1} on {2}, has a response time greater than one day, check the times", call.m_iIncidentNumber, call.m_sCallType, call.m_dtAlarmDate.ToShortDateString());
+                                            MessageBox.Show(overOneDay.ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         }
                                         else
                                         {
