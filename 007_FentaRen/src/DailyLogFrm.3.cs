@@ -648,9 +648,9 @@ namespace FentaRen
                 File.Move(sTempFile, sbFileName.ToString());
                 // The path is quoted so the viewer receives it as one argument even though it
                 // contains underscores and may contain spaces from the working folder.
-                ProcessStartInfo invest = new ProcessStartInfo(sAdobeExe, "\"" + sbFileName.ToString() + "\"");
-                Process invest2 = new Process() { StartInfo = invest };
-                invest2.Start();
+                ProcessStartInfo startInfo = new ProcessStartInfo(sAdobeExe, "\"" + sbFileName.ToString() + "\"");
+                Process viewer = new Process() { StartInfo = startInfo };
+                viewer.Start();
             }
             catch (DocumentException de)
             {
