@@ -633,10 +633,10 @@ namespace FentaRen
                 else
                 {
                     // other files just open with users default application
-                    ProcessStartInfo process1 = new ProcessStartInfo(sFile);
-                    Process sp1 = new Process();
-                    sp1.StartInfo = process1;
-                    sp1.Start();
+                    ProcessStartInfo startInfo = new ProcessStartInfo(sFile);
+                    Process process = new Process();
+                    process.StartInfo = startInfo;
+                    process.Start();
                 }
             }
             else
