@@ -273,224 +273,187 @@ namespace FentaRen
         /// </summary>
         private void pbPersonnel_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Personnel);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Personnel));
         }
 
         private void lblPersonnel_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Personnel);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Personnel));
         }
 
         private void pbApparatusChecks_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.ApparatusChecks);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.ApparatusChecks));
         }
 
         private void lblAppChecks1_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.ApparatusChecks);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.ApparatusChecks));
         }
 
         private void lblAppChecks2_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.ApparatusChecks);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.ApparatusChecks));
         }
 
         private void pbIncidentReporting_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.IncidentReporting);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.IncidentReporting));
         }
 
         private void lblIncidentReporting1_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.IncidentReporting);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.IncidentReporting));
         }
 
         private void lblIncidentReporting2_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.IncidentReporting);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.IncidentReporting));
         }
 
         private void pbInventory_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Inventory);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Inventory));
         }
 
         private void lblInventory_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Inventory);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Inventory));
         }
 
         private void pbHoses_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Hoses);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Hoses));
         }
 
         private void lblHoses_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Hoses);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Hoses));
         }
 
         private void pbExpirationDateTracking_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.ExpirationDates);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.ExpirationDates));
         }
 
         private void lblExpDates1_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.ExpirationDates);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.ExpirationDates));
         }
 
         private void lblExpDates2_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.ExpirationDates);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.ExpirationDates));
         }
 
         private void pbPrePlanning_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.PrePlanning);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.PrePlanning));
         }
 
         private void lblPrePlanning_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.PrePlanning);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.PrePlanning));
         }
 
         private void pbFireInspections_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.FireInspections);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.FireInspections));
         }
 
         private void lblFireInspections2_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.FireInspections);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.FireInspections));
         }
 
         private void lblFireInspections_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.FireInspections);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.FireInspections));
         }
 
         private void pbSubcriptions_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Subscriptions);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Subscriptions));
         }
 
         private void lblSubsciptions_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Subscriptions);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Subscriptions));
         }
 
         private void pbHydrants_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Hydrants);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Hydrants));
         }
 
         private void lblHydrants_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Hydrants);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Hydrants));
         }
 
         private void pbSCBAs_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.SCBAs);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.SCBAs));
         }
 
         private void lblSCBAs_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.SCBAs);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.SCBAs));
         }
 
         private void pbLadders_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Ladders);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Ladders));
         }
 
         private void lblLadders_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Ladders);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Ladders));
         }
 
         private void pbTraining_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Training);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Training));
         }
 
         private void lblTraining_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Training);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Training));
         }
 
         private void pbPPE_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.PPE);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.PPE));
         }
 
         private void lblPPE_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.PPE);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.PPE));
         }
 
         private void lblExtinguishers_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.FireExtinguishers);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.FireExtinguishers));
         }
 
         private void pbExtinguishers_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.FireExtinguishers);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.FireExtinguishers));
         }
 
         private void lblExtinguishers2_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.FireExtinguishers);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.FireExtinguishers));
         }
 
         private void lblRopes_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Ropes);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Ropes));
         }
 
         private void pbRopes_Click(object sender, EventArgs e)
         {
-            ClickedArgs args = new ClickedArgs((int)Module.Ropes);
-            ClickedOnSomething(this, args);
+            ClickedOnSomething(this, new ClickedArgs((int)Module.Ropes));
         }
 
         /// <summary>
