@@ -1,5 +1,5 @@
 -- FentaRen.exe: the main program's tables (login, permissions, daily message, database
--- version). The main SQL (SQL.cs, SQL.3.cs) reads and writes these.
+-- version). The main SQL (SQL.cs, SQL.Connection.cs) reads and writes these.
 -- A firefighter's permissions (FirefighterID) or a permission group's (FirefighterID -1,
 -- GroupName): one column per flag of the Permissions class, named without its "b".
 CREATE TABLE IF NOT EXISTS Permissions (
