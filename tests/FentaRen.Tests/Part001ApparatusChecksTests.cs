@@ -71,17 +71,20 @@ namespace FentaRen.Tests
 
         /// <summary>
         /// Clicks the button; the modal dialog it opens (a message box or a form of the plug-in)
-        /// is handed to answer, which fills it and clicks one of its buttons.
+        /// is handed to answer, which fills it and clicks one of its buttons. The answer is given
+        /// again at each tick while that dialog stays open, so a click that Mono loses while it is
+        /// still showing the dialog does not leave the test waiting; no later dialog is answered.
         /// </summary>
         private static void ClickAnswering(Action click, Action<Form> answer)
         {
+            Form answered = null;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (dialog != null)
+                if (dialog != null && (answered == null || dialog == answered))
                 {
-                    timer.Stop();
+                    answered = dialog;
                     answer(dialog);
                 }
             };
