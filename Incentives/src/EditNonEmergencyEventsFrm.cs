@@ -1232,10 +1232,14 @@ namespace FentaRen.PlugIns.Incentives
             }
             if (bIsPersonnel)
             {
-                foreach (TreeNode tn in e.Node.Nodes)
-                {
-                    tn.Checked = true;
-                }
+                // A group unchecked from code, below when a person is unchecked, keeps its other
+                // people checked. A person already in the group's state keeps the hours given.
+                if (e.Action != TreeViewAction.Unknown)
+                    foreach (TreeNode tn in e.Node.Nodes)
+                    {
+                        if (tn.Checked != e.Node.Checked)
+                            tn.Checked = e.Node.Checked;
+                    }
             }
             else
             {
@@ -1969,7 +1973,7 @@ namespace FentaRen.PlugIns.Incentives
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             m_PersonnelNode = tvPersonnel.SelectedNode;
-            if (m_PersonnelNode != null)
+            if (m_PersonnelNode != null && m_PersonnelNode.Tag != null)
             {
                 NonEmergHoursInfo info = (NonEmergHoursInfo)m_PersonnelNode.Tag;
                 info.Hours = Convert.ToDouble(nudHours.Value);
