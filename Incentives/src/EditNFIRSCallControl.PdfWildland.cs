@@ -301,7 +301,7 @@ namespace FentaRen.PlugIns.Incentives
             table.AddCell(new Phrase("", font8));
             table.DefaultCell.Border = Rectangle.BOX;
             table.AddCell(new Phrase(GetStringRowValue(myRow, "FederalAcresBurnedPerCent") + "%    Federal Agency Code: " + GetStringRowValue(myRow, "FederalAgencyCode"), font8));
-            table.AddCell(new Phrase(GetStringRowValue(myRow, "OtherAcresBurnedPerCent") + "%", font8));
+            table.AddCell(new Phrase(GetStringRowValue(myRow, "ForeignAcresBurnedPerCent") + "%", font8));
 
             table.DefaultCell.Border = Rectangle.LEFT_BORDER | Rectangle.RIGHT_BORDER;
             table.AddCell(new Phrase("", font6));
@@ -315,7 +315,7 @@ namespace FentaRen.PlugIns.Incentives
             table.AddCell(new Phrase("", font8));
             table.DefaultCell.Border = Rectangle.BOX;
             table.AddCell(new Phrase(GetStringRowValue(myRow, "MilitaryAcresBurnedPerCent") + "%", font8));
-            table.AddCell(new Phrase(GetStringRowValue(myRow, "ForeignAcresBurnedPerCent") + "%", font8));
+            table.AddCell(new Phrase(GetStringRowValue(myRow, "OtherAcresBurnedPerCent") + "%", font8));
 
             // The last left-column cell adds a bottom border to close the merged-looking block.
             table.DefaultCell.Border = Rectangle.LEFT_BORDER | Rectangle.RIGHT_BORDER | Rectangle.BOTTOM_BORDER;

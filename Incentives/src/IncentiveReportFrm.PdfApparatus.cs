@@ -137,7 +137,7 @@ namespace FentaRen.PlugIns.Incentives
             // Federal is the only class that also carries a code, so the agency code shares the
             // federal percentage cell instead of taking a column of its own.
             table.AddCell(new Phrase(GetStringRowValue(myRow, "FederalAcresBurnedPerCent") + "%    Federal Agency Code: " + GetStringRowValue(myRow, "FederalAgencyCode"), font8));
-            table.AddCell(new Phrase(GetStringRowValue(myRow, "OtherAcresBurnedPerCent") + "%", font8));
+            table.AddCell(new Phrase(GetStringRowValue(myRow, "ForeignAcresBurnedPerCent") + "%", font8));
 
 
             table.DefaultCell.Border = iTextSharp.text.Rectangle.LEFT_BORDER | iTextSharp.text.Rectangle.RIGHT_BORDER;
@@ -154,7 +154,7 @@ namespace FentaRen.PlugIns.Incentives
 
             table.DefaultCell.Border = iTextSharp.text.Rectangle.BOX;
             table.AddCell(new Phrase(GetStringRowValue(myRow, "MilitaryAcresBurnedPerCent") + "%", font8));
-            table.AddCell(new Phrase(GetStringRowValue(myRow, "ForeignAcresBurnedPerCent") + "%", font8));
+            table.AddCell(new Phrase(GetStringRowValue(myRow, "OtherAcresBurnedPerCent") + "%", font8));
 
 
             // Last row of the grid, so the letter-column cell also gets a bottom border to close
