@@ -289,15 +289,15 @@ namespace FentaRen.PlugIns.Incentives
             }
             else if (this.myReportMode == ReportMode.AVGRESPONSE)
             {
+                iAdjustTop += 15;
+
+                cbDetail.BeginText();
+                cbDetail.SetFontAndSize(bfHeading, 12);
+                cbDetail.ShowTextAligned(iTextSharp.text.Element.ALIGN_LEFT, sSubTitle, iLeft + 80, iTop - iAdjustTop, 0);
+                cbDetail.EndText();
+
                 if (cbIgnoreIdenticalTimes.Checked)
                 {
-                    iAdjustTop += 15;
-
-                    cbDetail.BeginText();
-                    cbDetail.SetFontAndSize(bfHeading, 12);
-                    cbDetail.ShowTextAligned(iTextSharp.text.Element.ALIGN_LEFT, sSubTitle, iLeft + 80, iTop - iAdjustTop, 0);
-                    cbDetail.EndText();
-
                     iAdjustTop += 12;
                     cbDetail.BeginText();
                     cbDetail.SetFontAndSize(bfHeading, 8);
