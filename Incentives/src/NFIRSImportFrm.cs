@@ -58,13 +58,21 @@ namespace FentaRen.PlugIns.Incentives
       List<string> listLines = new List<string>();
       // The whole file is read into memory first so the line count and the header can be checked
       // before any parsing.
-      using (System.IO.StreamReader file = new System.IO.StreamReader(this.tbInputFile.Text))
+      try
       {
-        while ((sLine = file.ReadLine()) != null)
+        using (System.IO.StreamReader file = new System.IO.StreamReader(this.tbInputFile.Text))
         {
-          listLines.Add(sLine);
+          while ((sLine = file.ReadLine()) != null)
+          {
+            listLines.Add(sLine);
+          }
+          file.Close();
         }
-        file.Close();
+      }
+      catch (Exception exc)
+      {
+        MessageBox.Show("There was an error reading the incident file: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
       }
 
       // At least three lines are needed, because the first two are skipped as header lines.
@@ -79,8 +87,10 @@ namespace FentaRen.PlugIns.Incentives
           System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
           // The path is stored before the format check, so it stays set even when the file is
-          // rejected.
+          // rejected. The calls of an earlier read are dropped.
           this.m_sInputFile = this.tbInputFile.Text;
+          this.listCalls.Clear();
+          this.dgvIncidents.Rows.Clear();
 
           // The first line must be exactly "^". Any other value stops the read before the grid is
           // shown.
@@ -110,12 +120,12 @@ namespace FentaRen.PlugIns.Incentives
 
               string[] aParts = sText.Split(delimiterChars);
 
-              // This ends the whole loop, so every line after the first one with a different
-              // department ID is skipped. The call already in progress is still added after the
-              // loop.
+              // A line with a different department ID is skipped, and the lines after it are
+              // still read.
               if (aParts[0] != this.m_sFDID)
               {
-                break; // ignore records for another station
+                iRecordCount++;
+                continue; // ignore records for another station
               }
 
               // Field 5 holds the record type. A non-numeric value throws and is reported by the
