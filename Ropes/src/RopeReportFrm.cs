@@ -1023,11 +1023,10 @@ namespace FentaRen.PlugIns.Ropes
                             {
                                 foreach (RopeInspection myI in myF.listInspections)
                                 {
-                                    // The lower bound compares dates only. The upper bound
-                                    // compares the full inspection timestamp with midnight of the
-                                    // To date.
+                                    // Both bounds compare dates only, so an inspection at any
+                                    // time on the To date falls inside the window.
                                     if ((myI.InspectionDate.Date >= dtpNotInspectedFrom.Value.Date) &&
-                                        (myI.InspectionDate <= dtpNotInspectedTo.Value.Date))
+                                        (myI.InspectionDate.Date <= dtpNotInspectedTo.Value.Date))
                                     {
                                         bHas = true;
                                     }
@@ -1115,7 +1114,7 @@ namespace FentaRen.PlugIns.Ropes
                                 foreach (RopeInspection myI in myF.listInspections)
                                 {
                                     if ((myI.InspectionDate.Date >= dtpNotInspectedFrom.Value.Date) &&
-                                        (myI.InspectionDate <= dtpNotInspectedTo.Value.Date))
+                                        (myI.InspectionDate.Date <= dtpNotInspectedTo.Value.Date))
                                     {
                                         bHas = true;
                                     }
