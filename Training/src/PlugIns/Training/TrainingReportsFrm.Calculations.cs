@@ -405,7 +405,7 @@ namespace FentaRen.PlugIns.Training
           if (tt.TrainingRateType == 2)
           {
             // Whole-hour rounding takes precedence over half, and half over quarter. For rate type
-            // 2 with none of the three flags set, the result stays 0.
+            // 2 with none of the three flags set, the hours pass through unchanged.
             if (tt.TrainingRoundHour)
             {
               if (dRemainder > 0)
@@ -447,6 +447,10 @@ namespace FentaRen.PlugIns.Training
                 dRemainder = 0;
               }
               dHours = (double)(iTemp + dRemainder);
+            }
+            else
+            {
+              dHours = dTrainingEventHours;
             }
           }
           else
