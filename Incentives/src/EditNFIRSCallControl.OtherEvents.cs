@@ -124,14 +124,13 @@ namespace FentaRen.PlugIns.Incentives
 
 	private void lnklblSameDate_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
 	{
-		// Copies the alarm date into every other picker, including the patient date of birth and
-		// both hospital pickers.
+		// Copies the alarm date into every other picker of the call, both hospital pickers
+		// included; the patient's date of birth is left as it is.
 		this.dtpEnRoute.Value = this.dtpAlarm.Value;
 		this.dtpArrival.Value = this.dtpAlarm.Value;
 		this.dtpControlled.Value = this.dtpAlarm.Value;
 		this.dtpLastUnitCleared.Value = this.dtpAlarm.Value;
 		this.dtpInService.Value = this.dtpAlarm.Value;
-		this.dtpEMSPatientDOB.Value = this.dtpAlarm.Value;
 		this.dtpEnRouteHospital.Value = this.dtpAlarm.Value;
 		this.dtpArriveHospital.Value = this.dtpAlarm.Value;
 	}
