@@ -200,8 +200,8 @@ namespace FentaRen.PlugIns.Incentives
 
         /// <summary>
         /// Creates a DailyLogs row for a date and station with an empty Shift. The sShift argument
-        /// is not written. The method returns true even when the insert throws, because the error
-        /// is only shown in a message box.
+        /// is not written. When the insert throws, the error is shown in a message box and the
+        /// method returns false.
         /// </summary>
         public bool InsertDummyDailyLog( DateTime dtDate, string sStation, string sShift )
         {
@@ -232,6 +232,7 @@ namespace FentaRen.PlugIns.Incentives
             catch ( Exception exc )
             {
                 MessageBox.Show( exc.Message );
+                bIsOK = false;
             }
 
             return bIsOK;
