@@ -102,9 +102,8 @@ namespace FentaRen
                 }
             }
 
-            // From here on, each -1 means the value was never entered and leaves the box blank.
-            // Because the boxes are not cleared here, their earlier text stays when a value is
-            // missing.
+            // From here on, each -1 means the value was never entered and leaves the box blank:
+            // ShowDailyLog clears every box before it calls this.
             if (myDailyLog.iWeatherRHHigh != -1)
             {
                 mtbRHHigh.Text = myDailyLog.iWeatherRHHigh.ToString();
