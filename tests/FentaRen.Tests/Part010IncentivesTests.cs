@@ -283,6 +283,51 @@ namespace FentaRen.Tests
         }
 
         [Fact]
+        public void IncidentFileReadTwiceImportsEachCallOfTheDepartmentOnce()
+        {
+            db.Execute("DELETE FROM NFIRSStationInfo; INSERT INTO NFIRSStationInfo (FDID) VALUES ('FD123')");
+            string sFile = db.CWD + "incidents.txt";
+            // Another department's call lies between this department's two calls.
+            System.IO.File.WriteAllLines(sFile, new[] { "^", "header",
+                "FD123^IL^20261201^0007^000^1000^N",
+                "FD123^IL^20261201^0007^000^1005^N^111^x^3^202612010800^202612010815^x^202612010930^x^x^x^UU;",
+                "FD999^IL^20261201^0050^000^1000^N",
+                "FD123^IL^20261202^0008^000^1000^N",
+                "FD123^IL^20261202^0008^000^1005^N^111^x^3^202612021400^202612021410^x^202612021500^x^x^x^UU;" });
+            Form frm = Screens.Open(Dll, Ns + "EnterNewCallwApparatusFrm", db.Connection, db.CWD, false, "Ann Adams", false);
+
+            Answering(() => Click(frm, "tsbImport"), new Action<Form>(importer =>
+            {
+                Screens.Find<TextBox>(importer, "tbInputFile").Text = sFile;
+                Screens.Find<Button>(importer, "btnImport").Visible = true;
+                Screens.Find<Button>(importer, "btnImport").PerformClick();
+                Screens.Find<Button>(importer, "btnImport").PerformClick();
+                Screens.Find<Button>(importer, "btnImportFile").PerformClick();
+            }), DialogResult.OK);
+
+            Assert.Equal("7,8", db.Scalar("SELECT GROUP_CONCAT(CallIncidentNumber ORDER BY CallIncidentNumber) FROM Calls"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void MissingIncidentFileIsReported()
+        {
+            Form frm = Screens.Open(Dll, Ns + "EnterNewCallwApparatusFrm", db.Connection, db.CWD, false, "Ann Adams", false);
+            int iShown = 0;
+
+            Answering(() => Click(frm, "tsbImport"), new Action<Form>(importer =>
+            {
+                Screens.Find<TextBox>(importer, "tbInputFile").Text = db.CWD + "missing.txt";
+                Screens.Find<Button>(importer, "btnImport").Visible = true;
+                iShown = Screens.DismissingMessageBoxes(() => Screens.Find<Button>(importer, "btnImport").PerformClick());
+                importer.DialogResult = DialogResult.Cancel;
+            }));
+
+            Assert.Equal(1, iShown);
+            frm.Close();
+        }
+
+        [Fact]
         public void NonEmergencyEventIsEnteredEditedAndDeleted()
         {
             Form frm = Screens.Open(Dll, Ns + "EnterNewNonEmergencyEventFrm", db.Connection, db.CWD, "Ann Adams");
