@@ -367,6 +367,64 @@ namespace FentaRen.Tests
             edit.Close();
         }
 
+        /// <summary>Opens the edit screen on today's drill, attended by Ann and Bob (Station 1) and Cy.</summary>
+        private Form OpenEventAttendedByAll()
+        {
+            int iCallID = Insert("INSERT INTO Calls (CallDate, CallTime, CallTypeID, StationAssignmentID, InQuartersDate, InQuartersTime) VALUES (@p0, @p1, @p2, -1, @p0, @p3)",
+                DateTime.Today, 1900, iDrill, 2130);
+            foreach (int iFF in new[] { iChief, iBob, iCy })
+                db.Execute("INSERT INTO CallHistory (CallID, FFID, ApparatusID, Hours, RoleID, ApparatusHours, SCBA, Bottles) VALUES (@p0, @p1, -1, @p2, -1, @p2, 0, 0)", iCallID, iFF, 2.5);
+            Form edit = Screens.Open(Dll, Ns + "EditNonEmergencyEventsFrm", db.Connection, db.CWD, "Ann Adams", true, false);
+            TreeView tvEvents = Screens.Find<TreeView>(edit, "tvNonEmergencyEvents");
+            tvEvents.SelectedNode = FindNode(tvEvents.Nodes, DateTime.Today.ToString("MM/dd/yyyy") + " Drill");
+            return edit;
+        }
+
+        /// <summary>Flips the node's box and raises AfterCheck as a user's click does.</summary>
+        private static void ClickBox(TreeView tv, string sText)
+        {
+            TreeNode node = FindNode(tv.Nodes, sText);
+            node.Checked = !node.Checked;
+            typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tv, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+        }
+
+        [Fact]
+        public void NonEmergencyEventAttendeesAreRemovedOneByOneOrByTheirGroup()
+        {
+            Form edit = OpenEventAttendedByAll();
+            TreeView tvPersonnel = Screens.Find<TreeView>(edit, "tvPersonnel");
+            ClickBox(tvPersonnel, "Station 1");
+            ClickBox(tvPersonnel, "102 Bob Brown");
+            Answering(() => Click(edit, "tsbSave"), DialogResult.Yes, DialogResult.OK);
+            Assert.Equal(iChief + "," + iCy, db.Scalar("SELECT GROUP_CONCAT(FFID ORDER BY FFID) FROM CallHistory"));
+
+            ClickBox(tvPersonnel, "Station 1");
+            Assert.True(FindNode(tvPersonnel.Nodes, "102 Bob Brown").Checked);
+            ClickBox(tvPersonnel, "Station 1");
+            Answering(() => Click(edit, "tsbSave"), DialogResult.Yes, DialogResult.OK);
+            Assert.Equal(iCy.ToString(), db.Scalar("SELECT GROUP_CONCAT(FFID ORDER BY FFID) FROM CallHistory"));
+            edit.Close();
+        }
+
+        [Fact]
+        public void NonEmergencyEventUpdateWithAGroupPickedChangesNoHours()
+        {
+            Form edit = OpenEventAttendedByAll();
+            TreeView tvPersonnel = Screens.Find<TreeView>(edit, "tvPersonnel");
+            tvPersonnel.SelectedNode = FindNode(tvPersonnel.Nodes, "103 Cy Cole");
+            tvPersonnel.SelectedNode = FindNode(tvPersonnel.Nodes, "Station 1");
+            Button btnUpdate = Screens.Find<Button>(edit, "btnUpdate");
+            Assert.True(btnUpdate.Visible);
+            NumericUpDown nudHours = Screens.Find<NumericUpDown>(edit, "nudHours");
+            nudHours.Value = 1;
+
+            btnUpdate.PerformClick();
+
+            tvPersonnel.SelectedNode = FindNode(tvPersonnel.Nodes, "103 Cy Cole");
+            Assert.Equal(2.5m, nudHours.Value);
+            edit.Close();
+        }
+
         [Fact]
         public void CallTypesAreAddedEditedAndDeletedOnlyWhenUnused()
         {
