@@ -279,10 +279,18 @@ namespace FentaRen.Tests
             frm.Close();
         }
 
+        /// <summary>
+        /// A call's short report, and its NFIRS report with the wildland module: in section J each
+        /// percentage is printed in the row just above its own label.
+        /// </summary>
         [Fact]
         public void SingleIncidentShortAndNFIRS()
         {
             db.Execute("INSERT INTO NFIRSBasic (CallID, IncidentDate, IncidentNumber, Exposure, AlarmDateTime, MutualAid) VALUES (@p0, '2025-03-10', 1, 0, '2025-03-10 09:30', 'N')", iCall1);
+            db.Execute("DELETE FROM NFIRSWildlandFire");
+            db.Execute("INSERT INTO NFIRSWildlandFire (CallID, OtherAcresBurnedPerCent, ForeignAcresBurnedPerCent) VALUES (@p0, @p1, @p2)", iCall1, 17, 23);
+            foreach (string sOld in Directory.GetFiles(db.CWD, "Report_NFIRS_Incident_Report*.PDF"))
+                File.Delete(sOld);
             Form frm = Open();
             ClickLink(frm, "lnklblSingleIncident");
             ComboBox cb = Screens.Find<ComboBox>(frm, "cbSingleIncident");
@@ -292,7 +300,11 @@ namespace FentaRen.Tests
             Assert.Contains("(Kitchen fire)", PdfText(Directory.GetFiles(db.CWD, "Incident_Report_*.PDF")[0]));
             cb.SelectedIndex = 1;
             Assert.Equal(new[] { "Question" }, Answering(() => Screens.Find<Button>(frm, "btnGo").PerformClick(), DialogResult.Yes));
-            Assert.Contains("(NFIRS-1 Basic)", PdfText(Directory.GetFiles(db.CWD, "Report_NFIRS_Incident_Report*.PDF")[0]));
+            string sNFIRS = PdfText(Directory.GetFiles(db.CWD, "Report_NFIRS_Incident_Report*.PDF")[0]);
+            Assert.Contains("(NFIRS-1 Basic)", sNFIRS);
+            // A value row is drawn just before its label row: Foreign's 23% and Other's 17% end theirs.
+            Assert.Matches(@"\(23%\)[^()]*\(6 Federal\)[^()]*\(7 Foreign\)", sNFIRS);
+            Assert.Matches(@"\(17%\)[^()]*\(8 Military\)[^()]*\(0 Other\)", sNFIRS);
             frm.Close();
         }
 

@@ -775,7 +775,8 @@ namespace FentaRen.Tests
         }
 
         /// <summary>
-        /// Print NFIRS reads the saved modules back into the NFIRS-1 report.
+        /// Print NFIRS reads the saved modules back into the NFIRS-1 report, and the wildland
+        /// module into NFIRS-8, where each section J percentage stands above its own label.
         /// </summary>
         [Fact]
         public void PrintNFIRS_WritesTheReportOfTheSavedIncident()
@@ -784,6 +785,9 @@ namespace FentaRen.Tests
             EnterCancelledCall(frm, "2407");
             Assert.Empty(Answering(() => ClickTool(frm, "tsbSave")));
             frm.Close();
+            db.Execute("DELETE FROM NFIRSWildlandFire");
+            db.Execute("INSERT INTO NFIRSWildlandFire (CallID, OtherAcresBurnedPerCent, ForeignAcresBurnedPerCent) VALUES (@p0, @p1, @p2)",
+                db.Scalar("SELECT CallID FROM NFIRSBasic WHERE IncidentNumber = @p0", 2407), 17, 23);
 
             frm = OpenEditEnteredCalls(true, true, true, false);
             PickCall(frm, 2407);
@@ -794,6 +798,12 @@ namespace FentaRen.Tests
             string[] reports = Directory.GetFiles(db.CWD, "Report_*.PDF");
             Assert.Single(reports);
             Assert.True(new FileInfo(reports[0]).Length > 1000);
+            var reader = new iTextSharp.text.pdf.PdfReader(reports[0]);
+            string sText = string.Concat(Enumerable.Range(1, reader.NumberOfPages).Select(i => System.Text.Encoding.ASCII.GetString(reader.GetPageContent(i))));
+            reader.Close();
+            // A value row is drawn just before its label row: Foreign's 23% and Other's 17% end theirs.
+            Assert.Matches(@"\(23%\)[^()]*\(6 Federal\)[^()]*\(7 Foreign\)", sText);
+            Assert.Matches(@"\(17%\)[^()]*\(8 Military\)[^()]*\(0 Other\)", sText);
             frm.Close();
         }
     }
