@@ -443,6 +443,8 @@ namespace FentaRen.Tests
             // Only the 22:00 call: en route 4 minutes after the alarm.
             Assert.Contains("(04m:00s)", sText);
             Assert.Contains("(1)", sText);
+            // The header gives the time window, though identical times are not ignored.
+            Assert.Contains("21:00 to 23:59)", sText);
             frm.Close();
         }
 
