@@ -674,6 +674,30 @@ namespace FentaRen.Tests
         }
 
         /// <summary>
+        /// The Basic tab's Same Date link gives the alarm date to the call's other dates and leaves
+        /// the date of birth of the EMS patient being entered as it is.
+        /// </summary>
+        [Fact]
+        public void SameDateLink_LeavesThePatientsDateOfBirth()
+        {
+            db.Execute("UPDATE AppSettings SET SettingValue = @p0 WHERE SettingName = @p1", "True", "ShowEMSTabNFIRS");
+            Form frm = Screens.Open(Dll, Ns + "EnterNFIRSIncidentFrm", db.Connection, db.CWD, true, "Ann Adams");
+            Pick(frm, "cbIncidentTypes", "611 ");
+            Wait(1200);
+            ShowTab(frm, "tpQuickEMS");
+            DateTimePicker dtpDOB = Screens.Find<DateTimePicker>(frm, "dtpEMSPatientDOB");
+            dtpDOB.Value = new DateTime(1960, 5, 4);
+            ShowTab(frm, "tpBasic");
+            Screens.Find<DateTimePicker>(frm, "dtpAlarm").Value = DateTime.Today.AddDays(-1);
+            LinkLabel link = Screens.Find<LinkLabel>(frm, "lnklblSameDate");
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+            Assert.Equal(DateTime.Today.AddDays(-1), Screens.Find<DateTimePicker>(frm, "dtpInService").Value.Date);
+            Assert.Equal(new DateTime(1960, 5, 4), dtpDOB.Value.Date);
+            frm.Close();
+        }
+
+        /// <summary>
         /// A wildland incident type shows its Wildland page beside the Fire, EMS and Apparatus
         /// pages; moving each shown page into place loses no other page.
         /// </summary>
