@@ -146,7 +146,9 @@ namespace FentaRen.Tests
         }
 
         /// <summary>
-        /// The list of ropes, then the same ropes with their inspections, actions and uses.
+        /// The list of ropes, then the same ropes with their inspections, actions and uses; both
+        /// again for the ropes not inspected from 3/1/2024 to 3/15/2024, which leaves out R-01,
+        /// inspected at 14:30 on 3/15/2024.
         /// </summary>
         [Fact]
         public void RopeReportWritesItsPdfWithAndWithoutTheRopesRecords()
@@ -157,17 +159,31 @@ namespace FentaRen.Tests
             db.Execute("INSERT INTO RopeAnswers (RopeInspectionID, RopeQuestionID, Answer) SELECT ID, @p0, '1' FROM RopeInspections", iQuestion);
             db.Execute("INSERT INTO RopeActions (RopeID, RopeActionDate, ActionPerformed) SELECT ID, NOW(), 'Washed' FROM Ropes");
             db.Execute("INSERT INTO RopeUses (RopeID, RopeUseDate, Conditions) SELECT ID, NOW(), 'Rappel' FROM Ropes WHERE RopeName = 'R-02'");
+            db.Execute("INSERT INTO RopeInspections (RopeID, InspectionDate, InspectedBy) SELECT ID, @p0, 'Capt. Lee' FROM Ropes WHERE RopeName = 'R-01'",
+                new DateTime(2024, 3, 15, 14, 30, 0));
             Form frm = Screens.Open(Dll, Ns + "RopeReportFrm", db.Connection, db.CWD);
             ClickLink(frm, "lnklblRopeReports");
-            foreach (bool bIncludeRecords in new[] { false, true })
+            Screens.Find<DateTimePicker>(frm, "dtpNotInspectedFrom").Value = new DateTime(2024, 3, 1);
+            Screens.Find<DateTimePicker>(frm, "dtpNotInspectedTo").Value = new DateTime(2024, 3, 15);
+            foreach (bool bNotInspected in new[] { false, true })
             {
-                foreach (string sFile in Directory.GetFiles(db.CWD, "Rope_Report_*.PDF"))
-                    File.Delete(sFile);
-                foreach (string sCheckBox in new[] { "cbIncludeInspections", "cbIncludeActions", "cbIncludeUses" })
-                    Screens.Find<CheckBox>(frm, sCheckBox).Checked = bIncludeRecords;
-                Screens.Find<Button>(frm, "btnGo").PerformClick();
-                string sPDF = Assert.Single(Directory.GetFiles(db.CWD, "Rope_Report_*.PDF"));
-                Assert.StartsWith("%PDF", File.ReadAllText(sPDF));
+                foreach (bool bIncludeRecords in new[] { false, true })
+                {
+                    foreach (string sFile in Directory.GetFiles(db.CWD, "Rope_Report_*.PDF"))
+                        File.Delete(sFile);
+                    foreach (string sCheckBox in new[] { "cbIncludeInspections", "cbIncludeActions", "cbIncludeUses" })
+                        Screens.Find<CheckBox>(frm, sCheckBox).Checked = bIncludeRecords;
+                    Screens.Find<CheckBox>(frm, "cbNotInspected").Checked = bNotInspected;
+                    Screens.Find<Button>(frm, "btnGo").PerformClick();
+                    string sPDF = Assert.Single(Directory.GetFiles(db.CWD, "Rope_Report_*.PDF"));
+                    Assert.StartsWith("%PDF", File.ReadAllText(sPDF));
+                    if (bNotInspected)
+                    {
+                        string sText = Part020TrainingTests.PdfText(sPDF);
+                        Assert.Contains("R-02", sText);
+                        Assert.DoesNotContain("R-01", sText);
+                    }
+                }
             }
             frm.Close();
         }

@@ -242,7 +242,7 @@ namespace FentaRen.Tests
         }
 
         /// <summary>The text drawn on the PDF's first page.</summary>
-        private static string PdfText(string sPdf)
+        internal static string PdfText(string sPdf)
         {
             iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(sPdf);
             string sText = Encoding.ASCII.GetString(reader.GetPageContent(1));
