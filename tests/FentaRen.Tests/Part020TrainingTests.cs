@@ -239,6 +239,19 @@ namespace FentaRen.Tests
                 Assert.Single(Directory.GetFiles(db.CWD, "Training_Report_" + reports[sLink] + "*.PDF"));
             }
             frm.Close();
+
+            // With none of the rounding boxes ticked, the per-hour type pays the 2.5 hours at 10 an hour.
+            db.Execute("UPDATE TrainingTypes SET TrainingRoundHour = 0 WHERE TrainingTypeID = @p0", iType);
+            foreach (string sFile in Directory.GetFiles(db.CWD, "Training_Report_PAYROLL_REPORT*.PDF"))
+                File.Delete(sFile);
+            frm = Screens.Open(Dll, Ns + "TrainingReportsFrm", db.Connection, db.CWD);
+            LinkLabel lnklblPayroll = Screens.Find<LinkLabel>(frm, "lnklblPayroll");
+            onLinkClicked.Invoke(lnklblPayroll, new object[] { new LinkLabelLinkClickedEventArgs(lnklblPayroll.Links[0]) });
+            Screens.Find<Button>(frm, "btnGo").PerformClick();
+            frm.Close();
+            string sPayroll = PdfText(Directory.GetFiles(db.CWD, "Training_Report_PAYROLL_REPORT*.PDF")[0]);
+            Assert.Contains("(2.50)", sPayroll);
+            Assert.Contains("($25.00)", sPayroll);
         }
 
         /// <summary>The text drawn on the PDF's first page.</summary>
