@@ -265,32 +265,8 @@ namespace FentaRen.Tests
                 "FD123^IL^20261201^0007^000^1005^N^111^x^3^202612010800^202612010815^x^202612010930^x^x^x^UU;",
                 "FD123^IL^20261201^0007^000^1010^N^x^x^12^^Main^ST^^^Springfield^IL^62701",
                 "FD123^IL^20261201^0007^000^1800^N^1^E1",
-                "FD123^IL^20261201^0007^000^1810^N^1^1^x^Bob^x^Brown" });
-            Form frm = Screens.Open(Dll, Ns + "EnterNewCallwApparatusFrm", db.Connection, db.CWD, false, "Ann Adams", false);
-
-            Answering(() => Click(frm, "tsbImport"), new Action<Form>(importer =>
-            {
-                Screens.Find<TextBox>(importer, "tbInputFile").Text = sFile;
-                Screens.Find<Button>(importer, "btnImport").Visible = true;
-                Screens.Find<Button>(importer, "btnImport").PerformClick();
-                Screens.Find<Button>(importer, "btnImportFile").PerformClick();
-            }), DialogResult.OK);
-
-            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Calls WHERE CallIncidentNumber = 7 AND CallTypeID = @p0 AND IncidentTypeID = @p1 AND MutualAid = 2 AND CallTime = 800 " +
-                "AND ArrivalTime = 815 AND StreetNumber = '12' AND Address = 'Main'", iFire, iBuildingFire));
-            Assert.Equal(1L, Count("SELECT COUNT(*) FROM CallHistory WHERE FFID = @p0 AND ApparatusID = @p1 AND Hours = 1.5", iBob, iEngine));
-            frm.Close();
-        }
-
-        [Fact]
-        public void IncidentFileReadTwiceImportsEachCallOfTheDepartmentOnce()
-        {
-            db.Execute("DELETE FROM NFIRSStationInfo; INSERT INTO NFIRSStationInfo (FDID) VALUES ('FD123')");
-            string sFile = db.CWD + "incidents.txt";
-            // Another department's call lies between this department's two calls.
-            System.IO.File.WriteAllLines(sFile, new[] { "^", "header",
-                "FD123^IL^20261201^0007^000^1000^N",
-                "FD123^IL^20261201^0007^000^1005^N^111^x^3^202612010800^202612010815^x^202612010930^x^x^x^UU;",
+                "FD123^IL^20261201^0007^000^1810^N^1^1^x^Bob^x^Brown",
+                // Another department's call lies between this department's two calls.
                 "FD999^IL^20261201^0050^000^1000^N",
                 "FD123^IL^20261202^0008^000^1000^N",
                 "FD123^IL^20261202^0008^000^1005^N^111^x^3^202612021400^202612021410^x^202612021500^x^x^x^UU;" });
@@ -300,12 +276,16 @@ namespace FentaRen.Tests
             {
                 Screens.Find<TextBox>(importer, "tbInputFile").Text = sFile;
                 Screens.Find<Button>(importer, "btnImport").Visible = true;
+                // Read twice: the second read replaces the first.
                 Screens.Find<Button>(importer, "btnImport").PerformClick();
                 Screens.Find<Button>(importer, "btnImport").PerformClick();
                 Screens.Find<Button>(importer, "btnImportFile").PerformClick();
             }), DialogResult.OK);
 
             Assert.Equal("7,8", db.Scalar("SELECT GROUP_CONCAT(CallIncidentNumber ORDER BY CallIncidentNumber) FROM Calls"));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM Calls WHERE CallIncidentNumber = 7 AND CallTypeID = @p0 AND IncidentTypeID = @p1 AND MutualAid = 2 AND CallTime = 800 " +
+                "AND ArrivalTime = 815 AND StreetNumber = '12' AND Address = 'Main'", iFire, iBuildingFire));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM CallHistory WHERE FFID = @p0 AND ApparatusID = @p1 AND Hours = 1.5", iBob, iEngine));
             frm.Close();
         }
 
